@@ -1,0 +1,26 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace pelbetec {
+
+/// <summary>
+/// Opaque handle to a native string array; it only carries the pointer, with no Dispose or
+/// finalizer.
+/// </summary>
+public class SWIGTYPE_p_meldanix__ArrayTpcd__String_t {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_meldanix__ArrayTpcd__String_t(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_meldanix__ArrayTpcd__String_t() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_meldanix__ArrayTpcd__String_t obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace pelbetec {
+
+/// <summary>
+/// Opaque handle to a native meldanix::StateManager; it only carries the pointer and never frees it.
+/// </summary>
+public class SWIGTYPE_p_meldanix__StateManager {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_meldanix__StateManager(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_meldanix__StateManager() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_meldanix__StateManager obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}

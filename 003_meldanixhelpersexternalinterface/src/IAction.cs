@@ -1,0 +1,13 @@
+namespace meldanix.helpers.externalinterfaces
+{
+    public interface IAction
+    {
+        void Execute();
+        bool CacheAction();
+        string HeaderString { get;}
+        /// <summary>
+        /// Lets a caller check before Execute, which returns nothing to report failure.
+        /// </summary>
+        bool CanExecute();
+    }
+}

@@ -1,0 +1,10 @@
+namespace meldanix.helpers.externalinterfaces
+{
+    public interface StartMenuLink
+    {
+        /// <summary>
+        /// Read-only; nothing in this interface sets it.
+        /// </summary>
+        bool HasLink { get; }
+    }
+}

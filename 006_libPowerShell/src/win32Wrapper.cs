@@ -1,0 +1,59 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace libPowerShell
+{
+    public class win32Wrapper
+    {
+        /// <summary>
+        /// The Win32 error code CreateMutex leaves when the named mutex already exists.
+        /// </summary>
+        public const int ERROR_ALREADY_EXISTS = 183;     // Winerror
+
+        [DllImport("kernel32.dll")]
+        static extern IntPtr CreateMutex(IntPtr attributes, bool initialOwner, string name);
+        
+        [DllImport("kernel32.dll")]
+        static extern bool ReleaseMutex(IntPtr hMutex);
+        
+        [DllImport("Kernel32.dll", EntryPoint = "GetLastError", SetLastError = true)]
+        static extern Int32 GetLastError();
+
+        /// <summary>
+        /// Creates a named mutex that it owns. The handle is never closed, so the name stays taken
+        /// while this process lives. An exception is reported as not running.
+        /// </summary>
+        public bool isRunning()
+        {
+            IntPtr sec = new IntPtr(0);
+            IntPtr hMutex = new IntPtr(0);
+
+            try
+            {
+
+                hMutex = CreateMutex(IntPtr.Zero, true, @"PelviMex_Audio_Troubleshooter_MUTEX");
+
+                Int32 rc = GetLastError();
+
+                if (rc == ERROR_ALREADY_EXISTS)
+                {
+                    return true;
+                }
+                   
+                else
+                {
+                    return false;
+                }
+                
+             }
+               
+             catch(Exception e)
+             {
+                System.Console.WriteLine("Caught exception when calling CreateMutex " + e.Message);
+                return false;
+             }
+           
+       }
+
+    } //class
+} //namespace

@@ -1,0 +1,135 @@
+namespace meldanix.apps.networkapp
+{
+    using System;
+    using System.Net;
+    using System.Net.Sockets;
+    using System.Net.NetworkInformation;
+    using System.Management;
+    using meldanix.init;
+    using meldanix.apps.diskutilityapp;
+    using System.Drawing;
+    using meldanix.controllers;
+    using System.IO;
+    using Microsoft.Win32;
+
+    //Simple Class to store values to display in the combo box
+    public class NetworkItems
+    {
+        public bool   IsNetworkAvailable;
+
+        public NetworkItems()
+        {
+        }
+    }
+
+    /// <summary>
+    /// Holds browser details for display. All fields start as empty strings rather than null.
+    /// </summary>
+    public class WebbrowserItems
+    {
+
+        public string browserName     = "";
+        public string defaultHomePage = "";
+        public string version         = "";
+        public string iconBrowser     = "";
+
+        public WebbrowserItems()
+        {
+        }
+
+        public void DefaultHomePageFromRegistry()
+        {
+            // The default is set first, so it is kept when the subkey does not exist.
+            defaultHomePage =   (string)pcdstr.track();
+
+            //set home page
+            RegistryKey rk = Registry.CurrentUser;
+            RegistryKey subkey  = rk.OpenSubKey((string)pcdstr.mcwhisky());
+
+            if( subkey != null )
+            {
+                defaultHomePage = subkey.GetValue((string)pcdstr.door()).ToString();
+            }
+        }
+
+        /// <summary>
+        /// Given a URI, create a Bitmap object and return it
+        /// </summary>
+        /// <param name="webpage"></param>
+        /// <returns></returns>
+        public static Bitmap URItoBitmap(string webpage)
+        {
+            Bitmap retBmp = null;
+
+            // Null is returned for empty input, when internet use is disallowed, on any request or
+            // decode failure, and for unaccepted content types.
+            if( string.IsNullOrEmpty(webpage))
+                return retBmp;
+
+            // The customization setting is checked before any request is made.
+            if (!MainController.Instance.CustomizationManager.CanUseInternet)
+                return retBmp;
+
+            WebResponse Picture = null;
+
+            try
+            {
+                WebRequest Request = WebRequest.Create(webpage);
+                Picture = Request.GetResponse();
+
+                // The content type must equal an accepted value exactly, so a header carrying
+                // extra parameters after the type is rejected.
+                if (VerifyMimeType(Picture.ContentType))
+                {
+                    retBmp = new Bitmap(Picture.GetResponseStream());
+                }
+            }
+            catch (Exception ex)
+            {
+                string ermsg = ex.Message;
+            }
+            finally
+            {
+                // The response is closed in finally, so it is released even when the request or
+                // decoding throws.
+                if (Picture != null)
+                    Picture.Close();
+            }
+
+            return retBmp;
+        }
+
+        /// <summary>
+        /// Verify that the mime type (http) is an image format we can use.
+        /// </summary>
+        /// <param name="t"></param>
+        /// <returns></returns>
+        private static bool VerifyMimeType(string t)
+        {
+            // Every comparison here is exact and case-sensitive.
+            if (t == (string)pcdstr.sleep())
+                return true;
+
+            if (t == (string)pcdstr.main())
+                return true;
+
+            if (t == (string)pcdstr.elder())
+                return true;
+
+            if (t == (string)pcdstr.wyatt())
+                return true;
+
+            if (t == (string)pcdstr.knowledge())
+                return true;
+
+            if (t == (string)pcdstr.proper())
+                return true;
+
+            if (t == (string)pcdstr.sale())
+                return true;
+
+            return false;
+        }
+
+    }       // WebbrowserItems
+}

@@ -1,0 +1,55 @@
+using System.Windows.Forms;
+using meldanix.apps.diskutilityapp;
+using meldanix.helpers.externalinterfaces;
+using meldanix.models.properties;
+using meldanix.views.custom.controls.carecenter;
+using meldanix.views.pages.diagnosticsandtools;
+
+namespace meldanix.controllers.actions.pagenav
+{
+	internal class ShowMoreAdditionalToolsPage : IPageAction
+	{
+		public void Execute()
+		{
+			// The additional tools page is wrapped in CareCenterPage with the back button shown.
+			MainController.Instance.SetPage(new CareCenterPage(new MoreAdditionalToolsPage(), CareCenterPage.ShowBackButton.Yes));
+		}
+
+		public bool CacheAction()
+		{
+			return true;
+		}
+
+		public bool CanExecute()
+		{
+			return true;
+		}
+
+		public bool RequiresDisablingToRunTests()
+		{
+			return false;
+		}
+
+		public string HeaderString
+		{
+			get
+			{
+				return Localization.GetString(Strings.ShowMoreAdditionalToolsPage);
+			}
+		}
+
+		/// <summary>
+		/// The footer hides only for system_tools_ots and system_tools_pelvitia. The link panel
+		/// uses the identical check.
+		/// </summary>
+		public bool NeedsFooterHidden()
+		{
+			return AppSetting.MAIN_PAGE_STYLE.EnumValue<PageStyle>() == PageStyle.system_tools_ots || AppSetting.MAIN_PAGE_STYLE.EnumValue<PageStyle>() == PageStyle.system_tools_pelvitia;
+		}
+
+		public bool NeedsLinkPanelHidden()
+		{
+			return AppSetting.MAIN_PAGE_STYLE.EnumValue<PageStyle>() == PageStyle.system_tools_ots || AppSetting.MAIN_PAGE_STYLE.EnumValue<PageStyle>() == PageStyle.system_tools_pelvitia;
+		}
+	}
+}

@@ -1,0 +1,75 @@
+using meldanix.helpers.externalinterfaces;
+using meldanix.views.pages.advancedtools;
+using meldanix.models.properties;
+using log4net;
+using meldanix.properties;
+using AppRelationship;
+using meldanix.views.pages.solutions;
+using meldanix.views.custom.controls.carecenter;
+
+namespace meldanix.controllers.actions.pagenav
+{
+    /// <summary>
+    /// Summary description for ShowScanHistoryReportPage.
+    /// </summary>
+    internal class ShowScanHistoryReportPage : IPageAction, IAction
+    {
+        //this is an example of the Factory pattern.
+        //for each page in the application, we'll make a class like this one which
+        //will push one specific view onto the MainController.
+
+
+        public void Execute()
+        {
+            // TestHistory entry point. The performance and configuration history action opens the
+            // same page type with another entry point.
+            MainController.Instance.SetPage(new CareCenterPage(new ScanHistoryReportPage(ScanHistoryReportPage.EntryPoint.TestHistory), CareCenterPage.ShowBackButton.Yes));
+        }
+
+        public bool CacheAction()
+        {
+            return true;
+        }
+
+        public bool CanExecute()
+        {
+            return true;
+        }
+
+        public string HeaderString
+        {
+            get
+            {
+                // Localized on every read, so the header follows the current language.
+                return Localization.GetString(MELDANIXStrings.TestingHistory);
+            }
+        }
+
+        public bool NeedsFooterHidden()
+        {
+            // Footer hidden only for the ots and pelvitia page styles.
+            if (AppSetting.MAIN_PAGE_STYLE.EnumValue<PageStyle>() == PageStyle.system_tools_ots
+                || AppSetting.MAIN_PAGE_STYLE.EnumValue<PageStyle>() == PageStyle.system_tools_pelvitia)
+            {
+                return true;
+            }
+            return false;
+        }
+
+        public bool RequiresDisablingToRunTests()
+        {
+            return false;
+        }
+
+        public bool NeedsLinkPanelHidden()
+        {
+            // Same two styles as the footer check, so footer and link panel hide together.
+            if (AppSetting.MAIN_PAGE_STYLE.EnumValue<PageStyle>() == PageStyle.system_tools_ots
+                || AppSetting.MAIN_PAGE_STYLE.EnumValue<PageStyle>() == PageStyle.system_tools_pelvitia)
+            {
+                return true;
+            }
+            return false;
+        }
+    }
+}

@@ -1,0 +1,66 @@
+using System;
+using System.Text;
+using System.Net;
+using System.IO;
+
+namespace meldanix.helpers.Utilities
+{
+    public class GetWebPage
+    {
+        /// <summary>
+        /// In milliseconds; used by both Get and Post.
+        /// </summary>
+        private static int defaultTimeout = 15000; // 15sec
+        public static string Get(string url)
+        {
+            // No catch here: a timeout or error status throws to the caller.
+            HttpWebRequest httpWReq = (HttpWebRequest)WebRequest.Create(url);
+            httpWReq.Timeout = defaultTimeout;
+            HttpWebResponse httpWResp = (HttpWebResponse)httpWReq.GetResponse();
+            Stream respStream = httpWResp.GetResponseStream();
+
+            string charset = httpWResp.ContentEncoding.Trim();
+
+            // An empty header falls back to UTF-8. A name Encoding.GetEncoding does not know makes
+            // it throw.
+            if (charset.Length == 0)
+                charset = "utf-8";
+
+            StreamReader streamRead = new StreamReader(respStream, Encoding.GetEncoding(charset));
+            return streamRead.ReadToEnd();
+        }
+
+        public static string Post(String url, string data)
+        {
+            try
+            {
+                // Non-ASCII characters become '?', so data must already be form-encoded.
+                ASCIIEncoding encoding = new ASCIIEncoding();
+                Byte[] bytes = encoding.GetBytes(data);
+                HttpWebRequest httpWReq = (HttpWebRequest)WebRequest.Create(url);
+                httpWReq.Timeout = defaultTimeout;
+                httpWReq.Method = "POST";
+                httpWReq.ContentType = "application/x-www-form-urlencoded";
+                // The length must be set before the request stream is opened.
+                httpWReq.ContentLength = bytes.Length;
+                Stream stream = httpWReq.GetRequestStream();
+                stream.Write(bytes, 0, bytes.Length);
+                stream.Close();
+                
+                HttpWebResponse httpWResp = (HttpWebResponse)httpWReq.GetResponse();
+                Stream respStream = httpWResp.GetResponseStream();
+
+                string charset = httpWResp.ContentEncoding.Trim();
+                if (charset.Length == 0)
+                    charset = "utf-8";
+
+                StreamReader streamRead = new StreamReader(respStream, Encoding.GetEncoding(charset));
+                return streamRead.ReadToEnd();
+            }
+            catch (Exception ex)
+            {
+                return (ex.ToString());
+            }
+        }
+    }
+}

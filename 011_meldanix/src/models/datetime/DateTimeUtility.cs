@@ -1,0 +1,110 @@
+using meldanix.helpers.externalinterfaces;
+
+using System;
+
+using System.Text;
+
+namespace meldanix.models.datetime
+{
+	/// <summary>
+	/// This class provides API's to convert asapi.DateTime to DateTime.
+	/// </summary>
+    public class DateTimeUtility
+    {
+		/// <summary>
+		/// Converts an asapi.DateTime object to System.DateTime.
+		/// </summary>
+		/// <param name="asapiDateTime">asapi.DateTime to be converted.</param>
+		/// <returns>converted System.DateTime.</returns>
+        public static DateTime ToSystemDateTime(asapi.DateTime asapiDateTime)
+        {
+            return DateTimeUtilities.ToSystemDateTime(asapiDateTime);
+        }
+  
+		/// <summary>
+		/// Converts an asapi.DateTime object to a normalized date string
+		/// </summary>
+		/// <param name="asapiDateTime">asapi.DateTime to be converted.</param>
+		/// <returns>converted date string.</returns>
+        public static String ToSystemDate(asapi.DateTime asapiDateTime)
+        {
+
+            // The asapi month is zero-based here, so 1 is added: month() 11 gives 12. No parts are
+            // zero-padded, so single digits stay one digit.
+            StringBuilder d = new StringBuilder(Convert.ToString(asapiDateTime.month()+1));
+            d.Append("/"+Convert.ToString(asapiDateTime.day()));
+            d.Append("/" + Convert.ToString(asapiDateTime.year()));
+            return d.ToString();
+        }
+
+        /// <summary>
+        /// Converts System.DateTime to asapi.DateTime object.
+        /// </summary>
+        /// <param name="systemDateTime">System.DateTime object</param>
+        /// <returns>converted asapi.DateTime</returns>
+        /// <seealso cref="asapi.DateTime"/>
+        /// <seealso cref="System.DateTime"/>
+        public static asapi.DateTime ToAsapiDateTime(DateTime systemDateTime)
+        {
+            asapi.DateTime asapiDateTime;
+
+            Int32 iDate = systemDateTime.Day;
+            // System months run 1–12 and the asapi month is zero-based, matching the +1 in
+            // ToSystemDate: January (1) becomes 0. Day stays 1-based, and milliseconds are
+            // dropped.
+            Int32 iMonth = systemDateTime.Month - 1;
+            Int32 iYear = systemDateTime.Year;
+
+            Int32 iHour = systemDateTime.Hour;
+            Int32 iMinute = systemDateTime.Minute;
+            Int32 iSecond = systemDateTime.Second;
+
+            asapiDateTime = new asapi.DateTime(iYear, iMonth, iDate, iHour, iMinute, iSecond);
+
+            return asapiDateTime;
+            
+        }
+
+		/// <summary>
+		/// Public helper function to convert a normal .NET DateTime into an ISO 8601 compliant string for SDP
+		/// </summary>
+        /// <param name="date">DateTime</param>
+		/// <returns>
+		/// String type
+		/// DateTime object in ISO 8601 compliant string format
+		/// Example : 2007-08-02T12:35:25.000
+		/// </returns>
+		public static String ConvertToIsoDateString(DateTime date)
+		{
+			//This is a 2 digit zero-filled string and will use this string to pad values as necessary
+			String dateString = ("00").Substring(0, 2 - date.Month.ToString().Length) + date.Month;
+			// Substring(0, 2 - length) takes one "0" for a single-digit value and none for two
+			// digits. Example: 7 gives "07" and 12 gives "12".
+			String dayString = ("00").Substring(0, 2 - date.Day.ToString().Length) + date.Day;
+
+			String hourString = ("00").Substring(0, 2 - date.Hour.ToString().Length) + date.Hour;
+			String minuteString = ("00").Substring(0, 2 - date.Minute.ToString().Length) + date.Minute;
+			String secondString = ("00").Substring(0, 2 - date.Second.ToString().Length) + date.Second;
+
+			//We're returning the DateTime in this format : 2007-08-02T17:17:22.000
+			String isoDate =
+				date.Year
+				+ "-"
+				+ dateString
+				+ "-"
+				+ dayString
+				+ "T"
+				+ hourString
+				+ ":"
+				+ minuteString
+				+ ":"
+				+ secondString
+				+ ".000"
+				;
+
+			// The year is not padded, fractional seconds are always ".000", and no zone offset is
+			// appended, so the DateTime Kind does not show in the string.
+			return isoDate;
+		} 
+    }
+}

@@ -1,0 +1,10 @@
+namespace meldanix.models.engine
+{
+    using meldanix.models.state;
+
+
+    /// <summary>
+    /// Represents a method that will handle a state change enumeration event.
+    /// </summary>
+    public delegate void EnumerationProgressHandler(object source, EnumerationProgressEventArgs args);
+}

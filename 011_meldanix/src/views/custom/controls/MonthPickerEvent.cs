@@ -1,0 +1,12 @@
+namespace meldanix.views.custom.controls
+{
+    using meldanix.models;
+    using meldanix.models.scheduler;
+
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// Signature for handlers raised when the picked month changes.
+    /// </summary>
+    public delegate void MonthPickerChanged(object source, MonthPickerEventArgs args);
+}

@@ -1,0 +1,183 @@
+using System;
+
+
+
+
+using System.Drawing;
+
+
+using System.Windows.Forms;
+
+using meldanix.views.custom.controls;
+
+
+
+using meldanix.apps.diskutilityapp;
+
+using meldanix.types.language;
+
+using meldanix.managers.diskutility;
+
+using meldanix.models.diskutilitymodel;
+
+using meldanix.models.systeminfo;
+
+using meldanix.managers.systeminfo;
+
+using meldanix.models.sysinfo.log;
+using meldanix.models.sysinfo.common;
+
+
+
+namespace meldanix.views.pages.home
+
+{
+    public partial class SandBoxPage : UserControl
+
+    {
+
+        public SandBoxPage()
+
+        {
+
+            InitializeComponent();
+
+
+
+            this.Dock = DockStyle.Fill;
+
+        }
+
+
+
+        public void FillInRandomLogInfo(object sender, EventArgs e)
+        {
+            // Resetting rows and controls first keeps a repeated call from appending after the
+            // previous lines.
+            this.doubleBufferedTableLayoutPanel1.RowCount = 0;
+            this.doubleBufferedTableLayoutPanel1.Controls.Clear();
+
+            meldanix.models.sysinfo.log.TextSysinfoForLogHandler texter = new meldanix.models.sysinfo.log.TextSysinfoForLogHandler();
+            meldanix.models.sysinfo.log.SysinfoForLogIterator sysInfoIterator = new meldanix.models.sysinfo.log.SysinfoForLogIterator(texter);
+
+            // T: iterate
+            sysInfoIterator.Iterate();
+
+            // T: randomize object
+            Random rand = new Random();
+
+            // StringSplitOptions.None keeps empty pieces, so blank lines and a trailing newline
+            // still produce a row with an empty label.
+            foreach (string str in texter.text.Split(new string[] { Environment.NewLine }, StringSplitOptions.None))
+            {
+                SmartLabel tl = new SmartLabel();
+                tl.Anchor = ((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right);
+                tl.Parent = this.doubleBufferedTableLayoutPanel1;
+                tl.AutoSizeVertical = true;
+                // Alpha is forced to 0xff so every label is opaque, because a standard control
+                // rejects a transparent BackColor; Next(0xffffff) supplies only RGB, e.g. 0x12ab34
+                // becomes 0xff12ab34.
+                tl.BackColor = Color.FromArgb((unchecked((int)0xff000000)) | rand.Next(0xffffff));
+                tl.Text = str;
+
+                // The panel is grown by each label's height so every added row stays visible.
+                this.doubleBufferedTableLayoutPanel1.Height = this.doubleBufferedTableLayoutPanel1.Height + tl.Height;
+                // The post-increment puts the label in the current last row index and then grows
+                // RowCount, e.g. the first label goes to row 0 and RowCount becomes 1.
+                this.doubleBufferedTableLayoutPanel1.Controls.Add(
+                    tl, 0, this.doubleBufferedTableLayoutPanel1.RowCount++
+                );
+
+                // A default RowStyle is AutoSize, so each row takes the height of its label.
+                this.doubleBufferedTableLayoutPanel1.RowStyles.Add(new RowStyle());
+            }
+        }
+
+
+
+        #region Event Procedures
+
+
+
+        /* T: pertains to the 'du' page (home.DUPage) */
+        public void DU_getSelectedRadioControl(object sender, EventArgs e)
+        {
+            // A sender that is not a RadioButton becomes null here and falls through to the button
+            // checks.
+            if ((sender as RadioButton) == this.rb_unformatSafe)
+            {
+
+            }
+            else if ((sender as RadioButton) == this.rb_unformatDetail)
+            {
+
+            }
+            else if (sender == this.btn_nextUnformat)
+            {
+                // T: clear container
+                this.doubleBufferedTableLayoutPanel1.Controls.Clear();
+
+
+
+                // T: create new container
+                GlossyButton gb = new GlossyButton();
+                gb.Size = new Size(193,40);
+                this.doubleBufferedTableLayoutPanel1.Controls.Add(gb, 0, 1);
+                DynamicPictureBox db = new DynamicPictureBox();
+                DynamicPictureBox db2 = new DynamicPictureBox();
+
+                gb.Click += (object a, EventArgs c)=> {
+
+                    if (a is GlossyButton) {
+                        GlossyButton ax = (a as GlossyButton);
+                        if (sender is GlossyButton)
+                        {
+                            ax = (sender as GlossyButton);
+
+                            ax.Glossy = !ax.Glossy;
+                        }
+                        
+                    }
+
+
+                };
+
+                db.Bind(gb);
+                db2.Bind(gb);
+
+                db.MouseEnter += (object a, EventArgs b) =>
+                {
+                    ((DynamicPictureBox)a).StartGrow();
+                };
+
+                db2.MouseLeave += (object a, EventArgs b) =>
+                {
+                    ((DynamicPictureBox)a).StartShrink();
+                };
+
+
+
+                meldanix.managers.diskutility.DuassetPanelA m = 
+                    new DuassetPanelA(diskUInvestigator);
+                m = new DuassetPanelA(diskUInvestigator);
+                m.Anchor = AnchorStyles.Left;
+
+
+                m = new DuassetPanelA(diskUInvestigator);
+                m.Font = new Font("Verdana", 33, (FontStyle.Underline | FontStyle.Bold));
+                m.ForeColor = Color.Cyan;
+                m.Text = "[DURecoverFilesAssetPanel]";
+                m.Anchor = AnchorStyles.Right;
+
+            }
+            else if (sender == this.btn_toImageBuilder)
+            {
+
+            }
+        }
+    }
+
+
+
+    #endregion
+}

@@ -1,0 +1,68 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using meldanix.models.devices;
+using meldanix.models.script.conditionalscripts;
+using meldanix.models.scriptlet;
+using meldanix.models.properties;
+using meldanix.models.script.form.eventargs;
+using meldanix.controllers.actions.pagenav;
+using meldanix.controllers;
+
+namespace meldanix.views.pages.systemsecurity
+{
+	/// <summary>
+	/// Summary description for SystemSecurityPage.
+	/// </summary>
+	internal class SystemSecurityPage : meldanix.views.custom.controls.carecenter.ActionItemDisplayPage
+	{
+		/// <summary> 
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.IContainer components = null;
+
+		/// <summary>
+		/// All content comes from the base page, given the system security category and the small
+		/// action item style.
+		/// </summary>
+		public SystemSecurityPage() : base( Category.SYSTEM_SECURITY, DisplayStyle.SmallActionItem )
+		{
+		}
+
+		/// <summary> 
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				if (components != null) 
+				{
+					components.Dispose();
+				}
+			}
+			// The base class is always disposed, whether or not disposing is true.
+			base.Dispose( disposing );
+		}
+
+		#region Component Designer generated code
+		/// <summary> 
+		/// Required method for Designer support - do not modify 
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.SuspendLayout();
+			// 
+			// SystemSecurityPage
+			// 
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+			this.Name = "SystemSecurityPage";
+			this.Size = new System.Drawing.Size(795, 637);
+			this.ResumeLayout(false);
+		}
+
+		#endregion
+
+	}
+}
