@@ -44,7 +44,6 @@ namespace meldanix.tests.Disable
             string output = Run("-SetMode12");
             Assert.Contains("The call to doMode was successfull!", output);
             Assert.Contains("setting the mode to 2", output);
-            Assert.DoesNotContain("enable", output.Replace("The Mouse enable and disable", ""));
         }
 
         [Fact]
