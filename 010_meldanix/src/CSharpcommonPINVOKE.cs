@@ -10,6 +10,76 @@ class CSharpcommonPINVOKE {
     public static Exception Retrieve() { Exception e = pending; pending = null; return e; }
   }
 
+  // Hands the native library the callbacks through which it leaves a pending exception; the
+  // wrappers throw it after the call returns.
+  protected class SWIGExceptionHelper {
+    public delegate void ExceptionDelegate(string message);
+    public delegate void ExceptionArgumentDelegate(string message, string paramName);
+
+    static ExceptionDelegate applicationDelegate = m => Set(new ApplicationException(m, SWIGPendingException.Retrieve()));
+    static ExceptionDelegate arithmeticDelegate = m => Set(new ArithmeticException(m, SWIGPendingException.Retrieve()));
+    static ExceptionDelegate divideByZeroDelegate = m => Set(new DivideByZeroException(m, SWIGPendingException.Retrieve()));
+    static ExceptionDelegate indexOutOfRangeDelegate = m => Set(new IndexOutOfRangeException(m, SWIGPendingException.Retrieve()));
+    static ExceptionDelegate invalidCastDelegate = m => Set(new InvalidCastException(m, SWIGPendingException.Retrieve()));
+    static ExceptionDelegate invalidOperationDelegate = m => Set(new InvalidOperationException(m, SWIGPendingException.Retrieve()));
+    static ExceptionDelegate ioDelegate = m => Set(new System.IO.IOException(m, SWIGPendingException.Retrieve()));
+    static ExceptionDelegate nullReferenceDelegate = m => Set(new NullReferenceException(m, SWIGPendingException.Retrieve()));
+    static ExceptionDelegate outOfMemoryDelegate = m => Set(new OutOfMemoryException(m, SWIGPendingException.Retrieve()));
+    static ExceptionDelegate overflowDelegate = m => Set(new OverflowException(m, SWIGPendingException.Retrieve()));
+    static ExceptionDelegate systemDelegate = m => Set(new SystemException(m, SWIGPendingException.Retrieve()));
+    static ExceptionArgumentDelegate argumentDelegate = (m, p) => Set(new ArgumentException(m, p, SWIGPendingException.Retrieve()));
+    static ExceptionArgumentDelegate argumentNullDelegate = (m, p) => { Exception e = SWIGPendingException.Retrieve(); if (e != null) m = m + " Inner Exception: " + e.Message; Set(new ArgumentNullException(p, m)); };
+    static ExceptionArgumentDelegate argumentOutOfRangeDelegate = (m, p) => { Exception e = SWIGPendingException.Retrieve(); if (e != null) m = m + " Inner Exception: " + e.Message; Set(new ArgumentOutOfRangeException(p, m)); };
+
+    static void Set(Exception e) { SWIGPendingException.Set(e); }
+
+    [DllImport("CSharpcommon", EntryPoint="SWIGRegisterExceptionCallbacks_CSharpcommon")]
+    public static extern void SWIGRegisterExceptionCallbacks_CSharpcommon(
+                                ExceptionDelegate applicationDelegate,
+                                ExceptionDelegate arithmeticDelegate,
+                                ExceptionDelegate divideByZeroDelegate,
+                                ExceptionDelegate indexOutOfRangeDelegate,
+                                ExceptionDelegate invalidCastDelegate,
+                                ExceptionDelegate invalidOperationDelegate,
+                                ExceptionDelegate ioDelegate,
+                                ExceptionDelegate nullReferenceDelegate,
+                                ExceptionDelegate outOfMemoryDelegate,
+                                ExceptionDelegate overflowDelegate,
+                                ExceptionDelegate systemDelegate);
+
+    [DllImport("CSharpcommon", EntryPoint="SWIGRegisterExceptionArgumentCallbacks_CSharpcommon")]
+    public static extern void SWIGRegisterExceptionArgumentCallbacks_CSharpcommon(
+                                ExceptionArgumentDelegate argumentDelegate,
+                                ExceptionArgumentDelegate argumentNullDelegate,
+                                ExceptionArgumentDelegate argumentOutOfRangeDelegate);
+
+    static SWIGExceptionHelper() {
+      SWIGRegisterExceptionCallbacks_CSharpcommon(
+                                applicationDelegate,
+                                arithmeticDelegate,
+                                divideByZeroDelegate,
+                                indexOutOfRangeDelegate,
+                                invalidCastDelegate,
+                                invalidOperationDelegate,
+                                ioDelegate,
+                                nullReferenceDelegate,
+                                outOfMemoryDelegate,
+                                overflowDelegate,
+                                systemDelegate);
+
+      SWIGRegisterExceptionArgumentCallbacks_CSharpcommon(
+                                argumentDelegate,
+                                argumentNullDelegate,
+                                argumentOutOfRangeDelegate);
+    }
+  }
+
+  protected static SWIGExceptionHelper swigExceptionHelper = new SWIGExceptionHelper();
+
+  // An explicit static constructor: the helper above is made before the first native call.
+  static CSharpcommonPINVOKE() {
+  }
+
   [DllImport("CSharpcommon", EntryPoint="CSharp_DateInterval_clear")]
   public static extern void DateInterval_clear(HandleRef a0);
   [DllImport("CSharpcommon", EntryPoint="CSharp_DateInterval_equal")]
