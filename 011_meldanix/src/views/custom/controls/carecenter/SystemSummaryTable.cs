@@ -34,16 +34,16 @@ namespace meldanix.views.custom.controls.carecenter
         private static ILog LOG = LogManager.GetLogger(typeof(SystemSummaryTable));
 
         private System.ComponentModel.IContainer components;
-        private meldanix.views.custom.utilities.DoubleBufferedTableLayoutPanel doubleBufferedTableLayoutPanel1;
-        private meldanix.views.custom.utilities.SmartLabel productLabel;
-        private meldanix.views.custom.utilities.SmartLabel productValue;
-        private meldanix.views.custom.utilities.SmartLabel serialLabel;
-        private meldanix.views.custom.utilities.SmartLabel serialValue;
-        private meldanix.views.custom.utilities.SmartLabel biosLabel;
-        private meldanix.views.custom.utilities.SmartLabel biosValue;
-        private meldanix.views.custom.utilities.SmartLabel warrantyLabel;
-        private meldanix.views.custom.utilities.SmartLabel warrantyValue;
-        private meldanix.views.custom.utilities.SmartLinkLabel warrantyUpgrade;
+        private meldanix.views.custom.controls.DoubleBufferedTableLayoutPanel doubleBufferedTableLayoutPanel1;
+        private meldanix.views.custom.controls.SmartLabel productLabel;
+        private meldanix.views.custom.controls.SmartLabel productValue;
+        private meldanix.views.custom.controls.SmartLabel serialLabel;
+        private meldanix.views.custom.controls.SmartLabel serialValue;
+        private meldanix.views.custom.controls.SmartLabel biosLabel;
+        private meldanix.views.custom.controls.SmartLabel biosValue;
+        private meldanix.views.custom.controls.SmartLabel warrantyLabel;
+        private meldanix.views.custom.controls.SmartLabel warrantyValue;
+        private meldanix.views.custom.controls.SmartLinkLabel warrantyUpgrade;
 
         public SystemSummaryTable()
         {
@@ -250,16 +250,16 @@ namespace meldanix.views.custom.controls.carecenter
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.doubleBufferedTableLayoutPanel1 = new meldanix.views.custom.utilities.DoubleBufferedTableLayoutPanel(this.components);
-            this.productLabel = new meldanix.views.custom.utilities.SmartLabel();
-            this.productValue = new meldanix.views.custom.utilities.SmartLabel();
-            this.serialLabel = new meldanix.views.custom.utilities.SmartLabel();
-            this.serialValue = new meldanix.views.custom.utilities.SmartLabel();
-            this.biosLabel = new meldanix.views.custom.utilities.SmartLabel();
-            this.biosValue = new meldanix.views.custom.utilities.SmartLabel();
-            this.warrantyLabel = new meldanix.views.custom.utilities.SmartLabel();
-            this.warrantyValue = new meldanix.views.custom.utilities.SmartLabel();
-            this.warrantyUpgrade = new meldanix.views.custom.utilities.SmartLinkLabel();
+            this.doubleBufferedTableLayoutPanel1 = new meldanix.views.custom.controls.DoubleBufferedTableLayoutPanel(this.components);
+            this.productLabel = new meldanix.views.custom.controls.SmartLabel();
+            this.productValue = new meldanix.views.custom.controls.SmartLabel();
+            this.serialLabel = new meldanix.views.custom.controls.SmartLabel();
+            this.serialValue = new meldanix.views.custom.controls.SmartLabel();
+            this.biosLabel = new meldanix.views.custom.controls.SmartLabel();
+            this.biosValue = new meldanix.views.custom.controls.SmartLabel();
+            this.warrantyLabel = new meldanix.views.custom.controls.SmartLabel();
+            this.warrantyValue = new meldanix.views.custom.controls.SmartLabel();
+            this.warrantyUpgrade = new meldanix.views.custom.controls.SmartLinkLabel();
             this.doubleBufferedTableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -28,10 +28,10 @@ namespace meldanix.views.custom.controls.systemtools {
         /// </summary>
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
-            this.imagesPanel = new meldanix.views.custom.controls.systemtools.DoubleBufferedTableLayoutPanel(this.components);
+            this.imagesPanel = new meldanix.views.custom.controls.DoubleBufferedTableLayoutPanel(this.components);
             this.leftImage = new System.Windows.Forms.PictureBox();
-            this.centerText = new meldanix.views.custom.utilities.SmartLabel();
-            this.rightLabel = new meldanix.views.custom.utilities.SmartLabel();
+            this.centerText = new meldanix.views.custom.controls.SmartLabel();
+            this.rightLabel = new meldanix.views.custom.controls.SmartLabel();
             this.imagesPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.leftImage)).BeginInit();
             this.SuspendLayout();
@@ -108,10 +108,10 @@ namespace meldanix.views.custom.controls.systemtools {
         }
         #endregion
 
-        private meldanix.views.custom.controls.systemtools.DoubleBufferedTableLayoutPanel imagesPanel;
+        private meldanix.views.custom.controls.DoubleBufferedTableLayoutPanel imagesPanel;
         private System.Windows.Forms.PictureBox leftImage;
-        private meldanix.views.custom.utilities.SmartLabel centerText;
-        private meldanix.views.custom.utilities.SmartLabel rightLabel;
+        private meldanix.views.custom.controls.SmartLabel centerText;
+        private meldanix.views.custom.controls.SmartLabel rightLabel;
 
         public System.Windows.Forms.PictureBox LeftImage {
             get { return leftImage; }
@@ -127,7 +127,7 @@ namespace meldanix.views.custom.controls.systemtools {
             this.rightLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
         }
 
-        public meldanix.views.custom.utilities.SmartLabel CenterLabel {
+        public meldanix.views.custom.controls.SmartLabel CenterLabel {
             get { return centerText; }
         }
 

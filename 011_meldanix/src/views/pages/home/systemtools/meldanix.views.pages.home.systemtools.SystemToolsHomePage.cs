@@ -45,7 +45,7 @@ namespace meldanix.views.pages.home.systemtools
         private BorderedImagePanel systemSummaryPanel;
         private SmartLabel toolsButton;
         private SmartLabel optionalButton;
-        private PrettyTabControl infoTab;
+        private SmartTabControl infoTab;
         private DoubleBufferedPanel newsPanel;
         private DoubleBufferedPanel troublePanel;
         private DoubleBufferedPanel messagePanel;
@@ -700,7 +700,7 @@ namespace meldanix.views.pages.home.systemtools
 			this.components = new System.ComponentModel.Container();
             this.mainPanel = new DoubleBufferedPanel(this.components);
             this.systemInformationPanel = new BorderedImagePanel();
-            this.infoTab = new PrettyTabControl();
+            this.infoTab = new SmartTabControl();
             this.advertisementPanel = new BorderedImagePanel();
             this.systemHealthButton = new HomeTwoImageTextButton();
             this.systemSecurityButton = new HomeTwoImageTextButton();

@@ -26,7 +26,7 @@ namespace meldanix.views.pages.home.touch {
 		private bool loaded = false;
 
 		private System.ComponentModel.IContainer components;
-		private StaticIconSliderControl iconSliderControl1;
+		private IconSliderControl iconSliderControl1;
 		private DoubleBufferedTableLayoutPanel doubleBufferedTableLayoutPanel1;
 		private SmartLabel modelTitleLabel;
 		private SmartLabel productTitleLabel;
@@ -242,7 +242,7 @@ namespace meldanix.views.pages.home.touch {
 			this.components = new System.ComponentModel.Container();
 			this.doubleBufferedTableLayoutPanel2 = new DoubleBufferedTableLayoutPanel(this.components);
 			this.dragTipLabel = new SmartLabel();
-			this.iconSliderControl1 = new StaticIconSliderControl();
+			this.iconSliderControl1 = new IconSliderControl();
 			this.SmartGroupBox1 = new SmartGroupBox();
 			this.doubleBufferedTableLayoutPanel1 = new DoubleBufferedTableLayoutPanel(this.components);
 			this.modelTitleLabel = new SmartLabel();

@@ -23,7 +23,7 @@ namespace meldanix.views.pages.systemscripts.touch
 
 		private System.ComponentModel.IContainer components = null;
 
-		private StaticIconSliderControl iconSliderControl1;
+		private IconSliderControl iconSliderControl1;
     
 		private bool loaded = false;
 
@@ -115,7 +115,7 @@ namespace meldanix.views.pages.systemscripts.touch
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.iconSliderControl1 = new meldanix.views.custom.controls.iconslider.StaticIconSliderControl();
+			this.iconSliderControl1 = new meldanix.views.custom.controls.iconslider.IconSliderControl();
 			this.SuspendLayout();
 			// 
 			// iconSliderControl1

@@ -225,7 +225,7 @@ namespace meldanix.views.pages.testing.scriptresult
 		private void testLogLinkImage_Click(object sender, System.EventArgs e)
 		{
 			// Show detailed test log
-			DetailedHTMLTestLogForm detailedHTMLTestLogForm = new DetailedHTMLTestLogForm(script, device);
+			DetailedTestLogForm detailedHTMLTestLogForm = new DetailedTestLogForm(script, device);
 			detailedHTMLTestLogForm.ShowDialog();
 		}
 

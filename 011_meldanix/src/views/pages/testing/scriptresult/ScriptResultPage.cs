@@ -347,7 +347,7 @@ namespace meldanix.views.pages.testing.scriptresult
         /// </summary>
         private void showDetailedTestLog()
         {
-            DetailedHTMLTestLogForm detailedLogForm = new DetailedHTMLTestLogForm(script, device);
+            DetailedTestLogForm detailedLogForm = new DetailedTestLogForm(script, device);
             detailedLogForm.ShowDialog();
         }
 

@@ -64,8 +64,11 @@ namespace meldanix.views.windows.dialogs.carecenter
 		#endregion
 
 		#region Constructor
-		public EnumerationProgressDialog()
+		public EnumerationProgressDialog() : this(true) { }
+
+		public EnumerationProgressDialog(bool useProgressBar)
 		{
+			this.useProgressBar = useProgressBar;
 			InitializeComponent();
 			InitRegion();
 

@@ -355,7 +355,7 @@ namespace meldanix.views.pages.testing.scriptresult.carecenter
         /// </summary>
         private void testResultLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            DetailedHTMLTestLogForm form = new DetailedHTMLTestLogForm(script, device);
+            DetailedTestLogForm form = new DetailedTestLogForm(script, device);
             form.ShowDialog();
         }
 
