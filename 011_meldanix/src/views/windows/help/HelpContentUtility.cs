@@ -15,7 +15,7 @@ namespace meldanix.views.windows.help
         /// </summary>
         public static string ReplaceTitle(string text)
         {
-            return text == null ? null : text.Replace(bs.cdx(), Localization.GetString(bs.cdy()));
+            return text == null ? null : text.Replace((string)bs.cdx(), Localization.GetString((string)bs.cdy()));
         }
 
         /// <summary>A help page of a title and a paragraph, both HTML-encoded.</summary>

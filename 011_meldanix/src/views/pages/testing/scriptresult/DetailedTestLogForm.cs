@@ -142,7 +142,7 @@ namespace meldanix.views.pages.testing.scriptresult
 		/// </summary>
 		private void strc_OnSummaryTestResultControlTitleClicked(object sender, EventArgs e)
 		{
-			DetailedTestResultControl dtrs = sender as DetailedTestResultControl;
+			TestResultControl dtrs = sender as TestResultControl;
 
 			if (dtrs != null)
 			{
@@ -154,7 +154,7 @@ namespace meldanix.views.pages.testing.scriptresult
 					// collapse all the other detailed test result controls
 					foreach (Control c in resultsPanel.Controls)
 					{
-						DetailedTestResultControl dtr = c as DetailedTestResultControl;
+						TestResultControl dtr = c as TestResultControl;
 						if (dtr != null && dtr.isDisplayingDetailContent())
 							dtr.HideDetailContent();
 					}
@@ -167,7 +167,7 @@ namespace meldanix.views.pages.testing.scriptresult
 			}
 			// Expanding or collapsing changes the content height, so the scroll area is resized
 			// afterwards. This and the restyling run even when the sender is not a
-			// DetailedTestResultControl.
+			// TestResultControl.
 			this.bodyPanel.AutoScrollMinSize = scrollingContentPanel.PreferredSize;
 			DialogStyle.DialogStyleUtility.SetDialogStyleRec(this, true);
 		}
