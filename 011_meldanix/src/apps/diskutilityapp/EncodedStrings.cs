@@ -7,6 +7,10 @@ namespace meldanix.apps.diskutilityapp
     /// </summary>
     internal sealed partial class EncodedStrings
     {
+        // The table's data (kw: the Encoding, kv: the byte[]) is not in the source: left unset.
+        internal static object kw;
+        internal static object kv;
+
         /// <summary>
         /// Decodes count bytes starting at offset. Encoding.GetString throws if offset plus count
         /// runs past the end of the array. Both fields are cast again on every call.
