@@ -14,7 +14,7 @@ namespace meldanix.models.properties
 	/// This class wraps MELDANIXLocale and LocalizedResource.
 	/// </summary>
 	
-    class Localization
+    partial class Localization
     {
         #region fields
 
