@@ -1,17 +1,13 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using meldanix.view;
 using meldanix.controllers;
 using meldanix.Properties;
-using meldanix.controllers.actions.factory;
 using log4net.Repository;
 using log4net;
 using log4net.Layout;
 using log4net.Appender;
 using log4net.Core;
-using meldanix.models.sysinfo.firewall;
-using meldanix.models.sysinfo.evt.converter;
 using meldanix.controllers.actions.utility;
 using meldanix.models.properties;
 

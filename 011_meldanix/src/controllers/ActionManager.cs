@@ -3,13 +3,9 @@ using System.Windows.Forms;
 using log4net;
 
 using meldanix.apps.testapp;
-using meldanix.models.diskutility;
 using meldanix.helpers.externalinterfaces;
-using meldanix.controllers.network;
-using meldanix.util;
 using meldanix.controllers;
 using meldanix.models.scriptlet;
-using meldanix.models.navigation;
 using meldanix.models;
 using meldanix.controllers.actions.pagenav;
 using meldanix.views.layouts;

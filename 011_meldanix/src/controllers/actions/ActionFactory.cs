@@ -1,22 +1,16 @@
 using System;
 
 using meldanix;
-using meldanix.util;
 using meldanix.helpers.externalinterfaces;
 using meldanix.controllers.actions.utility;
 using meldanix.controllers.actions.systemmodification;
-using meldanix.controllers.actions.sandbox;
 using meldanix.apps.testapp;
 using meldanix.controllers.actions.pagenav;
-using meldanix.controllers.actions.diagnostic.corecomp;
 using meldanix.models;
 using meldanix.models.externaltools;
-using meldanix.controllers.actions.diagnostic;
 using meldanix.controllers.actions.testing;
 using meldanix.models.script;
 using asapi;
-using feedback.http.client;
-using meldanix.models.feedback;
 
 namespace meldanix.controllers.actions
 {

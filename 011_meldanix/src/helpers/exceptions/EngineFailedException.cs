@@ -2,11 +2,8 @@ using System;
 using log4net;
 using asapi;
 using meldanix.models.properties;
-using meldanix.models.properties.errors;
 using meldanix.models.engine;
-using meldanix.controllers.results;
 using meldanix.views.windows.dialogs.errors;
-using meldanix.models.exceptions;
 using meldanix.controllers;
 using meldanix.controllers.actions.utility;
 

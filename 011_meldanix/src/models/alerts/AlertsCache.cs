@@ -5,11 +5,9 @@ using meldanix.helpers.externalinterfaces;
 using asapi;
 
 using System.Collections;
-using meldanix.models.config;
 using meldanix.models.properties;
 using meldanix.controllers.actions.pagenav;
 using meldanix.controllers;
-using meldanix.diskutilityapp;
 using meldanix.models.scriptlet.external;
 
 namespace meldanix.models.alerts

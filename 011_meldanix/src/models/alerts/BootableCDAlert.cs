@@ -3,9 +3,7 @@ using System.Text;
 using meldanix.helpers.externalinterfaces;
 using asapi;
 using meldanix.models.properties;
-using meldanix.diskutilityapp;
 
-using meldanix.models.scriptlet.SUHelpers;
 
 
 namespace meldanix.models.alerts

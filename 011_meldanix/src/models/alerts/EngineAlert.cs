@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using meldanix.models.config;
 using meldanix.helpers.externalinterfaces;
 using asapi;
 using meldanix.models.properties;

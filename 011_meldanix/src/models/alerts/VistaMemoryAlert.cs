@@ -4,7 +4,6 @@ using System.Text;
 using meldanix.helpers.externalinterfaces;
 using asapi;
 using meldanix.models.properties;
-using meldanix.diskutilityapp;
 using log4net;
 
 namespace meldanix.models.alerts

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 
 using meldanix.helpers.externalinterfaces;
-using meldanix.util;
 using meldanix.models.properties;
 
 using System.Security.Permissions;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using asapi;
 using meldanix.models.device;
 using meldanix.models.module;
-using meldanix.models.property;
 using meldanix.controllers;
 
 namespace meldanix.models.categorizer

@@ -6,7 +6,6 @@ namespace meldanix.models.engine
 
     using meldanix.models.device;
     using meldanix.models.properties;
-    using meldanix.models.settings;
 
     /// <summary>
     /// Event arguments containing information about a state transition.

@@ -1,6 +1,5 @@
 namespace meldanix.models.engine
 {
-    using meldanix.models.state;
 
 
     /// <summary>

@@ -6,7 +6,6 @@ using asapi;
 using meldanix.models.properties;
 using meldanix.controllers;
 using meldanix.controllers.actions.utility;
-using meldanix.controllers.results;
 using meldanix.views;
 using meldanix.views.windows.dialogs.carecenter;
 

@@ -1,9 +1,6 @@
 using System;
 using asapi;
 using meldanix.helpers.externalinterfaces;
-using meldanix.models.base_.utils;
-using meldanix.models.parameters.queries;
-using meldanix.models.parameters.settings;
 using meldanix.models.scriptlet.external;
 
 namespace meldanix.models.engine

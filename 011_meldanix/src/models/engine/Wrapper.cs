@@ -13,7 +13,6 @@ using log4net.Appender;
 using log4net.Layout;
 using log4net.Repository.Hierarchy;
 using log4net.Core;
-using meldanix.utilities;
 
 namespace meldanix.models.engine
 {

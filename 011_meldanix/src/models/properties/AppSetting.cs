@@ -11,13 +11,10 @@ using System.Linq.Expressions;
 using System.Web;
 using System.Runtime;
 
-using meldanix.main;
 using Microsoft.Win32;
-using libCSharpCommonCS;
 using meldanix.models.profiler;
 using asapi;
 using System.Diagnostics;
-using scriptlet;
 using meldanix.apps.diskutilityapp;
 using meldanix.models.scriptlet;
 using log4net;

@@ -2,9 +2,6 @@ namespace meldanix.models.properties
 {
 	using System;
 	using asapi;
-	using ExternalInterfaces;
-	using Logging;
-	using Utility;
 	using meldanix.helpers.externalinterfaces;
 	using meldanix.models.scriptlet.external;
 	

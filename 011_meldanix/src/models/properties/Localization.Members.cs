@@ -120,7 +120,7 @@ namespace meldanix.models.properties
         public const String TEARDOWN_LEGACY_CUSTOMER = "";
         public const String TEARDOWN_LEGACY_TASKARGS = "--schedule";
         public const String TEARDOWN_LEGACY_TASKNAME = "meldanix";
-        public const String TOGGLE_DIV_LAYER = "TOGGLE_DIV_LAYER";
+        public const String TOGGLE_DIV_LAYER = "^h";
         public const String TROUBLESHOOT = "TROUBLESHOOT";
         public const String UTILITIES_IMG_CONTROL_PANEL = "UTILITIES_IMG_CONTROL_PANEL";
         public const String UTILITIES_IMG_DEVICE_MANAGER = "UTILITIES_IMG_DEVICE_MANAGER";

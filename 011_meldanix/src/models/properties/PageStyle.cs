@@ -1,6 +1,5 @@
 namespace meldanix.models.properties
 {
-    using models.settings;
     /// <summary>
     /// Represents the types of style of Sysinfo and Device pages
     /// </summary>

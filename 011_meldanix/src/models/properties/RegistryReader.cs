@@ -96,6 +96,14 @@ namespace meldanix.models.properties
       throw new ApplicationException((string)bs.aoo());
     }
 
+    /// <summary>
+    /// The (key, value name) pairs held in the storage file; none when reading the registry.
+    /// </summary>
+    public List<KeyValuePair<string, string>> GetKeys()
+    {
+      return storedValues_ == null ? new List<KeyValuePair<string, string>>() : new List<KeyValuePair<string, string>>(storedValues_.Keys);
+    }
+
     private string GetStringFromRegistry(string key, string value)
     {
       MeldanixStringReference valueReference = new MeldanixStringReference();

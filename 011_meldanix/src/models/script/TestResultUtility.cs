@@ -4,7 +4,6 @@ using System.Text;
 
 using asapi;
 
-using meldanix.models.appsession;
 using meldanix.models.properties;
 using meldanix.models.script.scriptresult;
 

@@ -4,7 +4,6 @@ using asapi;
 
 using meldanix.models.script;
 using meldanix.models.script.scriptresult;
-using meldanix.models.xml;
 
 namespace meldanix.models.version
 {

@@ -1,6 +1,5 @@
 using System.Text;
 using System.Windows.Forms;
-using meldanix.helperclasses;
 using meldanix.helpers.externalinterfaces;
 using meldanix.views.pages;
 using meldanix.views.pages.dialogs;
@@ -11,7 +10,6 @@ using meldanix.models.properties;
 using meldanix.views.pages.advancedtools;
 using meldanix.views.pages.scriptletsolutionpage;
 using log4net;
-using AppRelationship;
 using meldanix.views.custom.controls.carecenter;
 using asapi;
 

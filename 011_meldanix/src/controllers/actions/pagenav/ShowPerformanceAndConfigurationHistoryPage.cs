@@ -2,8 +2,6 @@ using meldanix.helpers.externalinterfaces;
 using meldanix.views.pages.advancedtools;
 using meldanix.models.properties;
 using log4net;
-using meldanix.properties;
-using AppRelationship;
 using meldanix.views.pages.solutions;
 using meldanix.views.custom.controls.carecenter;
 

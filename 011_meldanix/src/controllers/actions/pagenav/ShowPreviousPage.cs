@@ -1,8 +1,6 @@
-using meldanix.helperclasses;
 using meldanix.controllers.actions;
 using meldanix.controllers;
 using meldanix.helpers.externalinterfaces;
-using meldanix.properties;
 
 namespace meldanix.controllers.actions.pagenav
 {

@@ -1,11 +1,8 @@
-using meldanix.helperclasses;
 using meldanix.helpers.externalinterfaces;
 using meldanix.views.pages.disabled;
 using meldanix.views.pages.scriptletsolutionpage;
-using meldanix.properties;
 using log4net;
 using meldanix.models.properties;
-using AppRelationship;
 using meldanix.views.custom.controls.carecenter;
 using System.Windows.Forms;
 using asapi;

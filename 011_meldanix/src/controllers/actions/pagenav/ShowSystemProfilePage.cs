@@ -3,7 +3,6 @@ using log4net;
 using asapi;
 using meldanix.apps;
 using meldanix.controllers;
-using meldanix.core;
 
 using meldanix.helpers.externalinterfaces;
 using meldanix.views.pages.profiler;

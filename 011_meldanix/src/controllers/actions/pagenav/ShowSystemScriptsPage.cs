@@ -1,14 +1,11 @@
 using meldanix.apps;
 using meldanix.controllers;
-using meldanix.core;
 using meldanix.helpers.externalinterfaces;
-using meldanix.models.analytics;
 using meldanix.models.properties;
 using meldanix.views.pages.health;
 
 using meldanix.views.pages.systemscripts;
 using meldanix.views.pages.systemscripts.touch;
-using utilities;
 
 namespace meldanix.controllers.actions.pagenav
 {

@@ -1,14 +1,11 @@
 using System.Text;
 using meldanix.apps;
 using meldanix.controllers;
-using meldanix.core;
 using meldanix.helpers.externalinterfaces;
-using meldanix.models.analytics;
 using meldanix.models.properties;
 using meldanix.views.custom.controls.carecenter;
 using meldanix.views.pages.health;
 using meldanix.views.pages.systemsecurity;
-using utilities;
 
 namespace meldanix.controllers.actions.pagenav
 {

@@ -1,7 +1,6 @@
 using System.Text;
 using log4net;
 using meldanix.controllers;
-using meldanix.core;
 using meldanix.helpers.externalinterfaces;
 using meldanix.views.pages.version;
 using meldanix.models.properties;

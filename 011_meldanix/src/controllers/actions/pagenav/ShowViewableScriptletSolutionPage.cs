@@ -1,5 +1,4 @@
 using meldanix.controllers;
-using meldanix.core;
 using meldanix.helpers.externalinterfaces;
 using meldanix.models.properties;
 using meldanix.models.scriptlet.views;

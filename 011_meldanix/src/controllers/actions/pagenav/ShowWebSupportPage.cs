@@ -1,13 +1,10 @@
 using meldanix.apps;
 using meldanix.controllers;
-using meldanix.core;
 using meldanix.helpers.externalinterfaces;
-using meldanix.models.analytics;
 using meldanix.models.properties;
 using meldanix.views.custom.controls.carecenter;
 using meldanix.views.pages.web_and_support;
 using meldanix.views.pages.web;
-using utilities;
 
 namespace meldanix.controllers.actions.pagenav
 {

@@ -2,7 +2,6 @@ using System;
 
 using Microsoft.Win32;
 using meldanix.helpers.externalinterfaces;
-using meldanix.core;
 using meldanix.models.properties;
 
 

@@ -1,7 +1,6 @@
 using Microsoft.Win32;
 
 using meldanix.helpers.externalinterfaces;
-using meldanix.core;
 using meldanix.apps;
 
 

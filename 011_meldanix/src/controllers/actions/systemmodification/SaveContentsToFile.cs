@@ -3,8 +3,6 @@ using System;
 using meldanix.helpers.externalinterfaces;
 using meldanix.models.scriptlet;
 using meldanix.models.scriptlet.views;
-using meldanix.controllers.helpers;
-using meldanix.core;
 
 using log4net;
 using System.IO;

@@ -1,5 +1,4 @@
 using meldanix.helpers.externalinterfaces;
-using meldanix.core;
 using meldanix.models.properties;
 using asapi;
 

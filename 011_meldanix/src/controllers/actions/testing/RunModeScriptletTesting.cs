@@ -5,9 +5,7 @@ using meldanix.helpers.externalinterfaces;
 using meldanix.models.scriptlet.loader;
 using meldanix.models.scriptlet;
 using log4net;
-using meldanix.models.scriptlet.mocks;
 using meldanix.helpers.Utilities;
-using meldanix.helpers.pcdsystem.os;
 using asapi;
 
 

@@ -1,15 +1,11 @@
 using System.Threading;
-using meldanix.models.script.constants;
 using meldanix.models.script;
-using meldanix.gui.es;
 using meldanix.helpers.externalinterfaces;
 using meldanix.views.windows.initialwindow.mainwindow;
 using System.Windows;
 using meldanix.helpers.exceptions;
 using meldanix.models.sysinfo;
 using meldanix.views.windows.messagebox;
-using meldanix.helpers.pcdsystem.os;
-using meldanix.models.script.interpreter;
 using log4net;
 using meldanix.models.scriptlet.observers;
 using meldanix.apps.diskutilityapp;

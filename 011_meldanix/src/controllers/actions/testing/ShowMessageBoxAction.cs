@@ -1,12 +1,10 @@
 using meldanix.helpers.exceptions;
 using meldanix.helpers.externalinterfaces;
-using meldanix.models.configuration;
 using meldanix.views.windows.document;
 using meldanix.views.windows.initialwindow.mainwindow;
 using asapi;
 using System.Windows;
 using System.Windows.Forms;
-using meldanix.models.customization;
 using meldanix.views.windows.messagebox;
 using MessageBox = asapi.MessageBox;
 

@@ -4,7 +4,6 @@ using meldanix.helpers.externalinterfaces;
 using meldanix.models.sysinfo.custom;
 using System.Collections.Generic;
 using meldanix.models.properties;
-using meldanix.helpers.pcdsystem.diskmgmt;
 using meldanix.helpers.Utilities;
 
 

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using asapi;
 using log4net;
-using MessageManager;
 using meldanix.helpers.externalinterfaces;
 using meldanix.controllers.actions;
 using meldanix.helpers;

@@ -2,8 +2,6 @@ using System;
 
 using asapi;
 
-using meldanix.models.script.terminationinfo;
-using meldanix.models.test.failures;
 
 namespace meldanix.models.script.scriptresult
 {

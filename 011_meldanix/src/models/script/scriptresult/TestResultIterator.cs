@@ -7,9 +7,7 @@ using log4net;
 
 using asapi;
 using meldanix.models.script.scriptresult;
-using meldanix.apps.systemutility.pcdr.common;
 using meldanix.apps.diskutilityapp;
-using meldanix.models.application;
 using meldanix.models.properties;
 
 namespace meldanix.models.script.scriptresult

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using meldanix.models.persist;
 using meldanix.controllers;
 using System.Xml;
 using System.ComponentModel;

@@ -6,8 +6,6 @@ namespace meldanix.models.sysinfo.log
 
 	using meldanix.models.script;
 	using meldanix.models.script.scriptresult;
-	using meldanix.models.appsession;
-	using meldanix.models.sysinfo.sysinfoforlog;
 
 	/// <summary>
 	/// Iterates the passed device for information, including its child

@@ -3,9 +3,7 @@ namespace meldanix.models.sysinfo.log
 	using System;
 	using System.Text;
 
-	using meldanix.models.xml;
 	using meldanix.models.script.scriptresult;
-	using meldanix.models.appsession;
 	using asapi;
 
 	class TextSysinfoForLogHandler : ISysinfoForLogHandler

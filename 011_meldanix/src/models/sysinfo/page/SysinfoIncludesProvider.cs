@@ -1,9 +1,6 @@
 using System.Web.UI;
 using System.Xml;
 using meldanix.helpers;
-using meldanix.interfaces.models;
-using meldanix.interfaces.models.prefdef;
-using meldanix.models.prefdef.parser;
 
 namespace meldanix.models.sysinfo.page
 {
