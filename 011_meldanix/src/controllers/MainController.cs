@@ -62,6 +62,8 @@ using DiskScannerCSharp;
 
 namespace meldanix.controllers
 {
+    using MessageBox = System.Windows.Forms.MessageBox;
+    using DateTime = System.DateTime;
     public partial class MainController : IDisposable, MainControllerInterface
     {
         // do not throw any execeptions beyond inititialization of LOG directory etc. , as exception loggers needs LOG   

@@ -3,6 +3,7 @@ using log4net;
 
 namespace meldanix.helpers.Utilities
 {
+    using DateTime = System.DateTime;
     /// <summary>
     /// Meant for a using block: the wall-clock time from construction to Dispose is logged at debug
     /// level.

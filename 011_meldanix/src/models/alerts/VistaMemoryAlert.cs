@@ -8,6 +8,7 @@ using log4net;
 
 namespace meldanix.models.alerts
 {
+    using DateTime = System.DateTime;
     /// <summary>
     /// Memory-diagnostic alert, shown only on Vista-family systems.
     /// </summary>

@@ -13,6 +13,7 @@ using meldanix.apps.diskutilityapp;
 
 namespace meldanix.models.alerts
 {
+    using DateTime = System.DateTime;
     /// <summary>
     /// Disk health warning alert limited to Windows Vista; each instance wraps a single disk
     /// diagnostic event.

@@ -6,6 +6,7 @@ using System.Text;
 
 namespace meldanix.models.datetime
 {
+    using DateTime = System.DateTime;
 	/// <summary>
 	/// This class provides API's to convert asapi.DateTime to DateTime.
 	/// </summary>

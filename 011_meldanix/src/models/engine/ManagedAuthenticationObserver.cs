@@ -11,6 +11,7 @@ using meldanix.views.windows.dialogs.carecenter;
 
 namespace meldanix.models.engine
 {
+    using MessageBox = System.Windows.Forms.MessageBox;
 	class ManagedAuthenticationObserver : AuthenticationObserver
 	{
 		private ILog LOG = LogManager.GetLogger(typeof(AuthenticationObserver));

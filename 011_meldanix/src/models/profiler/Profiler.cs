@@ -8,6 +8,7 @@ using meldanix.models.properties;
 using LocalizationAccess = meldanix.models.properties.Localization;
 
 namespace meldanix.models.profiler {
+    using MessageBox = System.Windows.Forms.MessageBox;
 
     /// <summary>
     /// Saves a fresh snapshot of the machine and compares it with one stored earlier.

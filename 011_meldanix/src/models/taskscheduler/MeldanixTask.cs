@@ -6,6 +6,7 @@ using System.Collections.Generic;
 
 namespace meldanix.models.taskscheduler
 {
+    using DateTime = System.DateTime;
     /// <summary>
     /// Class wrapping TaskScheduler functionality for the installer
     /// </summary>

@@ -7,6 +7,7 @@ using meldanix.models.script.scriptresult;
 
 namespace meldanix.models.version
 {
+    using Version = asapi.Version;
 	class VersionUtility
 	{
 		public static string GetVersion(string sSeparator)

@@ -15,6 +15,7 @@ using asapi;
 
 namespace meldanix.controllers.actions.pagenav
 {
+    using MessageBox = System.Windows.Forms.MessageBox;
 	/// <summary>
 	/// Summary description for ShowNetworkAppPage.
 	/// </summary>

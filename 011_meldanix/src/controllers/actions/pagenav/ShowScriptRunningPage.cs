@@ -24,6 +24,7 @@ using meldanix.views.pages.testing.scriptrunning.windowed;
 using meldanix.views.windows.dialogs;
 namespace meldanix.controllers.actions.pagenav
 {
+    using MessageBox = System.Windows.Forms.MessageBox;
 	/// <summary>
 	/// Corresponds to the ShowScriptRunningPage Page.
 	/// </summary>

@@ -1,4 +1,5 @@
 namespace meldanix.controllers.actions.utility {
+    using Version = asapi.Version;
     using meldanix.views.windows.dialogs;
     using System;
     using System.Management;

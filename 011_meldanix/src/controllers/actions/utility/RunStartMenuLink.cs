@@ -11,6 +11,7 @@ using meldanix.helpers.externalinterfaces;
 
 namespace meldanix.controllers.actions.utility
 {
+    using DateTime = System.DateTime;
 public partial class RunStartMenuLink : IAction, StartMenuLink
 {
   static ILog log_ = log4net.LogManager.GetLogger(typeof(RunStartMenuLink));

@@ -5,6 +5,7 @@ using asapi;
 
 namespace meldanix.models.script.scriptresult
 {
+    using DateTime = System.DateTime;
     #region interface
     /// <summary>
     /// Interface that decouples the low level work and the representation

@@ -12,6 +12,7 @@ using meldanix.models.properties;
 
 namespace meldanix.models.script.scriptresult
 {
+    using DateTime = System.DateTime;
     /// <summary>
     /// Fires off events for a MultiPassTestRun so the calling UI can iterate over the results.
     /// </summary>

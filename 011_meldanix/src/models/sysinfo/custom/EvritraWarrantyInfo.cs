@@ -6,6 +6,7 @@ using meldanix.helpers.Utilities;
 using Meldanix.DataStore;
 
 namespace meldanix.models.sysinfo.custom{
+    using DateTime = System.DateTime;
     // This class is a custom Sysinfo gatherer. It implements the
     // interface SysinfoGathererInterface
     internal class EvritraWarrantyInfo : SysinfoGathererInterface
