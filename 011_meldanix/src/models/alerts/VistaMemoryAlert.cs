@@ -4,11 +4,11 @@ using System.Text;
 using meldanix.helpers.externalinterfaces;
 using asapi;
 using meldanix.models.properties;
-using meldanix.diskutilityapp;
 using log4net;
 
 namespace meldanix.models.alerts
 {
+    using DateTime = System.DateTime;
     /// <summary>
     /// Memory-diagnostic alert, shown only on Vista-family systems.
     /// </summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 
 using meldanix.helpers.externalinterfaces;
-using meldanix.util;
 using meldanix.models.properties;
 
 using System.Security.Permissions;
@@ -14,6 +13,7 @@ using meldanix.apps.diskutilityapp;
 
 namespace meldanix.models.alerts
 {
+    using DateTime = System.DateTime;
     /// <summary>
     /// Disk health warning alert limited to Windows Vista; each instance wraps a single disk
     /// diagnostic event.
