@@ -8,11 +8,8 @@ using meldanix.controllers.actions.utility;
 using meldanix.helpers.externalinterfaces;
 using meldanix.models.externaltools;
 using meldanix.models.properties;
-using meldanix.models.reporting;
 using meldanix.models.test;
 using meldanix.views.custom;
-using meldanix.schemas.externaltools;
-using meldanix.controllers.actions.report;
 
 namespace meldanix.views.contextmenu
 {

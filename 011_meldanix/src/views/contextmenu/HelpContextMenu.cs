@@ -9,11 +9,8 @@ using meldanix.controllers.actions.utility;
 using meldanix.helpers.externalinterfaces;
 using meldanix.models.externaltools;
 using meldanix.models.properties;
-using meldanix.models.reporting;
 using meldanix.models.test;
-using meldanix.templatemodels.collectorpagemodels;
 using meldanix.views.custom;
-using meldanix.schemas.externaltools;
 
 namespace meldanix.views.contextmenu
 {

@@ -2,15 +2,10 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using meldanix.controllers;
-using meldanix.models.discovery;
-using meldanix.controllers.bootstrapper;
 using meldanix.controllers.actions;
 using meldanix.controllers.actions.utility;
-using meldanix.models.utilities;
 using meldanix.views.custom.utilities;
 using meldanix.models.properties;
-using meldanix.models.events;
-using meldanix.models.logging;
 using meldanix.apps.diskutilityapp;
 
 namespace meldanix.views.custom.controls

@@ -1,14 +1,8 @@
 using System;
-using meldanix.models.autolaunch;
 using meldanix.models.script;
-using meldanix.models.landingpage;
 using log4net;
-using meldanix.views.forms;
-using meldanix.controllers.pagenav;
 using meldanix.controllers;
-using meldanix.models.interfaceclasses;
 using meldanix.models.properties;
-using meldanix.models.style;
 
 namespace meldanix.views.custom.controls {
     /// <summary>

@@ -7,8 +7,6 @@ using System.Drawing;
 using meldanix.models.device;
 using meldanix.models.properties;
 using meldanix.views.pages.sysinfo;
-using meldanix.controller.actions.device;
-using meldanix.models.device.preferences;
 using meldanix.apps.diskutilityapp;
 
 namespace meldanix.views.custom.controls

@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using meldanix.controllers.properties;
 using meldanix.models.properties;
-using meldanix.util;
 using log4net;
 
 namespace meldanix.views.custom.controls {

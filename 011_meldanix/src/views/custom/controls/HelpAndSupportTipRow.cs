@@ -1,12 +1,7 @@
 using System;
-using meldanix.models.autolaunch;
 using meldanix.models.script;
-using meldanix.models.landingpage;
 using log4net;
-using meldanix.views.forms;
-using meldanix.controllers.pagenav;
 using meldanix.controllers;
-using meldanix.models.style;
 using meldanix.models.properties;
 
 namespace meldanix.views.custom.controls {

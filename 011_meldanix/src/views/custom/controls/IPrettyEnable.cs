@@ -1,7 +1,5 @@
 namespace meldanix.views.custom.controls
 {
-    using meldanix.config.common;
-    using meldanix.controllers.ResourceBundles;
     using meldanix.models.properties;
     using meldanix.views.custom;
 

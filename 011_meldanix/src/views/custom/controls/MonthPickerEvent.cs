@@ -1,7 +1,6 @@
 namespace meldanix.views.custom.controls
 {
     using meldanix.models;
-    using meldanix.models.scheduler;
 
     using System.Windows.Forms;
 

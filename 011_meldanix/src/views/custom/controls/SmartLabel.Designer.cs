@@ -6,7 +6,6 @@ using System.Drawing.Text;
 using System.Windows.Forms;
 using log4net;
 using meldanix.models.properties;
-using meldanix.models.app.diskutility;
 using meldanix.views.custom.utilities;
 using meldanix.views.custom.utilities.DialogStyle;
 

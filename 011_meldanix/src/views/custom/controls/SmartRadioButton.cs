@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using meldanix.models.custom.forms;
 using meldanix.models.properties;
 
 namespace meldanix.views.custom.controls

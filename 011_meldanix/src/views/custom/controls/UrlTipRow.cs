@@ -1,14 +1,10 @@
 using System;
 using meldanix.models.script;
-using meldanix.models.landingpage;
 using log4net;
-using meldanix.controllers.pagenav;
 using meldanix.controllers;
 using asapi;
 using meldanix.views;
 using System.Windows.Forms;
-using meldanix.models.interfaceclasses;
-using meldanix.models.style;
 using meldanix.models.properties;
 
 namespace meldanix.views.custom.controls {

@@ -5,8 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 using System.Drawing.Imaging;
 using meldanix.models.properties;
-using meldanix.common.data.structs;
-using meldanix.views.custom.images;
 
 namespace meldanix.views.custom.controls
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Text;
-using meldanix.models.interfaces;
 using meldanix.models.properties;
-using meldanix.models.action;
 
 using meldanix.views.custom.utilities;
 using meldanix.models.version;

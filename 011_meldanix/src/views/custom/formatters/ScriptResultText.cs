@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using asapi;
-using MELDANIXAppInterfaces;
 using meldanix.models.device;
 using meldanix.models.properties;
 using meldanix.models.script;

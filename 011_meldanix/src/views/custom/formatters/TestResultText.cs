@@ -1,11 +1,7 @@
 using System;
 using System.Text;
-using meldanix.models.common;
-using meldanix.models.formatters;
 using meldanix.models.test;
 using meldanix.models.script.scriptresult;
-using meldanix.models.ibe;
-using meldanix.models.tip;
 using meldanix.models.properties;
 using meldanix.apps.diskutilityapp;
 

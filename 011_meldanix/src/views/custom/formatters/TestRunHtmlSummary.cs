@@ -7,7 +7,6 @@ namespace meldanix.views.custom.formatters
     using apps.diskutilityapp;
     using asapi;
     using controllers;
-    using helpers.Logging.Log4NetExtensions;
     using log4net;
     using log4net.Core;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using asapi;
-using MELDANIXAppInterfaces;
 using meldanix.models.device;
 using meldanix.models.properties;
 using meldanix.models.script;

@@ -1,14 +1,10 @@
 using meldanix.controllers;
 using meldanix.controllers.actions.pagenav;
 using meldanix.controllers.actions.utility;
-using meldanix.controllers.utility.diagnostics;
-using meldanix.models.diagnostics;
 using meldanix.models.properties;
 using meldanix.views.contextmenu;
 using meldanix.views.custom.controls;
 using meldanix.views.custom.utilities;
-using meldanix.views.events;
-using meldanix.views.properties;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -4,9 +4,7 @@ using meldanix;
 using meldanix.views.custom.controls;
 using meldanix.models.properties;
 using meldanix.apps.diskutilityapp;
-using meldanix.views.utilities.controls;
 using meldanix.controllers;
-using meldanix.constants;
 using System.Drawing;
 
 namespace meldanix.views.footers.touch {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using log4net;
 
 using meldanix.apps.diskutilityapp;
-using meldanix.models.net;
 using meldanix.models.properties;
 using meldanix.views.custom.controls;
 

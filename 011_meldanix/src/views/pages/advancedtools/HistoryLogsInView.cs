@@ -2,27 +2,12 @@ using System.Windows.Forms;
 using asapi;
 using System.Collections.Generic;
 using System.ComponentModel;
-using pcdr;
 using meldanix.views.layouts;
-using meldanix.collections;
-using meldanix.controllers.Commands;
-using meldanix.models.backupandrecover;
-using meldanix.models.checkdsk;
-using meldanix.models.diskcleanup;
-using meldanix.models.filemgmt;
-using meldanix.models.harddriveinfo;
-using meldanix.models.historylogs;
 using meldanix.models.properties;
 using meldanix.models.sysinfo;
 using meldanix.models.sysinfo.custom;
-using meldanix.views.custom.dialogs;
-using meldanix.views.pages.filemgmt;
-using meldanix.models.scan;
-using meldanix.launcher.qoperations;
 using meldanix.views.custom.controls.carecenter;
-using pcdr.cipc.operations;
 using meldanix.views.custom.controls;
-using pcdr.apis.appinfo;
 
 namespace meldanix.views.pages.advancedtools
 {

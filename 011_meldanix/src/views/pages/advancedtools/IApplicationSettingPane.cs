@@ -1,7 +1,5 @@
 namespace meldanix.views.pages.advancedtools
 {
-    using meldanix.controllers.ResourceBundles;
-    using meldanix.helpers.graphics.drawmachine;
 
     using System;
 

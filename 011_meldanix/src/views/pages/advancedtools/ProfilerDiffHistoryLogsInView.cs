@@ -2,10 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 
 using System.Windows.Forms;
-using meldanix.compatibility;
 using meldanix.controllers;
-using meldanix.language;
-using meldanix.logging;
 
 using meldanix.views.custom.controls.carecenter;
 using meldanix.views.pages.historyreports;

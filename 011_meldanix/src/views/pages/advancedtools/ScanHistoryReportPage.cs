@@ -14,9 +14,7 @@ using meldanix.models.datetime;
 using meldanix.models.eventdatastore;
 using meldanix.models.properties;
 using meldanix.views.custom.controls;
-using meldanix.views.custom.controls.buttonbar;
 using meldanix.views.custom.controls.carecenter;
-using meldanix.views.dialogs;
 using meldanix.views.htmltemplate;
 using meldanix.views.pages.historyreports;
 

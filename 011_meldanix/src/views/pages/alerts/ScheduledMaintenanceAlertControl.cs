@@ -6,7 +6,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 
-using sydevel.utilities;
 
 using meldanix.controllers;
 using meldanix.controllers.actions;

@@ -4,19 +4,15 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using meldanix.controllers;
-using meldanix.controllers.actions.application;
 using meldanix.controllers.actions.pagenav;
-using meldanix.controllers.actions.scriptlet;
 using meldanix.controllers.actions.utility;
 using meldanix.helpers.externalinterfaces;
 using meldanix.models.externaltools;
-using meldanix.models.knowledgebase;
 using meldanix.models.properties;
 using meldanix.models.scriptlet;
 using meldanix.models.scriptlet.loader;
 using meldanix.views.custom.controls;
 using meldanix.views.custom.utilities;
-using meldanix.views.helpers;
 using meldanix.apps.diskutilityapp;
 
 namespace meldanix.views.pages.answercenter

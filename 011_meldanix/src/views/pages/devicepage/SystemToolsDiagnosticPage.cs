@@ -2,7 +2,6 @@ using meldanix.apps.diskutilityapp;
 using meldanix.controllers;
 using meldanix.controllers.actions.pagenav;
 using meldanix.helpers.externalinterfaces;
-using meldanix.helpers.script.conditionalscripts;
 using meldanix.models.properties;
 using meldanix.models.script.conditionalscripts;
 using meldanix.views.custom.controls;

@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using meldanix.apps.diskutilityapp;
 using meldanix.controllers.actions.pagenav;
 using meldanix.models.properties;
-using meldanix.util.backgroundtask;
 using meldanix.views.custom.controls;
-using meldanix.views.custom.panels;
 
 namespace meldanix.views.pages.diagnosticsandtools
 {

@@ -11,8 +11,6 @@ using meldanix.controllers.actions.pagenav;
 using meldanix.controllers;
 using meldanix.models.script.conditionalscripts;
 using meldanix.controllers.actions.utility;
-using meldanix.models.history;
-using meldanix.models.parameters;
 using meldanix.apps.diskutilityapp.@internal;
 
 namespace meldanix.views.pages.diagnosticsandtools

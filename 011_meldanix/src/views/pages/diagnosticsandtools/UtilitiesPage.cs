@@ -7,7 +7,6 @@ using meldanix.models.properties;
 using meldanix.views.custom.controls;
 using meldanix.views.custom.controls.systemtools;
 using meldanix.controllers;
-using meldanix.interfaces.providers;
 using meldanix.views.custom.utilities;
 using meldanix.models.externaltools;
 using meldanix.helpers.externalinterfaces;

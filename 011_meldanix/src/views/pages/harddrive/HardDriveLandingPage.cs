@@ -3,7 +3,6 @@ using meldanix.apps.diskutilityapp;
 using meldanix.controllers;
 using meldanix.controllers.actions.pagenav;
 using meldanix.controllers.actions.utility;
-using meldanix.models.enums;
 using meldanix.models.externaltools;
 using meldanix.models.properties;
 using meldanix.models.script;

@@ -3,10 +3,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using meldanix.control;
 using log4net;
-using meldanix.control.scriptlet;
-using WebEnhancementTool;
 
 namespace meldanix.views.pages.home
 {

@@ -10,8 +10,6 @@ using meldanix.controllers;
 using meldanix.models;
 using meldanix.models.scriptlet;
 using meldanix.models.scriptlet.loader;
-using meldanix.src.optclean.dll.views.utils;
-using meldanix.views.pages.dialogs;
 
 #endregion
 

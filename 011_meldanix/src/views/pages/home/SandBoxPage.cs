@@ -10,18 +10,12 @@ using System.Text;
 using System.Windows.Forms;
 using meldanix.apps.diskutilityapp;
 using meldanix.controllers;
-using meldanix.models.dialog;
-using meldanix.views.pages.maintenance;
 using meldanix.models.properties;
 using meldanix.models.scriptlet;
 using meldanix.models.scriptlet.loader;
 using meldanix.models.scriptlet.views;
-using meldanix.seeds;
-using meldanix.utilities;
-using meldanix.utilities.strings;
 using meldanix.views.custom.controls;
 using meldanix.views.custom.controls.iconslider;
-using meldanix.views.dialogs;
 
 namespace meldanix.views.pages.home
 {

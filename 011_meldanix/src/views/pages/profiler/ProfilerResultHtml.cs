@@ -3,18 +3,13 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using asapi;
-using applicationpreferences;
 using meldanix.models.profiler;
 using meldanix.models.sysinfo.page;
-using meldanix.models.ui.savedialog;
 using System.Drawing.Imaging;
-using meldanix.system;
-using meldanix.controllers.eventlog;
 using meldanix.models.datetime;
 using log4net;
 using meldanix.models.properties;
 
-using distributioninformation;
 
 namespace meldanix.views.pages.profiler
 {

@@ -8,15 +8,10 @@ using asapi;
 using meldanix.apps.diskutilityapp;
 using meldanix.helpers;
 using meldanix.models.properties;
-using meldanix.models.preferences;
 using meldanix.models.profiler;
-using meldanix.models.scan;
 using meldanix.models.sysinfo.page;
-using meldanix.models.umps;
 using meldanix.views.custom.controls;
-using meldanix.views.custom.delegates;
 using meldanix.views.custom.utilities;
-using meldanix.models.dashboard;
 
 
 namespace meldanix.views.pages.profiler

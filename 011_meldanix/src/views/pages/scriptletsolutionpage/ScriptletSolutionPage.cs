@@ -1,6 +1,5 @@
 using meldanix.models.scriptlet;
 using meldanix.models.scriptlet.loader;
-using meldanix.views.common.classes.controls;
 using meldanix.apps.diskutilityapp;
 using meldanix.controllers;
 using System.Windows.Forms;

@@ -9,23 +9,11 @@ using meldanix.models.scriptlet;
 using meldanix.models.scriptlet.controller;
 using meldanix.models.scriptlet.loader;
 using meldanix.models.scriptlet.troubleshooter;
-using meldanix.models.scriptlet.troubleshooter.decision;
 using meldanix.models.scriptlet.views.solution;
 
 using meldanix.controllers;
-using meldanix.models.login;
-using meldanix.scripting;
-using meldanix.scripting.writers;
-using meldanix.scripting.dependencychecker;
-using meldanix.scripting.reader;
-using meldanix.scripting.writer;
-using meldanix.util;
 using meldanix.views.custom.controls;
-using meldanix.views.forms.individual.common;
-using meldanix.views.forms.individual.troubleshooter;
-using meldanix.Custom.Backups;
 using log4net;
-using meldanix.views.pages.gameafterburner;
 
 namespace meldanix.views.pages.solutions
 {

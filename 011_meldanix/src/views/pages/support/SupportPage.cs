@@ -12,7 +12,6 @@ using meldanix.controllers;
 using meldanix.views.custom.controls.systemtools;
 using meldanix.models.properties;
 using meldanix.views.custom.controls;
-using meldanix.files;
 using meldanix.apps.diskutilityapp;
 
 namespace meldanix.views.pages.support

@@ -7,21 +7,12 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Resources;
 using meldanix.helpers;
-using meldanix.html;
-using meldanix.logger;
 using meldanix.models.properties;
 using meldanix.models.device;
-using meldanix.controllers.device;
-using meldanix.models.tree;
-using meldanix.views.pages.diskScanning;
 using meldanix.views.custom.utilities;
 using meldanix.views.custom.formatters;
 using meldanix.views.custom.controls;
-using meldanix.views.misc.dialogs;
-using meldanix.views.dialogs;
 using asapi;
-using meldanix.controllers.properties;
-using meldanix.models.net;
 using meldanix.apps.diskutilityapp;
 
 namespace meldanix.views.pages.sysinfo

@@ -4,7 +4,6 @@
 namespace meldanix.views.pages.sysinfo {
 	using log4net;
 	using meldanix.models.properties;
-	using meldanix.models.sysinfo.page.bean.format;
 	using meldanix.views.pages.sysinfo.treeview;
 	using meldanix.views.pages.sysinfo.webbrowsercontent;
 	using meldanix.views.custom.controls;

@@ -1,10 +1,8 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using meldanix.models.devices;
 using meldanix.models.scriptlet;
 using meldanix.models.properties;
-using meldanix.models.script.form.eventargs;
 using meldanix.controllers;
 
 namespace meldanix.views.pages.systemhealth

@@ -1,11 +1,9 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using meldanix.models.devices;
 using meldanix.models.script.conditionalscripts;
 using meldanix.models.scriptlet;
 using meldanix.models.properties;
-using meldanix.models.script.form.eventargs;
 using meldanix.controllers.actions.pagenav;
 using meldanix.controllers;
 

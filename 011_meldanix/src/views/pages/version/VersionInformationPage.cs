@@ -7,7 +7,6 @@ using asapi;
 
 using meldanix.views.custom.controls;
 using meldanix.views.custom.utilities;
-using meldanix.graphics;
 using meldanix.apps.diskutilityapp;
 using meldanix.models.version;
 using meldanix.models.properties;

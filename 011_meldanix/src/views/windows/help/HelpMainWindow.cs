@@ -8,7 +8,6 @@ using System.Windows.Forms;
 
 using meldanix.views.widgets;
 using asapi;
-using meldanix.views.windows.diagnostictestpage;
 using meldanix.models.properties;
 using meldanix.helpers.Utilities;
 using meldanix.views.windows.help.contentaccessors;

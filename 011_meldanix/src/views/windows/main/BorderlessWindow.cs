@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using log4net;
 using meldanix.controllers;
-using meldanix.util;
 using meldanix.models.properties;
 using meldanix.controllers.keyboard;
 using meldanix.views.custom.controls;
@@ -307,6 +306,18 @@ namespace meldanix.views.windows.main
         }
 
         /// <summary>
+        /// Handling mouse move on the title bar: while the left button is down since a mouse
+        /// down, the window follows the mouse.
+        /// </summary>
+        public void headerTablePanel_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (dragOffset.HasValue && e.Button == MouseButtons.Left)
+            {
+                this.Location = new Point(Cursor.Position.X - dragOffset.Value.X, Cursor.Position.Y - dragOffset.Value.Y);
+            }
+        }
+
+        /// <summary>
         /// Handling layout painting event.
         /// </summary>
         /// <param name="sender">The sender object.</param>
@@ -577,12 +588,12 @@ namespace meldanix.views.windows.main
             this.Name = "BorderlessWindow";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "BorderlessWindow";
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.BorderlessWindow_MouseUp);
-            this.DoubleClick += new System.EventHandler(this.BorderlessWindow_DoubleClick);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.BorderlessWindow_MouseDown);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.headerTablePanel_MouseUp);
+            this.DoubleClick += new System.EventHandler(this.restoreButton_Click);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.headerTablePanel_MouseDown);
             this.Move += new System.EventHandler(this.BorderlessWindow_Move);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.BorderlessWindow_FormClosing);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.BorderlessWindow_MouseMove);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.headerTablePanel_MouseMove);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.BorderlessWindow_KeyDown);
             this.bodyLayoutPanel.ResumeLayout(false);
             this.headerTablePanel.ResumeLayout(false);
@@ -664,19 +675,16 @@ namespace meldanix.views.windows.main
             }
         }
 
-        void IMainWindow.add_Load(EventHandler a)
+        event EventHandler IMainWindow.Load
         {
-            this.Load += a;
+            add { this.Load += value; }
+            remove { this.Load -= value; }
         }
 
-        void IMainWindow.remove_Load(EventHandler a)
+        Rectangle IMainWindow.Bounds
         {
-            this.Load -= a;
-        }
-
-        void IMainWindow.set_Bounds(Rectangle a)
-        {
-            this.Bounds = a;
+            get { return this.Bounds; }
+            set { this.Bounds = value; }
         }
         #endregion
     }

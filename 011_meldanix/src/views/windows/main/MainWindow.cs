@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Resources;
-using meldanix.views.interfaces;
-using meldanix.views.components.layouts;
 using meldanix.views.custom.utilities;
 using meldanix.controllers;
 using meldanix.controllers.actions.utility;
@@ -12,8 +10,6 @@ using meldanix.models.version;
 using meldanix.controllers.keyboard;
 using KeyboardActionDispatcher = meldanix.controllers.keyboard.KeyboardActionDispatcher;
 using meldanix.controllers.logocompliance;
-using meldanix.models.logging;
-using meldanix.controllers.macro;
 
 namespace meldanix.views.windows.main
 {

@@ -627,6 +627,7 @@ namespace meldanix.views.windows.main
 
 		Rectangle IMainWindow.Bounds
 		{
+			get { return this.Bounds; }
 			set { this.Bounds = value; }
 		}
 

@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Forms;
-using meldanix.views.custom.utils;
 using meldanix.models.properties;
 using meldanix.views.custom.utilities;
 using meldanix.views.custom.utilities.DialogStyle;
 using meldanix.views.custom.controls;
-using meldanix.views.custom.handlers.focus;
 using meldanix.apps.diskutilityapp;
 
 namespace meldanix.views.windows.messagebox

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using meldanix.controllers;
 using meldanix.views.custom.controls;
 using meldanix.views.custom.utilities;
-using meldanix.views.utilities;
 using meldanix.models.properties;
 namespace meldanix.views.custom.controls.carecenter
 {

@@ -7,13 +7,9 @@ using System.Text;
 using System.Windows.Forms;
 
 using meldanix.controllers;
-using meldanix.models.customui;
 using meldanix.models.properties;
 using meldanix.models.scriptlet.observers;
-using meldanix.viewmodels;
-using meldanix.views.custom.containers;
 using meldanix.views.custom.utilities;
-using scriptlet.util.caching;
 
 using log4net;
 using asapi;

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using meldanix.logic;
 using meldanix.views.custom.utilities;
 using meldanix.models.properties;
 

@@ -1,4 +1,3 @@
-using meldanix.apps.categorytoolsapp;
 using log4net;
 using System;
 using System.IO;

@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using asapi;
 using meldanix.controllers;
-using meldanix.helpers.Browser;
-using meldanix.helpers.HttpLink;
 using meldanix.helpers.Utilities;
 using meldanix.models;
 using meldanix.models.properties;
-using meldanix.models.settings;
 
 namespace meldanix.views.pages.home.carecenter
 {

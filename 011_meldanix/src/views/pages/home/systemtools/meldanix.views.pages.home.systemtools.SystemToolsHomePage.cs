@@ -10,7 +10,6 @@ using meldanix.controllers.actions.pagenav;
 using meldanix.models.alerts;
 using meldanix.models.properties;
 using meldanix.views.pages.carecenteralerts;
-using meldanix.views.shared;
 using meldanix.views.custom.controls.systemtools;
 using meldanix.views.custom.controls;
 using meldanix.controllers;

@@ -13,7 +13,6 @@ using meldanix.views.custom.controls;
 using meldanix.views.custom.controls.iconslider;
 using meldanix.views.custom.utilities;
 using asapi;
-using meldanix.views.custom.enums;
 
 namespace meldanix.views.pages.home.touch {
 	/// <summary>

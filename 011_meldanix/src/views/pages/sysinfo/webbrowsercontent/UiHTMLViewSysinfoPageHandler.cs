@@ -4,7 +4,6 @@ using System.Text;
 
 using meldanix.controllers;
 using meldanix.models.sysinfo.page;
-using meldanix.models.devices;
 using meldanix.models.properties;
 using meldanix.views.custom.utilities;
 

@@ -10,7 +10,6 @@ using meldanix.models.script.conditionalscripts;
 
 using meldanix.models.properties;
 using meldanix.models.categorizer;
-using meldanix.models.devices;
 
 using meldanix.views.custom.controls.iconslider;
 using System.Collections.Generic;

@@ -7,19 +7,11 @@ using System.Web;
 using Microsoft.Win32;
 using System.ComponentModel;
 using asapi;
-using libAsapiCSharp;
-using libCSharpCommonCS;
-using libDataStoreCSharp;
 using log4net;
 using meldanix.controllers;
-using meldanix.controllers.actions.queue.testrunner;
 using meldanix.controllers.actions.utility;
-using meldanix.controllers.devices;
-using meldanix.models.diskutil;
 using meldanix.models.properties;
 using meldanix.models.script;
-using meldanix.models.system;
-using meldanix.models.test.testrunner;
 using meldanix.models.script.conditionalscripts;
 using meldanix.models.device;
 using meldanix.models.test;
@@ -27,7 +19,6 @@ using meldanix.views.custom.controls;
 using meldanix.views.custom.controls.webbrowser;
 using meldanix.views.custom.utilities;
 using meldanix.views.htmltemplate;
-using meldanix.models.diskutil.utilities;
 
 namespace meldanix.views.pages.testing.scriptconfirmation
 {

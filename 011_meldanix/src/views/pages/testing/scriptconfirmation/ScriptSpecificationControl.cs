@@ -8,8 +8,6 @@ using meldanix.models.script.conditionalscripts;
 using meldanix.views.custom.utilities;
 using meldanix.models.properties;
 using System.Drawing;
-using meldanix.helper;
-using meldanix.compatability;
 
 using asapi;
 

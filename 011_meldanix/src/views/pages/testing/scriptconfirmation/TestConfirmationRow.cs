@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using meldanix.controllers;
 using meldanix.controllers.actions.utility;
-using meldanix.models.file;
 using meldanix.models.properties;
 using meldanix.models.test;
 using asapi;

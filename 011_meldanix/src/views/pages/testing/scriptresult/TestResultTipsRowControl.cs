@@ -3,7 +3,6 @@ using log4net;
 using meldanix.apps.diskutilityapp;
 using meldanix.models.properties;
 using meldanix.models.script.scriptresult;
-using meldanix.utils;
 using meldanix.views.custom.controls;
 using System;
 using System.Windows.Forms;

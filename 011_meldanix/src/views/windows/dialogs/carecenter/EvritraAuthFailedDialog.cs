@@ -12,7 +12,6 @@ using meldanix.controllers;
 using meldanix.controllers.actions.utility;
 using meldanix.models.properties;
 using System.Windows.Forms;
-using meldanix.systemutils.utils;
 
 #endregion
 

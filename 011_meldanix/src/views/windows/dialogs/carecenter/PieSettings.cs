@@ -4,9 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using meldanix.apps.diskutilityapp;
-using meldanix.models.managers;
 using meldanix.models.properties;
-using meldanix.models.configurations;
 
 namespace meldanix.views.windows.dialogs.carecenter
 {

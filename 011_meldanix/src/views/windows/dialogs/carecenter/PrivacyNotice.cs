@@ -9,10 +9,8 @@ using System.Drawing;
 using meldanix.controllers.actions.utility;
 using meldanix.controllers;
 using meldanix.views.custom.utilities.DialogStyle;
-using meldanix.models.helpers;
 using meldanix.views.custom.utilities;
 using meldanix.views.custom.controls;
-using meldanix.views.custom.utilities.extensions.Color_;
 
 namespace meldanix.views.windows.dialogs.carecenter
 {

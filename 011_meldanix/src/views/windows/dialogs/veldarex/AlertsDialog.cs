@@ -6,7 +6,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using meldanix.models.alerts;
-using meldanix.models.constants;
 using meldanix.models.properties;
 
 namespace meldanix.views.windows.dialogs.veldarex

@@ -5,23 +5,16 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using asapi;
-using meldanix.apps.diskutilityapp.lang;
 using meldanix.controllers;
 using meldanix.controllers.actions;
 using meldanix.controllers.actions.pagenav;
 using meldanix.models.properties;
 using meldanix.models.script;
 using meldanix.models.script.conditionalscripts;
-using meldanix.models.utilities.winapi;
-using meldanix.models.utilities.debug;
 using meldanix.views.pages.advancedtools;
 using meldanix.views.custom.controls;
-using meldanix.views.overlays;
-using meldanix.views.themes;
 using meldanix.views.custom.utilities;
-using meldanix.models.localhostdata;
 using meldanix.views.custom.controls.carecenter;
-using meldanix.views.helpers;
 
 namespace meldanix.views.pages.testing.scriptconfirmation.carecenter
 {

@@ -11,7 +11,6 @@ using meldanix.views.pages.testing.scriptrunning;
 
 using meldanix.models.properties;
 using meldanix.models.script;
-using meldanix.models.control;
 
 using asapi;
 using meldanix.controllers;
