@@ -1,0 +1,11 @@
+namespace meldanix
+{
+    /// <summary>
+    /// Constants that the views read as CommonConstants.Member: keys passed to Localization.GetString, names
+    /// of images and other keys are their own names.
+    /// </summary>
+    static class CommonConstants
+    {
+        public const string WebSupport = "WebSupport";
+    }
+}
