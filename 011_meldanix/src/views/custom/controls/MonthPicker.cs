@@ -7,6 +7,7 @@ using System.Globalization;
 
 namespace meldanix.views.custom.controls
 {
+    using DateTime = System.DateTime;
 	public class MonthPicker : System.Windows.Forms.UserControl
 	{
 		DateTime currentMonthDateTime;

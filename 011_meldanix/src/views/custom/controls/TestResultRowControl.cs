@@ -19,6 +19,7 @@ using meldanix.views.pages.testing.scriptrunning;
 
 namespace meldanix.views.custom.controls
 {
+    using DateTime = System.DateTime;
    /// <summary>
    /// A single row in the results list, filled in by the tester through ITestResultHandler
    /// callbacks. OnTest and OnEvent collect data, and OnTestExit decides whether the result label

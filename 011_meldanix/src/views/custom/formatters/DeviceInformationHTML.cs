@@ -10,6 +10,7 @@ using meldanix.views.custom.utilities;
 
 namespace meldanix.views.custom.formatters
 {
+    using DateTime = System.DateTime;
 	/// <summary>
 	/// CUI/HTML implementation of IDeviceSysinfoHandler.
 	/// </summary>

@@ -6,6 +6,7 @@ using meldanix.models.version;
 
 namespace meldanix.views.custom.formatters
 {
+    using DateTime = System.DateTime;
 	/// <summary>
 	/// CUI/Text implementation of IDeviceSysinfoHandler.
 	/// </summary>

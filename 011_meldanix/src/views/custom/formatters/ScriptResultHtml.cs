@@ -16,6 +16,7 @@ using log4net;
 
 namespace meldanix.views.custom.formatters
 {
+    using DateTime = System.DateTime;
     #region ScriptResultHtml class ...
     /// <summary>
     /// Class for creating a formatted HTML String from a Script object.

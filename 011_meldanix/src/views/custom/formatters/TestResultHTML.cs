@@ -9,6 +9,7 @@ using meldanix.views.custom.utilities;
 
 namespace meldanix.views.custom.formatters
 {
+    using DateTime = System.DateTime;
 	/// <summary>
 	/// HTML implementation of ITestResultHandler.
 	/// </summary>

@@ -9,6 +9,7 @@ using asapi;
 
 namespace meldanix.views.custom.formatters
 { 
+    using DateTime = System.DateTime;
 	/// <summary>
 	/// Provides utility to format script output in text
 	/// </summary>

@@ -4,6 +4,7 @@ using System.Text;
 
 namespace meldanix.views.custom.formatters
 {
+    using DateTime = System.DateTime;
     using apps.diskutilityapp;
     using asapi;
     using controllers;

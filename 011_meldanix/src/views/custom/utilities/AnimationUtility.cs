@@ -2,6 +2,7 @@ using System;
 
 namespace meldanix.views.custom.utilities
 {
+    using DateTime = System.DateTime;
 	/// <summary>
 	/// Moves a value between two bounds on a Windows Forms timer, so ticks and handlers run on the
 	/// UI thread. Instances are created only through the two factory methods.

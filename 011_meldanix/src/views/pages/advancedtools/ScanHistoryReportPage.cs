@@ -21,6 +21,7 @@ using meldanix.views.pages.historyreports;
 
 namespace meldanix.views.pages.advancedtools
 {
+    using MessageBox = System.Windows.Forms.MessageBox;
     public class ScanHistoryReportPage : UserControl
     {
         private readonly static ILog LOG = LogManager.GetLogger(typeof(ScanHistoryReportPage));

@@ -15,6 +15,7 @@ using System.Drawing;
 using System.Collections;
 
 namespace meldanix.views.pages.alerts {
+    using DateTime = System.DateTime;
 
   /// <summary>
   /// Alert panel for a memory diagnostic event. It offers a link that runs a vendor script when one

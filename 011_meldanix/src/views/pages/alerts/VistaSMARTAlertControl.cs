@@ -13,6 +13,7 @@ using meldanix.views.custom.utilities;
 
 namespace meldanix.views.pages.alerts
 {
+    using DateTime = System.DateTime;
     public partial class VistaSMARTAlertControl : UserControl
     {
         // -------------------------------------------------------------------------

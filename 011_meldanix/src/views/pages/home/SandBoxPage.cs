@@ -19,6 +19,7 @@ using meldanix.views.custom.controls.iconslider;
 
 namespace meldanix.views.pages.home
 {
+    using DateTime = System.DateTime;
     public partial class SandBoxPage : UserControl
     {
         private Timer progressTimer;

@@ -8,6 +8,7 @@ using meldanix.apps.diskutilityapp;
 
 namespace meldanix.views.pages.profiler
 {
+    using DateTime = System.DateTime;
 	/// <summary>
 	/// Builds a plain-text report: a titled header with the current date and time, the current
 	/// system details, then the devices that differ from the baseline profile.

@@ -16,6 +16,8 @@ using meldanix.views.custom.utilities;
 
 namespace meldanix.views.pages.profiler
 {
+    using DateTime = System.DateTime;
+    using MessageBox = System.Windows.Forms.MessageBox;
     /// <summary>
     ///     The profile page supporting the Profiler.
     /// </summary>

@@ -17,6 +17,8 @@ using meldanix.apps.diskutilityapp;
 
 namespace meldanix.views.pages.sysinfo
 {
+    using DateTime = System.DateTime;
+    using MessageBox = System.Windows.Forms.MessageBox;
     public class DeviceInfoDialog : System.Windows.Forms.Form
     {
         private System.ComponentModel.IContainer components;

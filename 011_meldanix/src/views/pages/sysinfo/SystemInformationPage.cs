@@ -2,6 +2,7 @@
  * This class is used to control the presentation of the system information.
  */
 namespace meldanix.views.pages.sysinfo {
+    using DateTime = System.DateTime;
 	using log4net;
 	using meldanix.models.properties;
 	using meldanix.views.pages.sysinfo.treeview;

@@ -4,6 +4,7 @@ using meldanix.views.windows.messagebox;
 using asapi;
 
 namespace meldanix.views.windows.messagebox {
+    using MessageBox = asapi.MessageBox;
     /// <summary>
     /// Creates message box forms and converts between message box enumerators.
     /// </summary>

@@ -8,6 +8,7 @@ using meldanix.apps.diskutilityapp;
 
 namespace meldanix.views.custom.controls.carecenter
 {
+    using DateTime = System.DateTime;
 	/// <summary>
 	/// A table with a label column, 30 day columns, a header row of day numbers and one row per
 	/// category. Picking a day raises OnDayPicked with a zero-based day.

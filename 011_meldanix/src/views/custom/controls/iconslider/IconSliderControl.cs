@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 namespace meldanix.views.custom.controls.iconslider
 {
+    using DateTime = System.DateTime;
     /// <summary>
     /// Carousel that keeps one selected icon centred at full scale and shrinks its neighbours. The
     /// arrows, dragging and the animation timer all move the selection by one icon per slide.

@@ -14,6 +14,8 @@ using asapi;
 
 namespace meldanix.views.pages.testing.scriptresult
 {
+    using DateTime = System.DateTime;
+    using MessageBox = System.Windows.Forms.MessageBox;
 	/// <summary>
 	/// Summary description for DetailedTestLogForm.
 	/// </summary>

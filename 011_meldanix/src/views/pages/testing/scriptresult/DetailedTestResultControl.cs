@@ -10,6 +10,7 @@ using meldanix.models.properties;
 
 namespace meldanix.views.pages.testing.scriptresult
 {
+    using DateTime = System.DateTime;
 
     /// <summary>
     /// This control is responsible for drawing the Test title and also the test results of the Test

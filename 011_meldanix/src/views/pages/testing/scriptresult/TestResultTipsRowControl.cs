@@ -9,6 +9,7 @@ using System.Windows.Forms;
 
 namespace meldanix.views.pages.testing.scriptresult
 {
+    using DateTime = System.DateTime;
     /// <summary>
     /// Collapsible "Tips" section that adds one row per tip received through OnTip, stacked in
     /// arrival order in a single-column panel.
