@@ -6,6 +6,9 @@ namespace meldanix
     /// </summary>
     static class CommonConstants
     {
-        public const string WebSupport = "WebSupport";
+        public static class WebSupport
+        {
+            public const string NAME = "NAME";
+        }
     }
 }

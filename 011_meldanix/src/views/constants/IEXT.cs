@@ -7,7 +7,13 @@ namespace meldanix
     static class IEXT
     {
         public const string CLOSE24 = "CLOSE24";
-        public const string IMAGES = "IMAGES";
+        public static class IMAGES
+        {
+            public const string DARKLINK64PNG = "DARKLINK64PNG";
+            public const string LEFT_ARROW_PNG = "LEFT_ARROW_PNG";
+            public const string NO_EMBLEM = "NO_EMBLEM";
+            public const string RIGHT_ARROW_PNG = "RIGHT_ARROW_PNG";
+        }
         public const string TOOLS24 = "TOOLS24";
     }
 }

@@ -7,7 +7,10 @@ namespace meldanix
     static class MessageCatalog
     {
         public const string HELP = "HELP";
-        public const string Images = "Images";
+        public static class Images
+        {
+            public const string LOGO_CDC_SMALL_PNG = "LOGO_CDC_SMALL_PNG";
+        }
         public const string SETTINGS = "SETTINGS";
         public const string TITLE_MELDANIX_CAMPUS_INCIDENT_RESPONSE = "TITLE_MELDANIX_CAMPUS_INCIDENT_RESPONSE";
     }

@@ -1,11 +1,10 @@
 namespace meldanix
 {
     /// <summary>
-    /// Constants that the views read as SysMenuItems.Member: keys passed to Localization.GetString, names
-    /// of images and other keys are their own names.
+    /// Command identifiers of the items of a window's system menu (SC_MOVE).
     /// </summary>
-    static class SysMenuItems
+    enum SysMenuItems : long
     {
-        public const string Move = "Move";
+        Move = 0xF010
     }
 }

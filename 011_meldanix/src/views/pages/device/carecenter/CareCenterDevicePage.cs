@@ -186,7 +186,7 @@ namespace meldanix.views.pages.device.carecenter
             {
               // Testable devices show the OK status as a Run Test link that opens the confirmation
               // page. The row title is "description" + DASH + "name".
-              this.AddDeviceToTable(tlp, DeviceUtility.GetDeviceImage(d, d.deviceType().iconName()), d.description() + Utilities.DASH + d.name(),
+              this.AddDeviceToTable(tlp, DeviceUtility.GetDeviceImage(d, d.deviceType().iconName()), d.description() + Constants.SPACE_DASH_SPACE + d.name(),
                   Localization.GetString(Localization.DEVICE_STATUS_OK),
                   new System.Windows.Forms.LinkLabelLinkClickedEventHandler((object sender, LinkLabelLinkClickedEventArgs e) =>
                   {
@@ -199,7 +199,7 @@ namespace meldanix.views.pages.device.carecenter
             else
             {
               // Other devices show their current status as plain text, with no run-test handler.
-              this.AddDeviceToTable(tlp, DeviceUtility.GetDeviceImage(d, d.deviceType().iconName()), d.description() + Utilities.DASH + d.name(),
+              this.AddDeviceToTable(tlp, DeviceUtility.GetDeviceImage(d, d.deviceType().iconName()), d.description() + Constants.SPACE_DASH_SPACE + d.name(),
                   DeviceUtility.DeviceStatus(d), null, deviceInformation, troubleshoot);
             }
           }
