@@ -122,7 +122,7 @@ namespace meldanix.views.custom.controls.systemtools {
         }
 
         public void UpdateRightLabel(int issues) {
-            this.rightLabel.Image = Resources.Resources.Info_Circle_Icon;
+            this.rightLabel.Image = Properties.Resources.Info_Circle_Icon;
             this.rightLabel.Text = issues.ToString();
             this.rightLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
         }
