@@ -28,8 +28,8 @@ namespace meldanix.models.alerts
 
             public int Compare(IAlert x, IAlert y)
             {
-                if (x.AlertCategory == AlertCategory.Maintenance &&
-                        y.AlertCategory == AlertCategory.Maintenance)
+                if (x.AlertCategory == AlertCategory.INFORMATIVE_ALERT &&
+                        y.AlertCategory == AlertCategory.INFORMATIVE_ALERT)
                 {
                     // check viewed flag
                     if (x.Viewed && y.Viewed)
@@ -212,6 +212,14 @@ namespace meldanix.models.alerts
 
                 return this.alerts;
             }
+        }
+
+        /// <summary>
+        /// The alerts that wrap an engine alert (EngineAlert), in the order of Alerts.
+        /// </summary>
+        public List<IAlert> EngineAlerts
+        {
+            get { return this.Alerts.FindAll(alert => alert is EngineAlert); }
         }
 
 	    public void Refresh()

@@ -45,7 +45,7 @@ namespace meldanix.models.alerts
         public AlertCategory AlertCategory
         {
             // Maintenance, so the comparer orders it by its viewed flag.
-            get { return AlertCategory.Maintenance; }
+            get { return AlertCategory.INFORMATIVE_ALERT; }
         }
 
         public bool Viewed

@@ -56,11 +56,11 @@ namespace meldanix.models.alerts
                 // Any engine type other than CRITICAL falls back to Important.
                 if (this.alert.type().operatorEquals(AlertType.CRITICAL()))
                 {
-                    return AlertCategory.Critical;
+                    return AlertCategory.CRITICAL_ALERT;
                 }
                 else
                 {
-                    return AlertCategory.Important;
+                    return AlertCategory.SYSTEM_ALERT;
                 }
             }
         }

@@ -58,7 +58,7 @@ namespace meldanix.models.alerts
 
         public AlertCategory AlertCategory
         {
-            get { return AlertCategory.Important; }
+            get { return AlertCategory.SYSTEM_ALERT; }
         }
 
         /// <summary>

@@ -43,7 +43,7 @@ namespace meldanix.models.alerts
         public AlertCategory AlertCategory
         {
             get { 
-                    return AlertCategory.Maintenance; 
+                    return AlertCategory.INFORMATIVE_ALERT; 
             }
         }
 

@@ -61,7 +61,7 @@ namespace meldanix.models.alerts
 
         public AlertCategory AlertCategory
         {
-            get { return AlertCategory.Important; }
+            get { return AlertCategory.SYSTEM_ALERT; }
         }
 
         public asapi.Alert Alert

@@ -59,7 +59,7 @@ namespace meldanix.models.alerts
 
 		public AlertCategory AlertCategory
         {
-            get { return AlertCategory.DiskUtilityAlert; }
+            get { return AlertCategory.SYSTEM_ALERT; }
         }
 
         public asapi.Alert Alert

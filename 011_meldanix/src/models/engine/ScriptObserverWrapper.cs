@@ -28,7 +28,7 @@ namespace meldanix.models.engine
 				// With no subscribers the notification is dropped without error.
 				if (null != onScriptStateChange)
 				{		
-					onScriptStateChange(this,new ScriptStateChangeEventArgs(script,ScriptEventType.onScriptStart));
+					onScriptStateChange(this,new ScriptStateChangeEventArgs(script,ScriptEventType.SCRIPT_START));
 				}
 			}
 			catch(Exception e)
@@ -48,7 +48,7 @@ namespace meldanix.models.engine
 			{
 				if (null != onScriptStateChange)
 				{		
-					onScriptStateChange(this,new ScriptStateChangeEventArgs(script,ScriptEventType.onScriptPassStart));
+					onScriptStateChange(this,new ScriptStateChangeEventArgs(script,ScriptEventType.PASS_START));
 				}
 			}
 			catch(Exception e)
@@ -68,7 +68,7 @@ namespace meldanix.models.engine
 			{
 				if (null != onScriptStateChange)
 				{		
-					onScriptStateChange(this,new ScriptStateChangeEventArgs(script,ScriptEventType.onScriptPassFinished));
+					onScriptStateChange(this,new ScriptStateChangeEventArgs(script,ScriptEventType.PASS_FINISHED));
 				}
 			}
 			catch(Exception e)
@@ -89,7 +89,7 @@ namespace meldanix.models.engine
 			{
 				if (null != onScriptStateChange)
 				{		
-					onScriptStateChange(this,new ScriptStateChangeEventArgs(script,ScriptEventType.onScriptAborting));
+					onScriptStateChange(this,new ScriptStateChangeEventArgs(script,ScriptEventType.SCRIPT_ABORTING));
 				}
 			}
 			catch(Exception e)
@@ -110,7 +110,7 @@ namespace meldanix.models.engine
 			{
 				if (null != onScriptStateChange)
 				{		
-					onScriptStateChange(this,new ScriptStateChangeEventArgs(script,ScriptEventType.onScriptAborted));
+					onScriptStateChange(this,new ScriptStateChangeEventArgs(script,ScriptEventType.SCRIPT_ABORTED));
 				}
 			}
 			catch(Exception e)
@@ -131,7 +131,7 @@ namespace meldanix.models.engine
 			{
 				if (null != onScriptStateChange)
 				{		
-					onScriptStateChange(this,new ScriptStateChangeEventArgs(script,ScriptEventType.onScriptMaxTimeExceeded));
+					onScriptStateChange(this,new ScriptStateChangeEventArgs(script,ScriptEventType.SCRIPT_MAX_TIME_EXCEEDED));
 				}
 			}
 			catch(Exception e)
@@ -156,7 +156,7 @@ namespace meldanix.models.engine
 
 				if (null != onScriptStateChange)
 				{		
-					onScriptStateChange(this,new ScriptStateChangeEventArgs(script,ScriptEventType.onScriptFinished));
+					onScriptStateChange(this,new ScriptStateChangeEventArgs(script,ScriptEventType.SCRIPT_FINISHED));
 				}
 			}
 			catch(Exception e)
@@ -174,7 +174,7 @@ namespace meldanix.models.engine
 			{
 				if (null != onScriptStateChange)
 				{		
-					onScriptStateChange(this,new ScriptStateChangeEventArgs(script,ScriptEventType.onScriptEvent));
+					onScriptStateChange(this,new ScriptStateChangeEventArgs(script,ScriptEventType.SCRIPT_EVENT));
 				}
 			}
 			catch(Exception e)
@@ -193,7 +193,7 @@ namespace meldanix.models.engine
 			{
 				if (null != onScriptStateChange)
 				{		
-					onScriptStateChange(this,new ScriptStateChangeEventArgs(script,ScriptEventType.onTestProgressMessage));
+					onScriptStateChange(this,new ScriptStateChangeEventArgs(script,ScriptEventType.TEST_PROGRESS_MESSAGE));
 				}
 			}
 			catch(Exception e)
@@ -214,7 +214,7 @@ namespace meldanix.models.engine
 			{
 				if (null != onScriptStateChange)
 				{		
-					onScriptStateChange(this,new ScriptStateChangeEventArgs(script,ScriptEventType.onEngineShutDown));
+					onScriptStateChange(this,new ScriptStateChangeEventArgs(script,ScriptEventType.ENGINE_SHUTDOWN));
 				}
 			}
 			catch(Exception e)
@@ -233,7 +233,7 @@ namespace meldanix.models.engine
 			{
 				if (null != onScriptStateChange)
 				{		
-					onScriptStateChange(this,new ScriptStateChangeEventArgs(script,ScriptEventType.onScriptFinalSummary));
+					onScriptStateChange(this,new ScriptStateChangeEventArgs(script,ScriptEventType.SCRIPT_FINAL_SUMMARY));
 				}
 			}
 			catch(Exception e)
@@ -254,7 +254,7 @@ namespace meldanix.models.engine
 			try {
 				if (null != onScriptStateChange) {		
 					// Only this event type carries a description along with the script.
-					onScriptStateChange(this, new ScriptStateChangeEventArgs(script, itemDescription, ScriptEventType.onMissingItemForTestRun));
+					onScriptStateChange(this, new ScriptStateChangeEventArgs(script, itemDescription, ScriptEventType.MISSING_ITEM_TEST_RUN));
 				}
 			} catch (Exception e) {
 				string mesg = LogMesg.ExitException () + e.Message;

@@ -36,7 +36,7 @@ namespace meldanix.models.engine
 			{
 				LOG.Debug("TestRunObserverWrapper.handleTestStart calling event");
 				onTestStateChange
-					(this, new TestStateChangeArgs(testRun, TestRunEventType.TestStart));
+					(this, new TestStateChangeArgs(testRun, TestRunEventType.TESTING_START));
 			}
 		}
 
@@ -47,7 +47,7 @@ namespace meldanix.models.engine
 			{
 				LOG.Debug("TestRunObserverWrapper.handleTestAborting calling event");
 				onTestStateChange
-					(this, new TestStateChangeArgs(testRun, TestRunEventType.TestAborting));
+					(this, new TestStateChangeArgs(testRun, TestRunEventType.TESTING_ABORTING));
 			}
 		}
 
@@ -58,7 +58,7 @@ namespace meldanix.models.engine
 			{
 				LOG.Debug("TestRunObserverWrapper.handleTestAborted calling event");
 				onTestStateChange
-					(this, new TestStateChangeArgs(testRun, TestRunEventType.TestAborted));
+					(this, new TestStateChangeArgs(testRun, TestRunEventType.TESTING_ABORTED));
 			}
 		}
 
@@ -69,7 +69,7 @@ namespace meldanix.models.engine
 			{
 				LOG.Debug("TestRunObserverWrapper.handleTestFinished calling event");
 				onTestStateChange
-					(this, new TestStateChangeArgs(testRun, TestRunEventType.TestFinished));
+					(this, new TestStateChangeArgs(testRun, TestRunEventType.TESTING_FINISHED));
 			}
 		}
 
@@ -80,7 +80,7 @@ namespace meldanix.models.engine
 			{
 				LOG.Debug("TestRunObserverWrapper.handleTestNotStarted calling event");
 				onTestStateChange
-					(this, new TestStateChangeArgs(testRun, TestRunEventType.TestNotStarted));
+					(this, new TestStateChangeArgs(testRun, TestRunEventType.TESTING_NOT_STARTED));
 			}
 		}
 
@@ -91,7 +91,7 @@ namespace meldanix.models.engine
 			{
 				LOG.Debug("TestRunObserverWrapper.handleTestEvent calling event");
 				onTestStateChange
-					(this, new TestStateChangeArgs(testRun, TestRunEventType.TestEvent));
+					(this, new TestStateChangeArgs(testRun, TestRunEventType.TEST_EVENT));
 			}
 		}
 
@@ -102,7 +102,7 @@ namespace meldanix.models.engine
 			{
 				LOG.Debug("TestRunObserverWrapper.handleTestPercentComplete calling event");
 				onTestStateChange
-					(this, new TestStateChangeArgs(testRun, TestRunEventType.TestPercentageComplete));
+					(this, new TestStateChangeArgs(testRun, TestRunEventType.TEST_PERCENT_COMPLETE));
 			}
 		}
 
@@ -113,7 +113,7 @@ namespace meldanix.models.engine
 			{
 				LOG.Debug("TestRunObserverWrapper.handleTestProgressMessage calling event");
 				onTestStateChange
-					(this, new TestStateChangeArgs(testRun, TestRunEventType.TestProgressMessage));
+					(this, new TestStateChangeArgs(testRun, TestRunEventType.TEST_PROGRESS_MESSAGE));
 			}
 		}
         /// <summary>
@@ -125,7 +125,7 @@ namespace meldanix.models.engine
             if (onTestStateChange != null)
             {
                 onTestStateChange
-                    (this, new TestStateChangeArgs(testRun, messageBox, TestRunEventType.MessageBox));
+                    (this, new TestStateChangeArgs(testRun, messageBox, TestRunEventType.MESSAGE_BOX));
             }
         }
         public override void handleMessageBoxAbort(TestRunInfo testRun, asapi.MessageBox messageBox)
@@ -133,7 +133,7 @@ namespace meldanix.models.engine
             if (onTestStateChange != null)
             {
                 onTestStateChange
-                    (this, new TestStateChangeArgs(testRun, messageBox, TestRunEventType.MessageBoxAbort));
+                    (this, new TestStateChangeArgs(testRun, messageBox, TestRunEventType.MESSAGE_BOX_ABORT));
             }
         }
 

@@ -286,7 +286,7 @@ namespace meldanix.controllers.actions.pagenav
 			LOG.Debug( bs.beu() );
 			// Other state changes are ignored. Only abort or completion restores composition and
 			// clears the static reference.
-			if( args.Type == ScriptEventType.EVENT_SCRIPT_ABORTED || args.Type == ScriptEventType.EVENT_SCRIPT_COMPLETED )
+			if( args.Type == ScriptEventType.SCRIPT_ABORTED || args.Type == ScriptEventType.SCRIPT_FINISHED )
 			{
 				LOG.Debug( bs.bev() );
 				Win32Interop.DwmEnableComposition( true );

@@ -205,8 +205,8 @@ namespace meldanix.controllers.actions.utility
 
 		private void OnScriptStateChange(object source, ScriptStateChangeEventInterface args)
 		{
-			if(args.Type==ScriptEventType.TESTABORTED ||
-				args.Type==ScriptEventType.TESTCOMPLETED)
+			if(args.Type==ScriptEventType.SCRIPT_ABORTED ||
+				args.Type==ScriptEventType.SCRIPT_FINISHED)
 			{
 				this.asapiCloser.RunWorkerAsync();
 			}
