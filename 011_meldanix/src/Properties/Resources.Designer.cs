@@ -46,6 +46,338 @@ namespace meldanix.Properties {
                 resourceCulture = value;
             }
         }
-
+        
+        /// <summary>
+        ///   Looks up a localized string similar to DETAIL_MSG_BUILDING_DEVICE_LIST.
+        /// </summary>
+        internal static string DETAIL_MSG_BUILDING_DEVICE_LIST {
+            get {
+                return ResourceManager.GetString("DETAIL_MSG_BUILDING_DEVICE_LIST", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Help online.
+        /// </summary>
+        internal static string HELP_ONLINE {
+            get {
+                return ResourceManager.GetString("HELP_ONLINE", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid disk scan toggle parameter..
+        /// </summary>
+        internal static string INVALID_SCAN_TOGGLE {
+            get {
+                return ResourceManager.GetString("INVALID_SCAN_TOGGLE", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid help search type..
+        /// </summary>
+        internal static string INVALID_SEARCH_TYPE {
+            get {
+                return ResourceManager.GetString("INVALID_SEARCH_TYPE", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to KEY_GUID_ALERT_ID.
+        /// </summary>
+        internal static string KEY_GUID_ALERT_ID {
+            get {
+                return ResourceManager.GetString("KEY_GUID_ALERT_ID", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to KEY_GUID_ALERT_ID_LOCALIZED.
+        /// </summary>
+        internal static string KEY_GUID_ALERT_ID_LOCALIZED {
+            get {
+                return ResourceManager.GetString("KEY_GUID_ALERT_ID_LOCALIZED", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to KEY_GUID_CONFIG_CHANGE_ID.
+        /// </summary>
+        internal static string KEY_GUID_CONFIG_CHANGE_ID {
+            get {
+                return ResourceManager.GetString("KEY_GUID_CONFIG_CHANGE_ID", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to KEY_GUID_CONFIG_CHANGE_ID_LOCALIZED.
+        /// </summary>
+        internal static string KEY_GUID_CONFIG_CHANGE_ID_LOCALIZED {
+            get {
+                return ResourceManager.GetString("KEY_GUID_CONFIG_CHANGE_ID_LOCALIZED", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to KEY_GUID_DEVICE_INFO_ID.
+        /// </summary>
+        internal static string KEY_GUID_DEVICE_INFO_ID {
+            get {
+                return ResourceManager.GetString("KEY_GUID_DEVICE_INFO_ID", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to KEY_GUID_DEVICE_INFO_ID_LOCALIZED.
+        /// </summary>
+        internal static string KEY_GUID_DEVICE_INFO_ID_LOCALIZED {
+            get {
+                return ResourceManager.GetString("KEY_GUID_DEVICE_INFO_ID_LOCALIZED", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to KEY_GUID_FAULT_ID.
+        /// </summary>
+        internal static string KEY_GUID_FAULT_ID {
+            get {
+                return ResourceManager.GetString("KEY_GUID_FAULT_ID", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to KEY_GUID_FAULT_ID_LOCALIZED.
+        /// </summary>
+        internal static string KEY_GUID_FAULT_ID_LOCALIZED {
+            get {
+                return ResourceManager.GetString("KEY_GUID_FAULT_ID_LOCALIZED", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to KEY_GUID_OFFLINE_ID.
+        /// </summary>
+        internal static string KEY_GUID_OFFLINE_ID {
+            get {
+                return ResourceManager.GetString("KEY_GUID_OFFLINE_ID", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to KEY_GUID_OFFLINE_ID_LOCALIZED.
+        /// </summary>
+        internal static string KEY_GUID_OFFLINE_ID_LOCALIZED {
+            get {
+                return ResourceManager.GetString("KEY_GUID_OFFLINE_ID_LOCALIZED", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to KEY_GUID_ONLINE_ID.
+        /// </summary>
+        internal static string KEY_GUID_ONLINE_ID {
+            get {
+                return ResourceManager.GetString("KEY_GUID_ONLINE_ID", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to KEY_GUID_ONLINE_ID_LOCALIZED.
+        /// </summary>
+        internal static string KEY_GUID_ONLINE_ID_LOCALIZED {
+            get {
+                return ResourceManager.GetString("KEY_GUID_ONLINE_ID_LOCALIZED", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Clearing the cached device data.
+        /// </summary>
+        internal static string LOG_CLEAR_CACHE {
+            get {
+                return ResourceManager.GetString("LOG_CLEAR_CACHE", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to  complete.
+        /// </summary>
+        internal static string LOG_DEVICE_ENUMERATION_COMPLETE {
+            get {
+                return ResourceManager.GetString("LOG_DEVICE_ENUMERATION_COMPLETE", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Device enumeration failed for module .
+        /// </summary>
+        internal static string LOG_DEVICE_ENUMERATION_FAILED {
+            get {
+                return ResourceManager.GetString("LOG_DEVICE_ENUMERATION_FAILED", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Device enumeration of module .
+        /// </summary>
+        internal static string LOG_DEVICE_ENUMERATION_REPORT {
+            get {
+                return ResourceManager.GetString("LOG_DEVICE_ENUMERATION_REPORT", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to  seconds.
+        /// </summary>
+        internal static string LOG_DEVICE_ENUMERATION_TIME_UNITS {
+            get {
+                return ResourceManager.GetString("LOG_DEVICE_ENUMERATION_TIME_UNITS", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to No device tree.
+        /// </summary>
+        internal static string LOG_DEVICE_TREE_NULL {
+            get {
+                return ResourceManager.GetString("LOG_DEVICE_TREE_NULL", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The device tree has no root device.
+        /// </summary>
+        internal static string LOG_DEVICE_TREE_ROOT_DEVICE_NULL {
+            get {
+                return ResourceManager.GetString("LOG_DEVICE_TREE_ROOT_DEVICE_NULL", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Enumeration sequence start.
+        /// </summary>
+        internal static string LOG_ENUMERATION_SEQUENCE_START {
+            get {
+                return ResourceManager.GetString("LOG_ENUMERATION_SEQUENCE_START", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to  in .
+        /// </summary>
+        internal static string LOG_ENUMERATION_TIME {
+            get {
+                return ResourceManager.GetString("LOG_ENUMERATION_TIME", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to , .
+        /// </summary>
+        internal static string LOG_FIELD_SEPARATOR {
+            get {
+                return ResourceManager.GetString("LOG_FIELD_SEPARATOR", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Engine message: .
+        /// </summary>
+        internal static string LOG_HANDLE_ENGINE_MSG_EVENT {
+            get {
+                return ResourceManager.GetString("LOG_HANDLE_ENGINE_MSG_EVENT", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Rebuilding the device tree.
+        /// </summary>
+        internal static string LOG_REBUILDING_DEVICE_TREE {
+            get {
+                return ResourceManager.GetString("LOG_REBUILDING_DEVICE_TREE", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Test enumeration completed for module .
+        /// </summary>
+        internal static string LOG_TEST_ENUMERATION_COMPLETED {
+            get {
+                return ResourceManager.GetString("LOG_TEST_ENUMERATION_COMPLETED", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Test enumeration failed for module .
+        /// </summary>
+        internal static string LOG_TEST_ENUMERATION_FAILED {
+            get {
+                return ResourceManager.GetString("LOG_TEST_ENUMERATION_FAILED", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Show error report form.
+        /// </summary>
+        internal static string SHOW_ERROR_REPORT_FORM {
+            get {
+                return ResourceManager.GetString("SHOW_ERROR_REPORT_FORM", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Show help.
+        /// </summary>
+        internal static string SHOW_HELP {
+            get {
+                return ResourceManager.GetString("SHOW_HELP", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Start realtime system information.
+        /// </summary>
+        internal static string START_REALTIME_SYSINFO {
+            get {
+                return ResourceManager.GetString("START_REALTIME_SYSINFO", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Toggle disk scan.
+        /// </summary>
+        internal static string TOGGLE_SCAN {
+            get {
+                return ResourceManager.GetString("TOGGLE_SCAN", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to C:\Windows\SysWOW64\explorer.exe.
+        /// </summary>
+        internal static string TVRNR_WOW64_PATH {
+            get {
+                return ResourceManager.GetString("TVRNR_WOW64_PATH", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to This feature is under construction..
+        /// </summary>
+        internal static string UNDER_CONSTRUCTION_MESSAGE {
+            get {
+                return ResourceManager.GetString("UNDER_CONSTRUCTION_MESSAGE", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Windows help.
+        /// </summary>
+        internal static string WINDOWS_HELP {
+            get {
+                return ResourceManager.GetString("WINDOWS_HELP", resourceCulture);
+            }
+        }
     }
 }

@@ -1,3 +1,4 @@
+using meldanix.Properties;
 using System;
 using System.Collections.Generic;
 using System.Threading;

@@ -1,4 +1,5 @@
 using System.Text;
+using meldanix.apps.diskutilityapp;
 using meldanix.helpers.externalinterfaces;
 using meldanix.views.pages.home;
 using asapi;

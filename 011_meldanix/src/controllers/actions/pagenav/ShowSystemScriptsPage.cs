@@ -1,3 +1,4 @@
+using meldanix.apps.diskutilityapp;
 using meldanix.apps;
 using meldanix.controllers;
 using meldanix.helpers.externalinterfaces;

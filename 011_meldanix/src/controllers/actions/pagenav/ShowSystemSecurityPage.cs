@@ -1,3 +1,4 @@
+using meldanix.apps.diskutilityapp;
 using System.Text;
 using meldanix.apps;
 using meldanix.controllers;

@@ -1,3 +1,4 @@
+using meldanix.apps.diskutilityapp;
 using System.Text;
 using log4net;
 using meldanix.controllers;

@@ -1,3 +1,4 @@
+using meldanix.apps.diskutilityapp;
 using Microsoft.Win32;
 
 using meldanix.helpers.externalinterfaces;

@@ -1,3 +1,4 @@
+using meldanix.apps.diskutilityapp;
 using System;
 using System.Management;
 using System.Windows.Forms;

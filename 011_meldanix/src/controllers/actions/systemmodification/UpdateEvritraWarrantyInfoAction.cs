@@ -1,3 +1,4 @@
+using meldanix.apps.diskutilityapp;
 using meldanix.helpers.externalinterfaces;
 using meldanix.models.properties;
 using asapi;

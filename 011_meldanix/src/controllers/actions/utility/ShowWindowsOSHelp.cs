@@ -1,3 +1,4 @@
+using meldanix.Properties;
 using meldanix.helpers.externalinterfaces;
 using meldanix.models.externaltools;
 

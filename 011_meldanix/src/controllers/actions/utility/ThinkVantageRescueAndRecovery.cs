@@ -1,3 +1,4 @@
+using meldanix.Properties;
 using System;
 using System.Security.Principal;
 using meldanix.helpers.externalinterfaces;

@@ -1,3 +1,4 @@
+using meldanix.Properties;
 using System;
 using meldanix.helpers.externalinterfaces;
 using meldanix.models.properties;

@@ -1,0 +1,13 @@
+namespace meldanix.apps.diskutilityapp
+{
+    /// <summary>
+    /// Command-line options that choose the home page.
+    /// </summary>
+    static class disutil
+    {
+        public const string hasCommandLine = "--has";
+        public const string sysinfoCommandLine = "--sysinfo";
+        public const string sbCommandLine = "--sandbox";
+        public const string testWindowCommandLine = "--testwindow";
+    }
+}
