@@ -299,6 +299,17 @@ namespace meldanix.controllers.actions.pagenav
 		/// <summary>
 		/// Prompts and user and then closes aplication.
 		/// </summary>
+		/// <summary>
+		/// True when an entry of the list, a device ID and vendor ID pair, holds both IDs (hex
+		/// digits, in any case).
+		/// </summary>
+		private static bool findVendorDeviceInList( List<string[]> idsAndVendors, string vendorID, string deviceID )
+		{
+			return idsAndVendors.Exists( pair => pair.Length > 1 &&
+				string.Equals( pair[0], deviceID, StringComparison.OrdinalIgnoreCase ) &&
+				string.Equals( pair[1], vendorID, StringComparison.OrdinalIgnoreCase ) );
+		}
+
 		private bool PromptCloseApplication()
 		{
 			//If the monitored process is running

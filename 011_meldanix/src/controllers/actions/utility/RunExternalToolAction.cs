@@ -54,7 +54,7 @@ internal class RunExternalToolAction : IAction
     }
   }
 
-  public RunExternalToolAction(string command, string arguments):this(command, arguments, null)
+  public RunExternalToolAction(string command, string args):this(command, args, null)
   {
   }
 

@@ -67,6 +67,30 @@ public partial class RunStartMenuLink : IAction, StartMenuLink
     return foundFile;
   }
 
+  /// <summary>
+  /// Walks dir and its subfolders for files whose name matches the link expression and whose
+  /// folder matches the path expression; the most recently written match is kept.
+  /// </summary>
+  private void SearchDirectory(string dir, ref string foundFile, ref Nullable<DateTime> latest)
+  {
+    if (string.IsNullOrEmpty(dir) || !System.IO.Directory.Exists(dir))
+    {
+      return;
+    }
+    foreach (string file in System.IO.Directory.GetFiles(dir, "*", System.IO.SearchOption.AllDirectories))
+    {
+      if (linkRegex_.IsMatch(GetFileName(file)) && pathRegex_.IsMatch(GetFilePath(file)))
+      {
+        DateTime written = System.IO.File.GetLastWriteTime(file);
+        if (latest == null || written > latest.Value)
+        {
+          latest = written;
+          foundFile = file;
+        }
+      }
+    }
+  }
+
   private void ExecuteLink()
   {
     log_.Debug(meldanix.apps.diskutilityapp.bs.azr() + linkRegex_ + meldanix.apps.diskutilityapp.bs.azs() + pathRegex_ + meldanix.apps.diskutilityapp.bs.mq());
