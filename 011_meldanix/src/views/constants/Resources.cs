@@ -22,7 +22,6 @@ namespace meldanix.views
         public const string ComputingTasksTwoKeyword = "ComputingTasksTwoKeyword";
         public const string Control_32 = "Control_32";
         public const string DiskUtilityHomePage = "DiskUtilityHomePage";
-        public const string ExceptionTextResource = "ExceptionTextResource";
         public const string ExploreTheKnowledgebase = "ExploreTheKnowledgebase";
         public const string FIX_MY_COMPUTER = "FIX_MY_COMPUTER";
         public const string GettingHelpFour = "GettingHelpFour";
