@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 using Cursors = System.Windows.Forms.Cursors;
 using Message = System.Windows.Forms.Message;
@@ -20,6 +21,30 @@ namespace meldanix.views.custom.controls
                 // is checked once, at construction.
                 RightToLeftLayout = true;
             }
+        }
+
+        private Color myBackColor_ = Color.Transparent;
+
+        /// <summary>
+        /// The background of the tab pages, those there now and those added later.
+        /// </summary>
+        public Color myBackColor
+        {
+            get { return myBackColor_; }
+            set
+            {
+                myBackColor_ = value;
+                foreach (TabPage page in TabPages)
+                {
+                    page.BackColor = value;
+                }
+            }
+        }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            e.Control.BackColor = myBackColor_;
         }
     }
 }

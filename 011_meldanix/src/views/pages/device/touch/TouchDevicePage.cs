@@ -31,7 +31,7 @@ namespace meldanix.views.pages.device.touch
         private bool loaded;
 
         private System.ComponentModel.IContainer components;
-        private IconSliderControl devicesSliderControl;
+        private StaticIconSliderControl devicesSliderControl;
         private GlossyButton showHideToolsButton;
         private ToolsForCategoryControl toolsForCategoryControl1;
         private SmartLabel toolCoverPanel;
@@ -308,7 +308,7 @@ namespace meldanix.views.pages.device.touch
             this.titleLabel = new meldanix.views.custom.controls.SmartLabel();
             this.showHideToolsButtonCover = new meldanix.views.custom.controls.SmartLabel();
             this.showHideToolsButton = new meldanix.views.custom.controls.GlossyButton();
-            this.devicesSliderControl = new meldanix.views.custom.controls.iconslider.IconSliderControl();
+            this.devicesSliderControl = new meldanix.views.custom.controls.iconslider.StaticIconSliderControl();
             this.toolCoverPanel = new meldanix.views.custom.controls.SmartLabel();
             this.toolsForCategoryControl1 = new ToolsForCategoryControl();
             this.SuspendLayout();

@@ -25,7 +25,7 @@ namespace meldanix.views.pages.home.touch {
 		private bool loaded = false;
 
 		private System.ComponentModel.IContainer components;
-		private IconSliderControl iconSliderControl1;
+		private StaticIconSliderControl iconSliderControl1;
 		private DoubleBufferedTableLayoutPanel doubleBufferedTableLayoutPanel1;
 		private SmartLabel modelTitleLabel;
 		private SmartLabel productTitleLabel;
@@ -241,7 +241,7 @@ namespace meldanix.views.pages.home.touch {
 			this.components = new System.ComponentModel.Container();
 			this.doubleBufferedTableLayoutPanel2 = new DoubleBufferedTableLayoutPanel(this.components);
 			this.dragTipLabel = new SmartLabel();
-			this.iconSliderControl1 = new IconSliderControl();
+			this.iconSliderControl1 = new StaticIconSliderControl();
 			this.SmartGroupBox1 = new SmartGroupBox();
 			this.doubleBufferedTableLayoutPanel1 = new DoubleBufferedTableLayoutPanel(this.components);
 			this.modelTitleLabel = new SmartLabel();

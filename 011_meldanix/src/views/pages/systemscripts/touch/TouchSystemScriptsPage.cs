@@ -22,7 +22,7 @@ namespace meldanix.views.pages.systemscripts.touch
 
 		private System.ComponentModel.IContainer components = null;
 
-		private IconSliderControl iconSliderControl1;
+		private StaticIconSliderControl iconSliderControl1;
     
 		private bool loaded = false;
 
@@ -114,7 +114,7 @@ namespace meldanix.views.pages.systemscripts.touch
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.iconSliderControl1 = new meldanix.views.custom.controls.iconslider.IconSliderControl();
+			this.iconSliderControl1 = new meldanix.views.custom.controls.iconslider.StaticIconSliderControl();
 			this.SuspendLayout();
 			// 
 			// iconSliderControl1
