@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using meldanix.views.custom.utilities.DialogStyle;
-using asapi.asapicsharp;
+using static asapi.asapicsharp;
 using meldanix.models.properties;
 using meldanix.apps.diskutilityapp;
 

@@ -43,8 +43,8 @@ namespace meldanix.views.windows.messagebox {
             // without an entry makes the indexer throw KeyNotFoundException instead of falling
             // back to a default. Only CONFIRM and INPUT are accepted.
             Dictionary<MessageBox2_Types, MELDANIXMessageBoxType> map = new Dictionary<MessageBox2_Types, MELDANIXMessageBoxType>();
-            map[MessageBox2_Types.CONFIRM] = MELDANIXMessageBoxType.CONFIRM;
-            map[MessageBox2_Types.INPUT] = MELDANIXMessageBoxType.INPUT;
+            map[MessageBox2_Types.MESSAGEBOX2_TYPE_CONFIRM] = MELDANIXMessageBoxType.CONFIRM;
+            map[MessageBox2_Types.MESSAGEBOX2_TYPE_INPUT] = MELDANIXMessageBoxType.INPUT;
             return map[type];
         }
 
@@ -58,12 +58,12 @@ namespace meldanix.views.windows.messagebox {
             // Each of the six button sets maps to the member of the same name. Any other value
             // throws KeyNotFoundException.
             Dictionary<MessageBox2_Options, MELDANIXMessageBoxOption> map = new Dictionary<MessageBox2_Options, MELDANIXMessageBoxOption>();
-            map[MessageBox2_Options.OK] = MELDANIXMessageBoxOption.OK;
-            map[MessageBox2_Options.OK_CANCEL] = MELDANIXMessageBoxOption.OK_CANCEL;
-            map[MessageBox2_Options.RETRY_CANCEL] = MELDANIXMessageBoxOption.RETRY_CANCEL;
-            map[MessageBox2_Options.YES_NO] = MELDANIXMessageBoxOption.YES_NO;
-            map[MessageBox2_Options.YES_NO_CANCEL] = MELDANIXMessageBoxOption.YES_NO_CANCEL;
-            map[MessageBox2_Options.YES_NO_RETRY_CANCEL] = MELDANIXMessageBoxOption.YES_NO_RETRY_CANCEL;
+            map[MessageBox2_Options.MESSAGEBOX2_OPTION_OK] = MELDANIXMessageBoxOption.OK;
+            map[MessageBox2_Options.MESSAGEBOX2_OPTION_OK_CANCEL] = MELDANIXMessageBoxOption.OK_CANCEL;
+            map[MessageBox2_Options.MESSAGEBOX2_OPTION_RETRY_CANCEL] = MELDANIXMessageBoxOption.RETRY_CANCEL;
+            map[MessageBox2_Options.MESSAGEBOX2_OPTION_YES_NO] = MELDANIXMessageBoxOption.YES_NO;
+            map[MessageBox2_Options.MESSAGEBOX2_OPTION_YES_NO_CANCEL] = MELDANIXMessageBoxOption.YES_NO_CANCEL;
+            map[MessageBox2_Options.MESSAGEBOX2_OPTION_YES_NO_RETRY_CANCEL] = MELDANIXMessageBoxOption.YES_NO_RETRY_CANCEL;
             return map[option];
         }
 
@@ -77,11 +77,11 @@ namespace meldanix.views.windows.messagebox {
             // Each of the five looks maps to the member of the same name. Anything outside these
             // five throws KeyNotFoundException.
             Dictionary<MessageBox2_Looks, MELDANIXMessageBoxLook> map = new Dictionary<MessageBox2_Looks, MELDANIXMessageBoxLook>();
-            map[MessageBox2_Looks.ERROR] = MELDANIXMessageBoxLook.ERROR;
-            map[MessageBox2_Looks.INFO] = MELDANIXMessageBoxLook.INFO;
-            map[MessageBox2_Looks.PLAIN] = MELDANIXMessageBoxLook.PLAIN;
-            map[MessageBox2_Looks.QUESTION] = MELDANIXMessageBoxLook.QUESTION;
-            map[MessageBox2_Looks.WARNING] = MELDANIXMessageBoxLook.WARNING;
+            map[MessageBox2_Looks.MESSAGEBOX2_LOOK_ERROR] = MELDANIXMessageBoxLook.ERROR;
+            map[MessageBox2_Looks.MESSAGEBOX2_LOOK_INFO] = MELDANIXMessageBoxLook.INFO;
+            map[MessageBox2_Looks.MESSAGEBOX2_LOOK_PLAIN] = MELDANIXMessageBoxLook.PLAIN;
+            map[MessageBox2_Looks.MESSAGEBOX2_LOOK_QUESTION] = MELDANIXMessageBoxLook.QUESTION;
+            map[MessageBox2_Looks.MESSAGEBOX2_LOOK_WARNING] = MELDANIXMessageBoxLook.WARNING;
             return map[look];
         }
 
@@ -96,15 +96,15 @@ namespace meldanix.views.windows.messagebox {
             // overload can tell an unset result from an unavailable one. Unlisted values throw
             // KeyNotFoundException.
             Dictionary<MELDANIXMessageBoxReturn, MessageBox2_Returns> map = new Dictionary<MELDANIXMessageBoxReturn, MessageBox2_Returns>();
-            map[MELDANIXMessageBoxReturn.CANCEL] = MessageBox2_Returns.CANCEL;
-            map[MELDANIXMessageBoxReturn.CLOSE] = MessageBox2_Returns.CLOSE;
-            map[MELDANIXMessageBoxReturn.NO] = MessageBox2_Returns.NO;
-            map[MELDANIXMessageBoxReturn.NOT_AVAILABLE] = MessageBox2_Returns.NOT_AVAILABLE;
-            map[MELDANIXMessageBoxReturn.NOT_SET] = MessageBox2_Returns.NOT_SET;
-            map[MELDANIXMessageBoxReturn.OK] = MessageBox2_Returns.OK;
-            map[MELDANIXMessageBoxReturn.RETRY] = MessageBox2_Returns.RETRY;
-            map[MELDANIXMessageBoxReturn.TIMEOUT] = MessageBox2_Returns.TIMEOUT;
-            map[MELDANIXMessageBoxReturn.YES] = MessageBox2_Returns.YES;
+            map[MELDANIXMessageBoxReturn.CANCEL] = MessageBox2_Returns.MESSAGEBOX2_RETURN_CANCEL;
+            map[MELDANIXMessageBoxReturn.CLOSE] = MessageBox2_Returns.MESSAGEBOX2_RETURN_CLOSE;
+            map[MELDANIXMessageBoxReturn.NO] = MessageBox2_Returns.MESSAGEBOX2_RETURN_NO;
+            map[MELDANIXMessageBoxReturn.NOT_AVAILABLE] = MessageBox2_Returns.MESSAGEBOX2_RETURN_NOT_AVAIL;
+            map[MELDANIXMessageBoxReturn.NOT_SET] = MessageBox2_Returns.MESSAGEBOX2_RETURN_NOT_SET;
+            map[MELDANIXMessageBoxReturn.OK] = MessageBox2_Returns.MESSAGEBOX2_RETURN_OK;
+            map[MELDANIXMessageBoxReturn.RETRY] = MessageBox2_Returns.MESSAGEBOX2_RETURN_RETRY;
+            map[MELDANIXMessageBoxReturn.TIMEOUT] = MessageBox2_Returns.MESSAGEBOX2_RETURN_TIMEOUT;
+            map[MELDANIXMessageBoxReturn.YES] = MessageBox2_Returns.MESSAGEBOX2_RETURN_YES;
             return map[returnValue];
         }
 
@@ -136,8 +136,8 @@ namespace meldanix.views.windows.messagebox {
             // The TYPE_ prefix is dropped on the way across. Only these two types are listed, and
             // any other throws KeyNotFoundException.
             Dictionary<MessageBox.MsgBoxType, MELDANIXMessageBoxType> map = new Dictionary<MessageBox.MsgBoxType, MELDANIXMessageBoxType>();
-            map[MessageBox.MsgBoxType.TYPE_CONFIRM] = MELDANIXMessageBoxType.CONFIRM;
-            map[MessageBox.MsgBoxType.TYPE_INPUT] = MELDANIXMessageBoxType.INPUT;
+            map[MessageBox.MsgBoxType.CONFIRM] = MELDANIXMessageBoxType.CONFIRM;
+            map[MessageBox.MsgBoxType.INPUT] = MELDANIXMessageBoxType.INPUT;
             return map[type];
         }
 
@@ -152,11 +152,11 @@ namespace meldanix.views.windows.messagebox {
             // Only five button sets are listed here, and there is no retry-and-cancel pair as in
             // MessageBox2toUIOptions. Any value without an entry throws KeyNotFoundException.
             Dictionary<MessageBox.MsgBoxOption, MELDANIXMessageBoxOption> map = new Dictionary<MessageBox.MsgBoxOption, MELDANIXMessageBoxOption>();
-            map[MessageBox.MsgBoxOption.OPTION_OK] = MELDANIXMessageBoxOption.OK;
-            map[MessageBox.MsgBoxOption.OPTION_OK_CANCEL] = MELDANIXMessageBoxOption.OK_CANCEL;
-            map[MessageBox.MsgBoxOption.OPTION_YES_NO] = MELDANIXMessageBoxOption.YES_NO;
-            map[MessageBox.MsgBoxOption.OPTION_YES_NO_CANCEL] = MELDANIXMessageBoxOption.YES_NO_CANCEL;
-            map[MessageBox.MsgBoxOption.OPTION_YES_NO_RETRY_CANCEL] = MELDANIXMessageBoxOption.YES_NO_RETRY_CANCEL;
+            map[MessageBox.MsgBoxOption.OK] = MELDANIXMessageBoxOption.OK;
+            map[MessageBox.MsgBoxOption.OK_CANCEL] = MELDANIXMessageBoxOption.OK_CANCEL;
+            map[MessageBox.MsgBoxOption.YES_NO] = MELDANIXMessageBoxOption.YES_NO;
+            map[MessageBox.MsgBoxOption.YES_NO_CANCEL] = MELDANIXMessageBoxOption.YES_NO_CANCEL;
+            map[MessageBox.MsgBoxOption.YES_NO_RETRY] = MELDANIXMessageBoxOption.YES_NO_RETRY_CANCEL;
             return map[option];
         }
 
@@ -171,11 +171,11 @@ namespace meldanix.views.windows.messagebox {
             // LOOK_INFORMATION becomes INFO, and the other four lose only their LOOK_ prefix.
             // Unlisted looks throw KeyNotFoundException.
             Dictionary<MessageBox.LookAndFeel, MELDANIXMessageBoxLook> map = new Dictionary<MessageBox.LookAndFeel, MELDANIXMessageBoxLook>();
-            map[MessageBox.LookAndFeel.LOOK_ERROR] = MELDANIXMessageBoxLook.ERROR;
-            map[MessageBox.LookAndFeel.LOOK_INFORMATION] = MELDANIXMessageBoxLook.INFO;
-            map[MessageBox.LookAndFeel.LOOK_PLAIN] = MELDANIXMessageBoxLook.PLAIN;
-            map[MessageBox.LookAndFeel.LOOK_QUESTION] = MELDANIXMessageBoxLook.QUESTION;
-            map[MessageBox.LookAndFeel.LOOK_WARNING] = MELDANIXMessageBoxLook.WARNING;
+            map[MessageBox.LookAndFeel.LF_ERROR] = MELDANIXMessageBoxLook.ERROR;
+            map[MessageBox.LookAndFeel.LF_INFO] = MELDANIXMessageBoxLook.INFO;
+            map[MessageBox.LookAndFeel.LF_PLAIN] = MELDANIXMessageBoxLook.PLAIN;
+            map[MessageBox.LookAndFeel.LF_QUESTION] = MELDANIXMessageBoxLook.QUESTION;
+            map[MessageBox.LookAndFeel.LF_WARNING] = MELDANIXMessageBoxLook.WARNING;
             return map[look];
         }
 
@@ -190,18 +190,18 @@ namespace meldanix.views.windows.messagebox {
             // This converts a form result back for the asapi caller. Unlisted values throw
             // KeyNotFoundException.
             Dictionary<MELDANIXMessageBoxReturn, MessageBox.MsgBoxReturn> map = new Dictionary<MELDANIXMessageBoxReturn, MessageBox.MsgBoxReturn>();
-            map[MELDANIXMessageBoxReturn.CANCEL] = MessageBox.MsgBoxReturn.RETURN_CANCEL;
-            map[MELDANIXMessageBoxReturn.CLOSE] = MessageBox.MsgBoxReturn.RETURN_CLOSE;
-            map[MELDANIXMessageBoxReturn.NO] = MessageBox.MsgBoxReturn.RETURN_NO;
-            map[MELDANIXMessageBoxReturn.NOT_AVAILABLE] = MessageBox.MsgBoxReturn.RETURN_NOT_AVAILABLE;
+            map[MELDANIXMessageBoxReturn.CANCEL] = MessageBox.MsgBoxReturn.RET_CANCEL;
+            map[MELDANIXMessageBoxReturn.CLOSE] = MessageBox.MsgBoxReturn.RET_CLOSE;
+            map[MELDANIXMessageBoxReturn.NO] = MessageBox.MsgBoxReturn.RET_NO;
+            map[MELDANIXMessageBoxReturn.NOT_AVAILABLE] = MessageBox.MsgBoxReturn.RET_NOT_SET;
             // NOT_SET has no counterpart of its own on this path and is reported as
             // RETURN_NOT_AVAILABLE. Callers of UIReturnToMessageBox therefore see both cases as
             // one.
-            map[MELDANIXMessageBoxReturn.NOT_SET] = MessageBox.MsgBoxReturn.RETURN_NOT_AVAILABLE;
-            map[MELDANIXMessageBoxReturn.OK] = MessageBox.MsgBoxReturn.RETURN_OK;
-            map[MELDANIXMessageBoxReturn.RETRY] = MessageBox.MsgBoxReturn.RETURN_RETRY;
-            map[MELDANIXMessageBoxReturn.TIMEOUT] = MessageBox.MsgBoxReturn.RETURN_TIMEOUT;
-            map[MELDANIXMessageBoxReturn.YES] = MessageBox.MsgBoxReturn.RETURN_YES;
+            map[MELDANIXMessageBoxReturn.NOT_SET] = MessageBox.MsgBoxReturn.RET_NOT_SET;
+            map[MELDANIXMessageBoxReturn.OK] = MessageBox.MsgBoxReturn.RET_OK;
+            map[MELDANIXMessageBoxReturn.RETRY] = MessageBox.MsgBoxReturn.RET_RETRY;
+            map[MELDANIXMessageBoxReturn.TIMEOUT] = MessageBox.MsgBoxReturn.RET_TIMEOUT;
+            map[MELDANIXMessageBoxReturn.YES] = MessageBox.MsgBoxReturn.RET_YES;
             return map[returnValue];
         }
     }
