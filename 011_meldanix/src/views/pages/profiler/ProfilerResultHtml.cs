@@ -13,6 +13,7 @@ using meldanix.models.properties;
 
 namespace meldanix.views.pages.profiler
 {
+    using Profiler = meldanix.models.profiler.Profiler;
     using DateTime = System.DateTime;
     /// <summary>
     /// Renders a scan result as one HTML page. The whole report is built in the constructor, and

@@ -8,6 +8,7 @@ using meldanix.apps.diskutilityapp;
 
 namespace meldanix.views.pages.profiler
 {
+    using Profiler = meldanix.models.profiler.Profiler;
     using DateTime = System.DateTime;
 	/// <summary>
 	/// Builds a plain-text report: a titled header with the current date and time, the current

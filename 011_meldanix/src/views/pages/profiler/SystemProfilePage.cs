@@ -16,6 +16,7 @@ using meldanix.views.custom.utilities;
 
 namespace meldanix.views.pages.profiler
 {
+    using Profiler = meldanix.models.profiler.Profiler;
     using DateTime = System.DateTime;
     using MessageBox = System.Windows.Forms.MessageBox;
     /// <summary>

@@ -17,6 +17,7 @@ using log4net;
 
 namespace meldanix.views.pages.solutions
 {
+    using View = meldanix.models.scriptlet.views.solution.View;
 	/// <summary>
 	/// Page that opens one named item once the solution and troubleshooter catalogues have both
 	/// loaded. The name may be a troubleshooter or a plain solution.

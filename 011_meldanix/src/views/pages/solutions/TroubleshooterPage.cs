@@ -17,6 +17,7 @@ using log4net;
 
 namespace meldanix.views.pages.solutions
 {
+    using View = meldanix.models.scriptlet.views.solution.View;
 	/// <summary>
 	/// Page that shows a named troubleshooter, or a solution of that name, inside a bordered panel
 	/// once both catalogues have loaded.
