@@ -33,6 +33,17 @@ namespace meldanix.views.htmltemplate {
 			return c;
 		}
 
+		/// <summary>
+		/// The template file filled from this context and the given values, which hide this
+		/// context's values of the same keys.
+		/// </summary>
+		public string ExpandTemplateFile(string path, ContextDictionary values) {
+			Context c = (Context)this.Clone();
+			foreach(KeyValuePair<string, ICloneable> o in values)
+				c[o.Key] = o.Value;
+			return new Template(path).Render(c);
+		}
+
 		public object Clone() {
 			Context c = new Context();
 			foreach(KeyValuePair<string, ICloneable> o in this) {
