@@ -1,6 +1,5 @@
 namespace asapi
 {
-    using Foundation;
     using System;
     using System.Runtime.InteropServices;
     using meldanix;

@@ -1,7 +1,6 @@
 namespace asapi
 {
     using meldanix;
-    using Foundation;
     using System;
     using System.Runtime.InteropServices;
 

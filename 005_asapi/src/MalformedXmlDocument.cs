@@ -1,5 +1,6 @@
 using meldanix;
 using System;
+using System.Xml;
 
 [Serializable]
 public class MalformedXmlDocument : XmlException
