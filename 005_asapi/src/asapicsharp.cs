@@ -660,6 +660,23 @@ public class asapicsharp {
     return ret;
   }
 
+  public static AsapiLinkPanel.LinkNodeInfo[] linkpanelNodes() {
+    uint count = asapicsharpPINVOKE.linkpanelNodeCount();
+    if (asapicsharpPINVOKE.SWIGPendingException.Pending) throw asapicsharpPINVOKE.SWIGPendingException.Retrieve();
+    AsapiLinkPanel.LinkNodeInfo[] ret = new AsapiLinkPanel.LinkNodeInfo[count];
+    for (uint i = 0; i < count; i++) {
+      ret[i] = new AsapiLinkPanel.LinkNodeInfo(asapicsharpPINVOKE.linkpanelNodeByIndex((uint)i), true);
+      if (asapicsharpPINVOKE.SWIGPendingException.Pending) throw asapicsharpPINVOKE.SWIGPendingException.Retrieve();
+    }
+    return ret;
+  }
+
+  public static CategoryNode getPrototypeDiagnosticWizardNodes(string testpackFile) {
+    IntPtr cPtr = asapicsharpPINVOKE.getPrototypeDiagnosticWizardNodes(testpackFile);
+    CategoryNode ret = (cPtr == IntPtr.Zero) ? null : new CategoryNode(cPtr, false);
+    if (asapicsharpPINVOKE.SWIGPendingException.Pending) throw asapicsharpPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
 }
 
 }

@@ -148,6 +148,10 @@ class asapicsharpPINVOKE {
   public static extern IntPtr ApplicationRunType_stringValue(HandleRef a0);
   [DllImport("asapicsharp", EntryPoint="CSharp_ApplicationRunType_toString")]
   public static extern IntPtr ApplicationRunType_toString(HandleRef a0);
+  [DllImport("asapicsharp", EntryPoint="CSharp_AsapiLinkPanel_LinkNodeInfo_get")]
+  public static extern IntPtr AsapiLinkPanel_LinkNodeInfo_get(HandleRef a0);
+  [DllImport("asapicsharp", EntryPoint="CSharp_AsapiLinkPanel_LinkNodeInfo_type")]
+  public static extern int AsapiLinkPanel_LinkNodeInfo_type(HandleRef a0);
   [DllImport("asapicsharp", EntryPoint="CSharp_AsapiLocale_customer")]
   public static extern IntPtr AsapiLocale_customer(HandleRef a0);
   [DllImport("asapicsharp", EntryPoint="CSharp_AsapiLocale_language")]
@@ -1662,6 +1666,18 @@ class asapicsharpPINVOKE {
   public static extern IntPtr ParameterSource_toString(HandleRef a0);
   [DllImport("asapicsharp", EntryPoint="CSharp_ProfilerDiffLog_diff")]
   public static extern IntPtr ProfilerDiffLog_diff(HandleRef a0);
+  [DllImport("asapicsharp", EntryPoint="CSharp_Profiler_diff")]
+  public static extern IntPtr Profiler_diff(HandleRef a0, HandleRef a1, HandleRef a2);
+  [DllImport("asapicsharp", EntryPoint="CSharp_Profiler_diffIgnoreIncompatibleSnapshots")]
+  public static extern IntPtr Profiler_diffIgnoreIncompatibleSnapshots(HandleRef a0, HandleRef a1, HandleRef a2);
+  [DllImport("asapicsharp", EntryPoint="CSharp_Profiler_generateSnapshot")]
+  public static extern IntPtr Profiler_generateSnapshot(HandleRef a0);
+  [DllImport("asapicsharp", EntryPoint="CSharp_Profiler_listSnapshots")]
+  public static extern IntPtr Profiler_listSnapshots(HandleRef a0, HandleRef a1, HandleRef a2, uint a3);
+  [DllImport("asapicsharp", EntryPoint="CSharp_Profiler_listSnapshotsReverse")]
+  public static extern IntPtr Profiler_listSnapshotsReverse(HandleRef a0, HandleRef a1, HandleRef a2, uint a3);
+  [DllImport("asapicsharp", EntryPoint="CSharp_Profiler_setSnapshotPath")]
+  public static extern void Profiler_setSnapshotPath(HandleRef a0, [MarshalAs(UnmanagedType.LPWStr)] string a1);
   [DllImport("asapicsharp", EntryPoint="CSharp_PropertyCategoryUpcast")]
   public static extern IntPtr PropertyCategoryUpcast(IntPtr a0);
   [DllImport("asapicsharp", EntryPoint="CSharp_PropertyCategory_ALL")]
@@ -2990,6 +3006,8 @@ class asapicsharpPINVOKE {
   public static extern void delete_ApplicationRunLog(HandleRef a0);
   [DllImport("asapicsharp", EntryPoint="CSharp_delete_ApplicationRunType")]
   public static extern void delete_ApplicationRunType(HandleRef a0);
+  [DllImport("asapicsharp", EntryPoint="CSharp_delete_AsapiLinkPanel_LinkNodeInfo")]
+  public static extern void delete_AsapiLinkPanel_LinkNodeInfo(HandleRef a0);
   [DllImport("asapicsharp", EntryPoint="CSharp_delete_AsapiLocale")]
   public static extern void delete_AsapiLocale(HandleRef a0);
   [DllImport("asapicsharp", EntryPoint="CSharp_delete_AssociationViewer")]
@@ -3086,6 +3104,8 @@ class asapicsharpPINVOKE {
   public static extern void delete_OperationNotAllowedException(HandleRef a0);
   [DllImport("asapicsharp", EntryPoint="CSharp_delete_ParameterSource")]
   public static extern void delete_ParameterSource(HandleRef a0);
+  [DllImport("asapicsharp", EntryPoint="CSharp_delete_Profiler")]
+  public static extern void delete_Profiler(HandleRef a0);
   [DllImport("asapicsharp", EntryPoint="CSharp_delete_ProfilerDiffLog")]
   public static extern void delete_ProfilerDiffLog(HandleRef a0);
   [DllImport("asapicsharp", EntryPoint="CSharp_delete_ProfilerDiffLogList")]
@@ -3224,6 +3244,8 @@ class asapicsharpPINVOKE {
   public static extern IntPtr getHelpProvider();
   [DllImport("asapicsharp", EntryPoint="CSharp_getManufacturerStr")]
   public static extern bool getManufacturerStr(IntPtr a0);
+  [DllImport("asapicsharp", EntryPoint="CSharp_getPrototypeDiagnosticWizardNodes")]
+  public static extern IntPtr getPrototypeDiagnosticWizardNodes([MarshalAs(UnmanagedType.LPWStr)] string a0);
   [DllImport("asapicsharp", EntryPoint="CSharp_getSystemDefaultLang")]
   public static extern IntPtr getSystemDefaultLang();
   [DllImport("asapicsharp", EntryPoint="CSharp_getTestData__SWIG_0")]
@@ -3252,6 +3274,10 @@ class asapicsharpPINVOKE {
   public static extern bool isSeparateProcess();
   [DllImport("asapicsharp", EntryPoint="CSharp_launchBackgroundSystemInformation")]
   public static extern bool launchBackgroundSystemInformation();
+  [DllImport("asapicsharp", EntryPoint="CSharp_linkpanelNodeByIndex")]
+  public static extern IntPtr linkpanelNodeByIndex(uint a0);
+  [DllImport("asapicsharp", EntryPoint="CSharp_linkpanelNodeCount")]
+  public static extern uint linkpanelNodeCount();
   [DllImport("asapicsharp", EntryPoint="CSharp_loadPlugin")]
   public static extern bool loadPlugin([MarshalAs(UnmanagedType.LPWStr)] string a0);
   [DllImport("asapicsharp", EntryPoint="CSharp_locale")]
@@ -3466,6 +3492,8 @@ class asapicsharpPINVOKE {
   public static extern IntPtr new_ParameterSource__SWIG_0(int a0);
   [DllImport("asapicsharp", EntryPoint="CSharp_new_ParameterSource__SWIG_1")]
   public static extern IntPtr new_ParameterSource__SWIG_1(HandleRef a0);
+  [DllImport("asapicsharp", EntryPoint="CSharp_new_Profiler")]
+  public static extern IntPtr new_Profiler([MarshalAs(UnmanagedType.LPWStr)] string a0);
   [DllImport("asapicsharp", EntryPoint="CSharp_new_PropertyCategory__SWIG_0")]
   public static extern IntPtr new_PropertyCategory__SWIG_0([MarshalAs(UnmanagedType.LPWStr)] string a0);
   [DllImport("asapicsharp", EntryPoint="CSharp_new_PropertyCategory__SWIG_1")]
