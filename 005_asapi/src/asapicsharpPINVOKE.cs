@@ -13,7 +13,7 @@ class asapicsharpPINVOKE {
   // The native side cannot throw across the boundary: it calls one of these callbacks, which
   // leaves the exception pending on this thread for the proxy to throw after the call returns.
   protected class SWIGExceptionHelper {
-    public delegate void ExceptionDelegate([MarshalAs(UnmanagedType.LPWStr)] string message);
+    public delegate void ExceptionDelegate(string message);
 
     static ExceptionDelegate applicationDelegate = new ExceptionDelegate(SetPendingApplicationException);
     static ExceptionDelegate authenticationFailedDelegate = new ExceptionDelegate(SetPendingAuthenticationFailed);
@@ -35,6 +35,10 @@ class asapicsharpPINVOKE {
   }
 
   protected static SWIGExceptionHelper swigExceptionHelper = new SWIGExceptionHelper();
+
+  // An explicit static constructor: the helper is made before the first native call.
+  static asapicsharpPINVOKE() {
+  }
 
   [DllImport("asapicsharp", EntryPoint="CSharp_AlertLogList_get")]
   public static extern IntPtr AlertLogList_get(HandleRef a0, uint a1);
