@@ -262,8 +262,9 @@ static void enumerate(const Capability* type) {
         for (Device* d : devices) fire(o->cb[5], d);
     double seconds = std::chrono::duration<double>(std::chrono::steady_clock::now() - start).count();
     for (EnumerationObserver* o : observers) {
-        if (o->cb[0]) ((void (*)(void*, unsigned, double))o->cb[0])(nullptr, devices.size(), seconds);
-        if (o->cb[2]) ((void (*)(void*, unsigned, double))o->cb[2])(nullptr, tests, seconds);
+        // The module name is handed over as a new string; C# frees it.
+        if (o->cb[0]) ((void (*)(void*, unsigned, double))o->cb[0])(str("enumerator"), devices.size(), seconds);
+        if (o->cb[2]) ((void (*)(void*, unsigned, double))o->cb[2])(str("enumerator"), tests, seconds);
     }
 }
 
@@ -565,9 +566,8 @@ struct Script {
         return sum / runs.size();
     }
     std::string overallResult() {
-        std::string worst = runs.empty() ? "TESTNOTSTARTED" : "PASS";
-        for (MultiPassTestRun* r : runs) if (r->info.result != "PASS") worst = r->info.result;
-        return worst;
+        for (MultiPassTestRun* r : runs) if (r->info.result != "PASS") return r->info.result;  // the first that didn't pass
+        return runs.empty() ? "TESTNOTSTARTED" : "PASS";
     }
 };
 
