@@ -279,7 +279,6 @@ EXPORT void CSharp_checkAuthentication() {
 }
 
 EXPORT void CSharp_registerAuthenticationObserver(AuthenticationObserver* o) { authenticationObservers.push_back(o); }
-EXPORT void CSharp_unregisterAuthenticationObserver(AuthenticationObserver* o) { removeFrom(authenticationObservers, o); }
 EXPORT void* CSharp_new_AuthenticationObserver() { return new AuthenticationObserver(); }
 EXPORT void CSharp_delete_AuthenticationObserver(AuthenticationObserver* o) { removeFrom(authenticationObservers, o); delete o; }
 EXPORT void CSharp_AuthenticationObserver_director_connect(AuthenticationObserver* o, void* a, void* b, void* c) {
@@ -288,7 +287,6 @@ EXPORT void CSharp_AuthenticationObserver_director_connect(AuthenticationObserve
 
 EXPORT Bool CSharp_changeCurrentDirectory(const char16_t* dir) { return chdir(u8(dir).c_str()) == 0; }
 EXPORT void CSharp_setSeparateProcess(Bool b) { separateProcess = b; }
-EXPORT Bool CSharp_isSeparateProcess() { return separateProcess; }
 EXPORT void CSharp_enableLogging__SWIG_1(Bool on) { loggingOn = on; }
 EXPORT void CSharp_openConnection__SWIG_0(const char16_t* homePath, Bool) { openConnection(u8(homePath)); }
 EXPORT void CSharp_openConnection__SWIG_1(const char16_t* homePath) { openConnection(u8(homePath)); }
@@ -450,7 +448,7 @@ EXPORT void* CSharp_TestStateUpcast(TestState* s) { return static_cast<ApiWrappe
 
 static const std::map<std::string, std::string> resultNames = {
     {"PASS", "Passed"}, {"FAIL", "Failed"}, {"USERABORTED", "User Aborted"}, {"TESTNOTSTARTED", "Not Started"},
-    {"TESTINGINPROGRESS", "In Progress"}, {"NOMEDIA", "No Media"}, {"NOTEST", "No Test"}};
+    {"TESTINGINPROGRESS", "In Progress"}, {"NOMEDIA", "No Media"}};
 static TestResult* result(const std::string& code) { return new TestResult{code}; }
 EXPORT void* CSharp_TestResult_PASS() { return result("PASS"); }
 EXPORT void* CSharp_TestResult_FAIL() { return result("FAIL"); }
