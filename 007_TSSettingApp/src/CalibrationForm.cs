@@ -188,6 +188,7 @@ namespace TSSettingApp
         {
             try
             {
+                e.Graphics.DrawImage(_tapImg, _tapImgLocation);
             }
             catch (Exception ex)
             {
