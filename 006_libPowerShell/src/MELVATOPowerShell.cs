@@ -91,7 +91,7 @@ namespace libPowerShell
         }
         public string getDeviceName(uint index)
         {
-            if (index > getDeviceCount())
+            if (index >= getDeviceCount())
             {
                 return string.Empty;
             }
@@ -100,7 +100,7 @@ namespace libPowerShell
 
         public string getDeviceDescription(uint index)
         {
-            if (index > getDeviceCount())
+            if (index >= getDeviceCount())
             {
                 return string.Empty;
             }
