@@ -9,12 +9,12 @@ using System.IO;
 
 namespace Win32AudioVista
 {
-    public enum DataFlow { Render, Capture, All }
+    public enum DataFlow { Render, Capture }
 
-    public enum Role { Console, Multimedia, Communications }
+    public enum Role { Multimedia }
 
     [Flags]
-    public enum DeviceState { Active = 1, Disabled = 2, NotPresent = 4, Unplugged = 8, All = 15 }
+    public enum DeviceState { Active = 1, Disabled = 2, NotPresent = 4 }
 
     public struct PropertyKey
     {
