@@ -32,7 +32,7 @@ namespace meldanix.apps.networkapp
             try
             {
                 request = (HttpWebRequest)WebRequest.Create(fullUrl);
-                request.Method = meldanix.apps.diskutilityapp.bs.bpf();
+                request.Method = (string)meldanix.apps.diskutilityapp.bs.bpf();
                 // The timed span runs only from sending the request to receiving the response
                 // headers; reading the body is outside it.
                 NativeMethods.NativeHighResolutionTimer timer = new NativeMethods.NativeHighResolutionTimer();
@@ -98,7 +98,7 @@ namespace meldanix.apps.networkapp
             try
             {
                 request = (HttpWebRequest)WebRequest.Create(url);
-                request.Method = meldanix.apps.diskutilityapp.bs.bpf();
+                request.Method = (string)meldanix.apps.diskutilityapp.bs.bpf();
                 // As in SpeedOfURL, only the wait for the response headers is timed.
                 NativeMethods.NativeHighResolutionTimer timer = new NativeMethods.NativeHighResolutionTimer();
                 long start = timer.Value;
@@ -151,7 +151,7 @@ namespace meldanix.apps.networkapp
             try
             {
                 request = (HttpWebRequest)WebRequest.Create(url);
-                request.Method = meldanix.apps.diskutilityapp.bs.bpf();
+                request.Method = (string)meldanix.apps.diskutilityapp.bs.bpf();
                 // FileMode.Create truncates an existing file. It is opened before the request, so
                 // a bad path throws before any network traffic, and that IOException is not caught
                 // here.
@@ -206,7 +206,7 @@ namespace meldanix.apps.networkapp
             try
             {
                 request = (HttpWebRequest)WebRequest.Create(url);
-                request.Method = meldanix.apps.diskutilityapp.bs.bpe();
+                request.Method = (string)meldanix.apps.diskutilityapp.bs.bpe();
                 // With buffering on, the body is held in memory and sent when the response is
                 // requested, which is why the end mark follows GetResponse.
                 request.AllowWriteStreamBuffering = true;
@@ -258,7 +258,7 @@ namespace meldanix.apps.networkapp
             try
             {
                 request = (HttpWebRequest)WebRequest.Create(url);
-                request.Method = meldanix.apps.diskutilityapp.bs.bpe();
+                request.Method = (string)meldanix.apps.diskutilityapp.bs.bpe();
                 request.AllowWriteStreamBuffering = true;
                 fileStream = new FileStream(fileFullPath, FileMode.Open);
                 byte[] buffer = new byte[4096];

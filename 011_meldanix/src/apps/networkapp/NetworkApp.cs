@@ -14,7 +14,6 @@ using meldanix.models;
 using meldanix.views.custom.controls;
 using meldanix.views.custom.utilities;
 using meldanix.models.properties;
-using meldanix.models.preferences;
 using meldanix.models.externaltools;
 using meldanix.controllers;
 using meldanix.controllers.actions.utility;

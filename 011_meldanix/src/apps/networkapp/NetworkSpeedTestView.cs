@@ -8,7 +8,6 @@ namespace meldanix.apps.networkapp
 
 	using meldanix.views;
 	using meldanix.models.properties;
-	using meldanix.models.logging;
 	using meldanix.controllers;
 	using meldanix.views.custom.controls;
 	using meldanix.views.custom.utilities;

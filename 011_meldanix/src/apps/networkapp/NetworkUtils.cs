@@ -132,4 +132,36 @@ namespace meldanix.apps.networkapp
         }
 
     }       // WebbrowserItems
+
+    /// <summary>
+    /// Opens the system's network connections window, where the adapter's properties are.
+    /// </summary>
+    static class NetworkUtils
+    {
+        public static void displayNetworkPropertiesDialog(string adapterId)
+        {
+            try
+            {
+                System.Diagnostics.Process.Start("control.exe", "ncpa.cpl");
+            }
+            catch (System.ComponentModel.Win32Exception e)
+            {
+                System.Diagnostics.Debug.WriteLine(adapterId + ": " + e.Message);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Where a site keeps its icon: favicon.ico at the root of the site of a page.
+    /// </summary>
+    static class URLParser
+    {
+        public static string FindFavIconPath(string page)
+        {
+            Uri uri;
+            if (!Uri.TryCreate(page.Contains("://") ? page : "http://" + page, UriKind.Absolute, out uri))
+                return "";
+            return uri.GetLeftPart(UriPartial.Authority) + "/favicon.ico";
+        }
+    }
 }

@@ -85,7 +85,7 @@ namespace meldanix.apps.networkapp.NativeMethods
         /// </summary>
         public static string IPToString(int ipaddr)
         {
-            return String.Format(meldanix.apps.diskutilityapp.bs.bph(), ((ipaddr >> 24) & 0xFF), ((ipaddr >> 16) & 0xFF), ((ipaddr >> 8) & 0xFF), (ipaddr & 0xFF));
+            return String.Format((string)meldanix.apps.diskutilityapp.bs.bph(), ((ipaddr >> 24) & 0xFF), ((ipaddr >> 16) & 0xFF), ((ipaddr >> 8) & 0xFF), (ipaddr & 0xFF));
         }
     }
 }
