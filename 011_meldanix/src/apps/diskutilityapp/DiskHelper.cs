@@ -4,14 +4,9 @@ namespace meldanix.apps.diskutilityapp
     using System.Collections.Generic;
     using System.Drawing;
 
-    using meldanix.ask;
     using meldanix.controllers.actions.utility;
-    using meldanix.models.common;
     using meldanix.models.externaltools;
-    using meldanix.models.localization;
     using meldanix.models.properties;
-    using meldanix.models.runtimecontext;
-    using meldanix.views.dialogs;
 
     /// <summary>
     /// Static lookup tables for the disk-space view, all built once by the static constructor from

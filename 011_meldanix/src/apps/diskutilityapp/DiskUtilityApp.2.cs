@@ -1,16 +1,24 @@
 using System;
+#if DISKUTILITYAPP_OTHER_VERSION
 using scriptlet;
+#endif
 using meldanix.apps;
+#if DISKUTILITYAPP_OTHER_VERSION
 using meldanix.apps.launchui;
+#endif
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using System.Data.SqlClient;
+#if DISKUTILITYAPP_OTHER_VERSION
 using libAsapiCSharp.exts;
+#endif
 using System.ComponentModel;
+#if DISKUTILITYAPP_OTHER_VERSION
 using libOSWindowsCSharp.win32;
 using libCSharpCommonCS.commlib;
 using UMF_Utility.Utility.DiskUtilityApp;
+#endif
 
 namespace meldanix.apps.diskutilityapp
 {

@@ -8,11 +8,16 @@ using System.Diagnostics.CodeAnalysis;
 using System.IO;
 using System.Windows.Forms;
 
+// The usings, fields and constructor under DISKUTILITYAPP_OTHER_VERSION belong to another version of
+// this control (DiskUtilityApp.cs holds this version's); InitializeComponent below is this version's.
+#if DISKUTILITYAPP_OTHER_VERSION
 using externalinterfaces;
+#endif
 using log4net;
 
 using meldanix;
 using meldanix.apps.diskutilityapp.TreeMap;
+#if DISKUTILITYAPP_OTHER_VERSION
 using meldanix.diskclasses;
 using meldanix.controls.paneldisplay;
 using meldanix.datastore;
@@ -21,8 +26,11 @@ using meldanix.onestepdesktop;
 using meldanix.services;
 using meldanix.util;
 using meldanix.util.controls.custom;
+#endif
 using meldanix.views.custom.controls;
+#if DISKUTILITYAPP_OTHER_VERSION
 using statistics;
+#endif
 #endregion
 
 #pragma warning disable 1591
@@ -32,6 +40,7 @@ namespace meldanix.apps.diskutilityapp
 	public partial class DiskUtilityApp : UserControl
 	{
 
+#if DISKUTILITYAPP_OTHER_VERSION
 		#region Definitions
 		FileList	_diskFileList;
 
@@ -115,6 +124,7 @@ namespace meldanix.apps.diskutilityapp
 				_myLoggerProxy.Debug(e.Message + "\n" + e.StackTrace);
 			}
 		}
+#endif
 
 		/// <summary>
 		/// Layout stays suspended while the controls are added, and each container is resumed only

@@ -4,10 +4,12 @@ using System.Resources;
 using System.Windows.Forms;
 
 using meldanix.controllers;
+#if DISKUTILITYAPP_OTHER_VERSION
 using meldanix.drawers;
 
 using libCSharpCommonCS.RootLogging;
 using libCSharpCommonCS.pcdutils;
+#endif
 
 namespace meldanix.apps.diskutilityapp
 {

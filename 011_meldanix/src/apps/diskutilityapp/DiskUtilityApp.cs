@@ -25,12 +25,9 @@ using meldanix.models.properties;
 using meldanix.views.custom.utilities;
 using meldanix.models.cleanup;
 using meldanix.views.windows.dialogs.cleanup;
-using meldanix.models.helpers.converters;
 using System.Collections;
 using meldanix.helpers;
 using meldanix.views.wizards;
-using meldanix.controllers.db;
-using meldanix.helpers.extensions;
 using System.Linq;
 using meldanix.views.contextmenu;
 
@@ -229,6 +226,7 @@ namespace meldanix.apps.diskutilityapp
 
             lvwColumnSorter = new ListViewColumnSorter();
             listViewFiles.ListViewItemSorter = lvwColumnSorter;
+            listViewFiles.SmallImageList = IconReader.SmallImages;
 
             // make propper fonts for UI
             SmartFont smallStandardSlabFont = new SmartFont(SmartFontSize.Small_2);
@@ -358,8 +356,14 @@ namespace meldanix.apps.diskutilityapp
         //progress timer handler. update progress bar and summary period.
         private void progressTimer_Tick(object sender, EventArgs e)
         {
-            // Windows Forms timers tick on the UI thread, so these calls skip Invoke. Both read
-            // the live cache while the scan runs.
+            // Windows Forms timers tick on the UI thread, so these calls skip Invoke. The scanner's
+            // records are handed to DriveScanner first; both calls then read the live cache.
+            libDiskScanner.DiskScannerObserverData data;
+            while ((data = meldanix.controllers.MainController.Instance.DiskScannerManager.ObserverData) != null)
+            {
+                DriveScanner.ParseDriveInfo(data);
+                meldanix.controllers.MainController.Instance.DiskScannerManager.DeleteMemory(data);
+            }
             UpdateProgressBar(DriveScanner.Cache);
             UpdateTreemap(DriveScanner.Cache);
         }
@@ -507,14 +511,14 @@ namespace meldanix.apps.diskutilityapp
                 // The old scanner's stop handler is removed before the reference is dropped.
                 // Otherwise a late stop event from it would still run ScanStopped against the new
                 // scanner.
-                DriveScanner.OnScanningStop -= new OnStopHandler(ScanStopped);
+                DriveScanner.OnScanStopped -= new DriveStatistics.UpdateEvent(ScanStopped);
                 DriveScanner = null;
             }
 
             // DriveScanner must be set before StartScan starts the timers, because both tick
             // handlers dereference it.
-            DriveScanner = new DriveStatistics();
-            DriveScanner.OnScanningStop += new OnStopHandler(ScanStopped);
+            DriveScanner = new DriveStatistics(drive);
+            DriveScanner.OnScanStopped += new DriveStatistics.UpdateEvent(ScanStopped);
         }
 
         //Start scanning
@@ -551,7 +555,7 @@ namespace meldanix.apps.diskutilityapp
             this.startButton.Visible = false;
 
             // start data collecting thread
-            DriveScanner.StartScan(drive.Name, maxInitialBlocks);
+            DriveScanner.StartScan();
 
             // Set progress factor for update.
             progressFactor += 3;
@@ -698,7 +702,7 @@ namespace meldanix.apps.diskutilityapp
                 {
                     // The icon is looked up by the scanned drive's name, which must still be in
                     // driveInfoList.
-                    treemap1.Model = new DiskTreemapEntry(DriveScanner.Cache, driveInfoList[DriveScanner.Driveinfo.Name].wIcon);
+                    treemap1.Model = new DiskTreemapEntry(DriveScanner.Cache, DriveScanner.Driveinfo.RootDirectory.FullName);
                 }
             }
         }
@@ -792,7 +796,7 @@ namespace meldanix.apps.diskutilityapp
             }
 
             // Start enumeration for directty and filling the list box.
-            string[] selectedItem = Statistics.DriveFileTypeList.Where(f => (f.type == eFileTypeDoc || f.type == eFileTypeMusic || f.type == eFileTypeMovie ||
+            string[] selectedItem = meldanix.models.datasets.DataSetStatistics.DriveFileTypeList.Where(f => (f.type == eFileTypeDoc || f.type == eFileTypeMusic || f.type == eFileTypeMovie ||
                 f.type == eFileTypeImage || f.type == eFileTypeTemporary || f.type == eFileTypeOther)).Select(f => f.userpattern).ToArray();
             EnumerateDir _enum = new EnumerateDir(driveComboBox.SelectedItem.ToString(), selectedItem);
 
@@ -835,7 +839,7 @@ namespace meldanix.apps.diskutilityapp
                         Arr[5] = fs.FileType;
                         ListViewItem item = new ListViewItem(Arr);
                         int[] iconIndex = IconReader.GetFileIconIndex(Arr[2] + Path.DirectorySeparatorChar + Arr[0], false);
-                        item.SubItems[0].DrawIconIndex = iconIndex[0];
+                        item.ImageIndex = iconIndex[0];
                         data.Add(item);
                         fileCount ++;
                     }
@@ -867,7 +871,7 @@ namespace meldanix.apps.diskutilityapp
                                     Arr[5] = ds.FileType;
                                     ListViewItem item = new ListViewItem(Arr);
                                     int[] iconIndex = IconReader.GetFileIconIndex(Arr[2] + Path.DirectorySeparatorChar + Arr[0], true);
-                                    item.SubItems[0].DrawIconIndex = iconIndex[0];
+                                    item.ImageIndex = iconIndex[0];
                                     data.Add(item);
                                 }
                             }
@@ -1168,7 +1172,7 @@ namespace meldanix.apps.diskutilityapp
             if (DriveScanner == null)        // DriveScanner is not constructed yet.
                 return false;
 
-            return DriveScanner.IsScanning();
+            return DriveScanner.IsProcessing;
         }
 
         /// <summary>

@@ -5,11 +5,16 @@ using System.IO;
 
 using meldanix.controllers;
 
+#if DISKUTILITYAPP_OTHER_VERSION
 using libCSharpCommonCS.RootLogging;
 using libCSharpCommonCS.pcdutils;
+#endif
 
 namespace meldanix.apps.diskutilityapp
 {
+    // meldanix.DateTime (the common library's) would hide System.DateTime in this namespace.
+    using DateTime = System.DateTime;
+
     /// <summary>
     /// Builds per-folder totals and per-file-type file lists from the scanner observer records
     /// passed to ParseDriveInfo.
