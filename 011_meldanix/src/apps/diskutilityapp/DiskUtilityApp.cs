@@ -282,6 +282,15 @@ namespace meldanix.apps.diskutilityapp
 
         private void InitializeStatistics()
         {
+            foreach (DriveInfo drive in DriveInfo.GetDrives())
+            {
+                if (IsValidDrive(drive))
+                    AddDrive(drive);
+            }
+            RemovableDriveWatcher watcher = new RemovableDriveWatcher();
+            watcher.DeviceInserted += new RemovableDriveWatcher.DeviceEventHandler(OnDeviceInserted);
+            watcher.DeviceRemoved += new RemovableDriveWatcher.DeviceEventHandler(OnDeviceRemoved);
+            watcher.Start(2);
         }
 
         /// <summary>
