@@ -285,6 +285,18 @@ namespace meldanix.apps.diskutilityapp.TreeMap
         #endregion
 
 
+        /// <summary>Zooms into the node at the middle of the panel.</summary>
+        public void OnZoomIn()
+        {
+            this.Zoom(120, new Point(this.ClientSize.Width / 2, this.ClientSize.Height / 2));
+        }
+
+        /// <summary>Steps out to the parent of the displayed node.</summary>
+        public void OnZoomOut()
+        {
+            this.Zoom(-120, new Point(this.ClientSize.Width / 2, this.ClientSize.Height / 2));
+        }
+
         public void Zoom(int delta, Point focus)
         {
             int centerX = focus.X;

@@ -104,12 +104,12 @@ namespace meldanix.apps.diskutilityapp.TreeMap
         }
 
         /// <summary>
-        /// Depth-first search that matches on Path equality. Returns the first match or null if
-        /// none. A null entry throws when its Path is read.
+        /// Depth-first search that matches on FullName equality. Returns the first match or null if
+        /// none. A null entry throws when its FullName is read.
         /// </summary>
         public TreemapHolder find(TreemapEntry entry)
         {
-            if (this.Node.Path.Equals(entry.Path))
+            if (this.Node.FullName.Equals(entry.FullName))
             {
                 return this;
             }
@@ -195,11 +195,11 @@ namespace meldanix.apps.diskutilityapp.TreeMap
                 // one also gets the red 1.5 pen.
                 if (this != highlightedNode && this != selectedNode)
                 {
-                    graphics.FillRectangle(new SolidBrush(Colors.GetTreemapColorForItem(this.node.Attributes)), selfArea.X, selfArea.Y, selfArea.Width, selfArea.Height);
+                    graphics.FillRectangle(new SolidBrush(this.node.Filling), selfArea.X, selfArea.Y, selfArea.Width, selfArea.Height);
                 }
                 else
                 {
-                    graphics.FillRectangle(new SolidBrush(Colors.GetTreemapHighlightColorForItem(this.node.Attributes)), selfArea.X, selfArea.Y, selfArea.Width, selfArea.Height);
+                    graphics.FillRectangle(new SolidBrush(System.Windows.Forms.ControlPaint.Light(this.node.Filling)), selfArea.X, selfArea.Y, selfArea.Width, selfArea.Height);
                 }
                 graphics.DrawRectangle((this == selectedNode) ? highlight : border, selfArea.X, selfArea.Y, selfArea.Width, selfArea.Height);
                 if (this == selectedNode)
