@@ -8,6 +8,7 @@ using log4net;
 
 namespace meldanix.models.alerts
 {
+    using DateTime = System.DateTime;
     /// <summary>
     /// Memory-diagnostic alert, shown only on Vista-family systems.
     /// </summary>
@@ -60,7 +61,7 @@ namespace meldanix.models.alerts
 
         public AlertCategory AlertCategory
         {
-            get { return AlertCategory.Important; }
+            get { return AlertCategory.SYSTEM_ALERT; }
         }
 
         public asapi.Alert Alert

@@ -13,6 +13,7 @@ using meldanix.apps.diskutilityapp;
 
 namespace meldanix.models.alerts
 {
+    using DateTime = System.DateTime;
     /// <summary>
     /// Disk health warning alert limited to Windows Vista; each instance wraps a single disk
     /// diagnostic event.
@@ -58,7 +59,7 @@ namespace meldanix.models.alerts
 
 		public AlertCategory AlertCategory
         {
-            get { return AlertCategory.DiskUtilityAlert; }
+            get { return AlertCategory.SYSTEM_ALERT; }
         }
 
         public asapi.Alert Alert

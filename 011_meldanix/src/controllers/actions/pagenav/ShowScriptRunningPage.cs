@@ -24,6 +24,7 @@ using meldanix.views.pages.testing.scriptrunning.windowed;
 using meldanix.views.windows.dialogs;
 namespace meldanix.controllers.actions.pagenav
 {
+    using MessageBox = System.Windows.Forms.MessageBox;
 	/// <summary>
 	/// Corresponds to the ShowScriptRunningPage Page.
 	/// </summary>
@@ -285,7 +286,7 @@ namespace meldanix.controllers.actions.pagenav
 			LOG.Debug( bs.beu() );
 			// Other state changes are ignored. Only abort or completion restores composition and
 			// clears the static reference.
-			if( args.Type == ScriptEventType.EVENT_SCRIPT_ABORTED || args.Type == ScriptEventType.EVENT_SCRIPT_COMPLETED )
+			if( args.Type == ScriptEventType.SCRIPT_ABORTED || args.Type == ScriptEventType.SCRIPT_FINISHED )
 			{
 				LOG.Debug( bs.bev() );
 				Win32Interop.DwmEnableComposition( true );
@@ -298,6 +299,17 @@ namespace meldanix.controllers.actions.pagenav
 		/// <summary>
 		/// Prompts and user and then closes aplication.
 		/// </summary>
+		/// <summary>
+		/// True when an entry of the list, a device ID and vendor ID pair, holds both IDs (hex
+		/// digits, in any case).
+		/// </summary>
+		private static bool findVendorDeviceInList( List<string[]> idsAndVendors, string vendorID, string deviceID )
+		{
+			return idsAndVendors.Exists( pair => pair.Length > 1 &&
+				string.Equals( pair[0], deviceID, StringComparison.OrdinalIgnoreCase ) &&
+				string.Equals( pair[1], vendorID, StringComparison.OrdinalIgnoreCase ) );
+		}
+
 		private bool PromptCloseApplication()
 		{
 			//If the monitored process is running

@@ -11,6 +11,7 @@ using meldanix.helpers.externalinterfaces;
 
 namespace meldanix.controllers.actions.utility
 {
+    using DateTime = System.DateTime;
 public partial class RunStartMenuLink : IAction, StartMenuLink
 {
   static ILog log_ = log4net.LogManager.GetLogger(typeof(RunStartMenuLink));
@@ -64,6 +65,30 @@ public partial class RunStartMenuLink : IAction, StartMenuLink
     SearchDirectory(commonPath, ref foundFile, ref latest);
 
     return foundFile;
+  }
+
+  /// <summary>
+  /// Walks dir and its subfolders for files whose name matches the link expression and whose
+  /// folder matches the path expression; the most recently written match is kept.
+  /// </summary>
+  private void SearchDirectory(string dir, ref string foundFile, ref Nullable<DateTime> latest)
+  {
+    if (string.IsNullOrEmpty(dir) || !System.IO.Directory.Exists(dir))
+    {
+      return;
+    }
+    foreach (string file in System.IO.Directory.GetFiles(dir, "*", System.IO.SearchOption.AllDirectories))
+    {
+      if (linkRegex_.IsMatch(GetFileName(file)) && pathRegex_.IsMatch(GetFilePath(file)))
+      {
+        DateTime written = System.IO.File.GetLastWriteTime(file);
+        if (latest == null || written > latest.Value)
+        {
+          latest = written;
+          foundFile = file;
+        }
+      }
+    }
   }
 
   private void ExecuteLink()
