@@ -4,10 +4,10 @@ using System.Text;
 
 namespace meldanix.views.custom.formatters
 {
+    using DateTime = System.DateTime;
     using apps.diskutilityapp;
     using asapi;
     using controllers;
-    using helpers.Logging.Log4NetExtensions;
     using log4net;
     using log4net.Core;
 

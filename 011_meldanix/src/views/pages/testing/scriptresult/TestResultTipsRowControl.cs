@@ -3,13 +3,13 @@ using log4net;
 using meldanix.apps.diskutilityapp;
 using meldanix.models.properties;
 using meldanix.models.script.scriptresult;
-using meldanix.utils;
 using meldanix.views.custom.controls;
 using System;
 using System.Windows.Forms;
 
 namespace meldanix.views.pages.testing.scriptresult
 {
+    using DateTime = System.DateTime;
     /// <summary>
     /// Collapsible "Tips" section that adds one row per tip received through OnTip, stacked in
     /// arrival order in a single-column panel.
