@@ -171,6 +171,24 @@ namespace meldanix.apps.diskutilityapp
         }
 
         /// <summary>
+        /// The category whose extension list holds ext (".JPG" or "jpg", in any case), or "" when
+        /// none does.
+        /// </summary>
+        public static String getExtensionCategory(String ext)
+        {
+            String bare = ext.TrimStart('.');
+            foreach (KeyValuePair<String, List<String>> pair in DiskHelper.extensionCategories)
+            {
+                foreach (String e in pair.Value)
+                {
+                    if (String.Equals(e.TrimStart('.'), bare, StringComparison.OrdinalIgnoreCase))
+                        return pair.Key;
+                }
+            }
+            return "";
+        }
+
+        /// <summary>
         /// Each top-level folder gets a palette colour, and deeper levels get a variant of it.
         /// </summary>
         public static Color getColor(int level, String topleveldirectory)

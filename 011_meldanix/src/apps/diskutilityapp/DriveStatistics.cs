@@ -268,7 +268,7 @@ namespace meldanix.apps.diskutilityapp
                 libDiskScanner.FileAttribute file = directory.GetAt((uint)i);
                 string fileExtCat = "";
                 // Extensions that are already mapped skip getExtensionCategory and its
-                // QueryFileMisc call.
+                // DiskHelper lookup.
                 if (DriveStatistics.extToCategory.ContainsKey(GetExtension(file.GetFileName())))
                     fileExtCat = DriveStatistics.extToCategory[GetExtension(file.GetFileName())];
                 else
@@ -280,15 +280,15 @@ namespace meldanix.apps.diskutilityapp
                 // lastChanged is filled with the last-access time.
                 fileAttribute fileDetail = new fileAttribute(fullName + file.GetFileName(), (long)file.m_fileSize, GetSystemTime(file.m_ftLastAccess));
 
-                // Files in the TopText or BottomText categories are counted above but kept in no
+                // Files in the unscanned or other categories are counted above but kept in no
                 // list.
-                if (fileExtCat != MainController.Instance.MasterExecutable.ControlToolMachine.TreeMapMgr.TopText
-                    && fileExtCat != MainController.Instance.MasterExecutable.ControlToolMachine.TreeMapMgr.BottomText
+                if (fileExtCat != Local.DRIVESPACE_CAT_UNSCANNED
+                    && fileExtCat != Local.DRIVESPACE_CAT_OTHER
                     && !this.treefilesByExtensionCategory.ContainsKey(fileExtCat))
                         this.treefilesByExtensionCategory.Add(fileExtCat, new System.Collections.Generic.List<fileAttribute>());
 
-                if (fileExtCat != MainController.Instance.MasterExecutable.ControlToolMachine.TreeMapMgr.TopText
-                    && fileExtCat != MainController.Instance.MasterExecutable.ControlToolMachine.TreeMapMgr.BottomText)
+                if (fileExtCat != Local.DRIVESPACE_CAT_UNSCANNED
+                    && fileExtCat != Local.DRIVESPACE_CAT_OTHER)
                     this.treefilesByExtensionCategory[fileExtCat].Add(fileDetail);
             }
         }
@@ -340,16 +340,16 @@ namespace meldanix.apps.diskutilityapp
                 result = DriveStatistics.extToCategory[ext];
             else
             {
-                string extType = meldanix.controllers.MainController.Instance.ControlMainMachine.QueryFileMisc(file);
-                // Empty results are not cached, so every file with such an extension calls
-                // QueryFileMisc again.
+                string extType = DiskHelper.getExtensionCategory(ext);
+                // Empty results are not cached, so every file with such an extension is looked
+                // up again.
                 if (string.IsNullOrEmpty(extType))
-                    result = MainController.Instance.MasterExecutable.ControlToolMachine.TreeMapMgr.BottomText;
+                    result = Local.DRIVESPACE_CAT_OTHER;
                 else
                 {
                     // Non-empty results are cached per extension in the static table and are never
                     // removed.
-                    result = MainController.Instance.MasterExecutable.ControlToolMachine.TreeMapMgr.AddFileTypeCategory(extType, IntPtr.Zero);
+                    result = extType;
                     DriveStatistics.extToCategory[ext] = result;
                 }
             }
