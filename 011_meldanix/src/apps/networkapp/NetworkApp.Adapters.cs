@@ -56,12 +56,13 @@ namespace meldanix.apps.networkapp
 		}
 
 		/// <summary>
-		/// Adds a link for each tool of the tools file, three to a row.
+		/// Adds a link for each tool of the tools file (projectbase/alltools.xml) that runs on this
+		/// system, three to a row.
 		/// </summary>
 		private void LoadTools(DoubleBufferedTableLayoutPanel table)
 		{
-			// No OS name is kept anywhere, so the filter that keeps every tool is used.
-			List<NetworkToolData> tools = new NetworkToolParser().GetToolList("ALL_RS232_KEYS");
+			// The tools file names the systems by their platform ("Win32NT", "Unix").
+			List<NetworkToolData> tools = new NetworkToolParser().GetToolList(Environment.OSVersion.Platform.ToString());
 			if (tools == null)
 			{
 				return;
