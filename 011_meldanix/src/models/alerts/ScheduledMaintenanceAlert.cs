@@ -3,9 +3,7 @@ using System.Text;
 using meldanix.helpers.externalinterfaces;
 using asapi;
 using meldanix.models.properties;
-using meldanix.diskutilityapp;
 
-using meldanix.models.scriptlet.SUHelpers;
 
 namespace meldanix.models.alerts
 {
@@ -45,7 +43,7 @@ namespace meldanix.models.alerts
         public AlertCategory AlertCategory
         {
             get { 
-                    return AlertCategory.Maintenance; 
+                    return AlertCategory.INFORMATIVE_ALERT; 
             }
         }
 

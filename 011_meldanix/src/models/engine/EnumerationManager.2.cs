@@ -1,12 +1,11 @@
+using meldanix.Properties;
 using System;
 using System.Collections.Generic;
 using System.Threading;
 using meldanix.models.properties;
-using meldanix.helpers.diskScanner;
 using meldanix.helpers.externalinterfaces;
 using meldanix.controllers;
 using meldanix.models.scriptlet.loader;
-using meldanix.models.scriptlet.options;
 using meldanix.models.scriptlet.external;
 using asapi;
 using log4net;

@@ -6,12 +6,12 @@ using asapi;
 using meldanix.models.properties;
 using meldanix.controllers;
 using meldanix.controllers.actions.utility;
-using meldanix.controllers.results;
 using meldanix.views;
 using meldanix.views.windows.dialogs.carecenter;
 
 namespace meldanix.models.engine
 {
+    using MessageBox = System.Windows.Forms.MessageBox;
 	class ManagedAuthenticationObserver : AuthenticationObserver
 	{
 		private ILog LOG = LogManager.GetLogger(typeof(AuthenticationObserver));

@@ -4,10 +4,10 @@ using asapi;
 
 using meldanix.models.script;
 using meldanix.models.script.scriptresult;
-using meldanix.models.xml;
 
 namespace meldanix.models.version
 {
+    using Version = asapi.Version;
 	class VersionUtility
 	{
 		public static string GetVersion(string sSeparator)

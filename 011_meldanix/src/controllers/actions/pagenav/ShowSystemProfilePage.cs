@@ -1,9 +1,9 @@
+using meldanix.apps.diskutilityapp;
 using System.Text;
 using log4net;
 using asapi;
 using meldanix.apps;
 using meldanix.controllers;
-using meldanix.core;
 
 using meldanix.helpers.externalinterfaces;
 using meldanix.views.pages.profiler;

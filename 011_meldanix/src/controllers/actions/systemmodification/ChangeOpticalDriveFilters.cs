@@ -1,8 +1,8 @@
+using meldanix.apps.diskutilityapp;
 using System;
 
 using Microsoft.Win32;
 using meldanix.helpers.externalinterfaces;
-using meldanix.core;
 using meldanix.models.properties;
 
 

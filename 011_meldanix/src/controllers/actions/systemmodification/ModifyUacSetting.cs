@@ -1,7 +1,7 @@
+using meldanix.apps.diskutilityapp;
 using Microsoft.Win32;
 
 using meldanix.helpers.externalinterfaces;
-using meldanix.core;
 using meldanix.apps;
 
 

@@ -1,5 +1,5 @@
+using meldanix.apps.diskutilityapp;
 using meldanix.helpers.externalinterfaces;
-using meldanix.core;
 using meldanix.models.properties;
 using asapi;
 

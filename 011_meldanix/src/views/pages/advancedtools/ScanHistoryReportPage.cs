@@ -14,15 +14,14 @@ using meldanix.models.datetime;
 using meldanix.models.eventdatastore;
 using meldanix.models.properties;
 using meldanix.views.custom.controls;
-using meldanix.views.custom.controls.buttonbar;
 using meldanix.views.custom.controls.carecenter;
-using meldanix.views.dialogs;
 using meldanix.views.htmltemplate;
 using meldanix.views.pages.historyreports;
 
 
 namespace meldanix.views.pages.advancedtools
 {
+    using MessageBox = System.Windows.Forms.MessageBox;
     public class ScanHistoryReportPage : UserControl
     {
         private readonly static ILog LOG = LogManager.GetLogger(typeof(ScanHistoryReportPage));

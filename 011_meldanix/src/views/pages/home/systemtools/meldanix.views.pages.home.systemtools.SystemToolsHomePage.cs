@@ -10,7 +10,6 @@ using meldanix.controllers.actions.pagenav;
 using meldanix.models.alerts;
 using meldanix.models.properties;
 using meldanix.views.pages.carecenteralerts;
-using meldanix.views.shared;
 using meldanix.views.custom.controls.systemtools;
 using meldanix.views.custom.controls;
 using meldanix.controllers;
@@ -45,7 +44,7 @@ namespace meldanix.views.pages.home.systemtools
         private BorderedImagePanel systemSummaryPanel;
         private SmartLabel toolsButton;
         private SmartLabel optionalButton;
-        private PrettyTabControl infoTab;
+        private SmartTabControl infoTab;
         private DoubleBufferedPanel newsPanel;
         private DoubleBufferedPanel troublePanel;
         private DoubleBufferedPanel messagePanel;
@@ -700,7 +699,7 @@ namespace meldanix.views.pages.home.systemtools
 			this.components = new System.ComponentModel.Container();
             this.mainPanel = new DoubleBufferedPanel(this.components);
             this.systemInformationPanel = new BorderedImagePanel();
-            this.infoTab = new PrettyTabControl();
+            this.infoTab = new SmartTabControl();
             this.advertisementPanel = new BorderedImagePanel();
             this.systemHealthButton = new HomeTwoImageTextButton();
             this.systemSecurityButton = new HomeTwoImageTextButton();

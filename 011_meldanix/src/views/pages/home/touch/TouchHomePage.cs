@@ -13,7 +13,6 @@ using meldanix.views.custom.controls;
 using meldanix.views.custom.controls.iconslider;
 using meldanix.views.custom.utilities;
 using asapi;
-using meldanix.views.custom.enums;
 
 namespace meldanix.views.pages.home.touch {
 	/// <summary>
@@ -26,7 +25,7 @@ namespace meldanix.views.pages.home.touch {
 		private bool loaded = false;
 
 		private System.ComponentModel.IContainer components;
-		private StaticIconSliderControl iconSliderControl1;
+		private IconSliderControl iconSliderControl1;
 		private DoubleBufferedTableLayoutPanel doubleBufferedTableLayoutPanel1;
 		private SmartLabel modelTitleLabel;
 		private SmartLabel productTitleLabel;
@@ -242,7 +241,7 @@ namespace meldanix.views.pages.home.touch {
 			this.components = new System.ComponentModel.Container();
 			this.doubleBufferedTableLayoutPanel2 = new DoubleBufferedTableLayoutPanel(this.components);
 			this.dragTipLabel = new SmartLabel();
-			this.iconSliderControl1 = new StaticIconSliderControl();
+			this.iconSliderControl1 = new IconSliderControl();
 			this.SmartGroupBox1 = new SmartGroupBox();
 			this.doubleBufferedTableLayoutPanel1 = new DoubleBufferedTableLayoutPanel(this.components);
 			this.modelTitleLabel = new SmartLabel();
