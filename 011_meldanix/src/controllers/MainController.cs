@@ -2025,7 +2025,7 @@ namespace meldanix.controllers
             }
 
             if (bgScan != null
-                && backgroundScanChoice == BackgroundStartupDialog.BackgroundStartupChoice.OK)
+                && backgroundScanChoice == BackgroundStartupDialog.BackgroundStartupChoice.Continue)
             {
                 runThisOnStartup = bgScan.Argument;
                 // A background scan runs with the main window minimized.
@@ -2033,7 +2033,7 @@ namespace meldanix.controllers
             }
 
             if (pathToScriptPath != null
-                && backgroundScanChoice == BackgroundStartupDialog.BackgroundStartupChoice.OK)
+                && backgroundScanChoice == BackgroundStartupDialog.BackgroundStartupChoice.Continue)
             {
                 runThisOnStartup = pathToScriptPath.Argument;
             }

@@ -122,7 +122,7 @@ namespace meldanix.controllers.actions
       // picks RESET or DONT_RESET.
       bool onlyPCIDevicesValue = false;
       return new EnumerateHardwareAction(showSplash, onlyPCIDevicesValue, 
-                                                           shouldReset ? ScriptletReset.RESET : ScriptletReset.DONT_RESET);
+                                                           shouldReset ? ScriptletReset.Yes : ScriptletReset.No);
     }
 
     public IAction CreateNetworkSharingCenter()

@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Net;
 using System.IO;
+using System.Collections.Generic;
 
 namespace meldanix.helpers.Utilities
 {
@@ -28,6 +29,19 @@ namespace meldanix.helpers.Utilities
 
             StreamReader streamRead = new StreamReader(respStream, Encoding.GetEncoding(charset));
             return streamRead.ReadToEnd();
+        }
+
+        /// <summary>
+        /// Posts the pairs form-encoded: key=value, joined by '&amp;', both sides escaped.
+        /// </summary>
+        public static string Post(String url, Dictionary<string, string> data)
+        {
+            List<string> pairs = new List<string>();
+            foreach (KeyValuePair<string, string> pair in data)
+            {
+                pairs.Add(Uri.EscapeDataString(pair.Key) + "=" + Uri.EscapeDataString(pair.Value ?? ""));
+            }
+            return Post(url, string.Join("&", pairs.ToArray()));
         }
 
         public static string Post(String url, string data)

@@ -321,6 +321,14 @@ namespace meldanix.models.engine
         }
 
         /// <summary>
+        /// The devices of the hardware tab whose state is not functional.
+        /// </summary>
+        public List<Device> GetNonFunctionalHardwareDevices()
+        {
+            return GetHardwareDevices().FindAll(device => device.deviceState().operatorNotEquals(DeviceState.FUNCTIONAL()));
+        }
+
+        /// <summary>
         /// Returns a list of devices that are to be shown on the system information tab
         /// </summary>
         /// <returns></returns>
@@ -433,6 +441,15 @@ namespace meldanix.models.engine
         /// </summary>
         /// 
         /// <param name="hDevices"></param>
+        /// <summary>
+        /// Logs one device at debug level: its index, then the engine's text of the device indented
+        /// by indent.
+        /// </summary>
+        private void LogDeviceInformation(Device device, int index, int indent)
+        {
+            LOG.Debug(index + ": " + device.toString((uint)indent));
+        }
+
         private void LogDeviceInformation(Device[] hDevices)
         {
             // NPE Safety

@@ -127,7 +127,7 @@ namespace meldanix.controllers.actions.utility {
         private void StateChangeHandler(object sourec, StateChangeEventArgs args) {
             // Only Complete triggers the refresh. If the scan never reaches it, the wait never
             // ends.
-            if (args.State == StateChangeEventArgs.StateMachine.Complete) {
+            if (args.State == EnumerationManager.EnumerationState.ENUMERATED_STATE) {
                 ThreadSafeRefreshMainWindow(null);
             }
         }
