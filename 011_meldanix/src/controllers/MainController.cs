@@ -62,6 +62,7 @@ using DiskScannerCSharp;
 
 namespace meldanix.controllers
 {
+    using Profiler = meldanix.models.profiler.Profiler;
     using MessageBox = System.Windows.Forms.MessageBox;
     using DateTime = System.DateTime;
     public partial class MainController : IDisposable, MainControllerInterface

@@ -30,11 +30,12 @@ namespace meldanix.models.datetime
         public static String ToSystemDate(asapi.DateTime asapiDateTime)
         {
 
-            // The asapi month is zero-based here, so 1 is added: month() 11 gives 12. No parts are
+            // The engine's time is a Unix time stamp, read here as local time. No parts are
             // zero-padded, so single digits stay one digit.
-            StringBuilder d = new StringBuilder(Convert.ToString(asapiDateTime.month()+1));
-            d.Append("/"+Convert.ToString(asapiDateTime.day()));
-            d.Append("/" + Convert.ToString(asapiDateTime.year()));
+            DateTime date = ToSystemDateTime(asapiDateTime);
+            StringBuilder d = new StringBuilder(Convert.ToString(date.Month));
+            d.Append("/"+Convert.ToString(date.Day));
+            d.Append("/" + Convert.ToString(date.Year));
             return d.ToString();
         }
 
@@ -49,18 +50,11 @@ namespace meldanix.models.datetime
         {
             asapi.DateTime asapiDateTime;
 
-            Int32 iDate = systemDateTime.Day;
-            // System months run 1–12 and the asapi month is zero-based, matching the +1 in
-            // ToSystemDate: January (1) becomes 0. Day stays 1-based, and milliseconds are
-            // dropped.
-            Int32 iMonth = systemDateTime.Month - 1;
-            Int32 iYear = systemDateTime.Year;
+            // The engine's time is a Unix time stamp: whole seconds since 1 Jan 1970 UTC, so
+            // milliseconds are dropped.
+            TimeSpan sinceEpoch = systemDateTime.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
-            Int32 iHour = systemDateTime.Hour;
-            Int32 iMinute = systemDateTime.Minute;
-            Int32 iSecond = systemDateTime.Second;
-
-            asapiDateTime = new asapi.DateTime(iYear, iMonth, iDate, iHour, iMinute, iSecond);
+            asapiDateTime = new asapi.DateTime((int)sinceEpoch.TotalSeconds);
 
             return asapiDateTime;
             

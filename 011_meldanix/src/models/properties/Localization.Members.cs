@@ -195,6 +195,20 @@ namespace meldanix.models.properties
         public static String TaskScheduler_ScheduleNextTask() { return "Schedule Next Task: "; }
         public static String Test_Silent_Profiler() { return "Silent_Profiler: "; }
 
+        /// <summary>
+        /// The localized string of key with each parameter's name (such as "%more") replaced by
+        /// its value.
+        /// </summary>
+        public static String GetString(String key, System.Collections.Generic.Dictionary<String, String> parameters)
+        {
+            String value = GetString(key);
+            foreach (System.Collections.Generic.KeyValuePair<String, String> parameter in parameters)
+            {
+                value = value.Replace(parameter.Key, parameter.Value);
+            }
+            return value;
+        }
+
         /// <summary>String.Format over the localized string of key.</summary>
         public static String GetStringf(String key, params object[] args)
         {

@@ -88,7 +88,7 @@ namespace meldanix.models.script {
                 this.messageBoxForm.Invoke(new AsyncInvokeDelegate(
                     this.ThreadSafeCloseMessageBox), new object[1]);
                 // Cancelled in this fashion.
-                res.returnValue = MessageBox2_Returns.MB2_CNCL;
+                res.returnValue = MessageBox2_Returns.MESSAGEBOX2_RETURN_CANCEL;
             }
             else {
                 // Return and input values are read only after the form was closed by the user, so

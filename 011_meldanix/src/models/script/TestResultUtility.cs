@@ -194,8 +194,8 @@ namespace meldanix.models.script
 		}
 
 		/// <summary>
-		/// The resource key is "UIEventType_" plus the member name, e.g. FAIL looks up
-		/// "UIEventType_FAIL", so renaming an enum member needs a matching resource. A value with
+		/// The resource key is "UIEventType_" plus the member name, e.g. ERROR looks up
+		/// "UIEventType_ERROR", so renaming an enum member needs a matching resource. A value with
 		/// no named member gets null from Enum.GetName, which leaves only the prefix as the key.
 		/// </summary>
 		public static string GetStringFromUIEventType(UIEventType UIEventType)
@@ -205,16 +205,16 @@ namespace meldanix.models.script
 
 		/// <summary>
 		/// Event colours reuse the test result palette, so a failed event matches a failed test.
-		/// Only FAIL and INPROGRESS are mapped; every other event type gets the not-applicable
+		/// Only ERROR and PROGRESS are mapped; every other event type gets the not-applicable
 		/// colour.
 		/// </summary>
 		public static Color GetColorFromUIEventType(UIEventType UIEventType)
 		{
 			switch (UIEventType)
 			{
-				case UIEventType.FAIL:
+				case UIEventType.ERROR:
 					return AppSetting.COLORS_TESTRESULT_FAIL.ColorValue;
-				case UIEventType.INPROGRESS:
+				case UIEventType.PROGRESS:
 					return AppSetting.COLORS_TESTRESULT_TESTINGINPROGRESS.ColorValue;
 				default:
 					return AppSetting.COLORS_TESTRESULT_NA.ColorValue;

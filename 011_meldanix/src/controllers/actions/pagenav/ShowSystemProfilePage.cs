@@ -12,6 +12,7 @@ using meldanix.models.properties;
 
 namespace meldanix.controllers.actions.pagenav
 {
+    using Profiler = meldanix.models.profiler.Profiler;
     /// <summary>
     /// Action that opens the system profile page. The action is cached, and each run builds a fresh
     /// profiler.

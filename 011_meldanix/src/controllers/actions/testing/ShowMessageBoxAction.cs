@@ -42,8 +42,8 @@ namespace meldanix.controllers.actions.testing
 		}
 
 		public void Execute(){
-			// Only PopupMessage types are shown; for any other type nothing is sent back.
-			if (mb.type() == MessageBox.MsgBoxType.PopupMessage)
+			// Only CONFIRM types are shown; for any other type nothing is sent back.
+			if (mb.type() == MessageBox.MsgBoxType.CONFIRM)
 			{
 				// Kept as non-inherited for the time being
 				if (style == MessageBoxStyle.WindowsNative)
@@ -73,11 +73,11 @@ namespace meldanix.controllers.actions.testing
 			{
 				case MessageBox.MsgBoxOption.OK:
 					return MessageBoxButtons.OK;
-				case MessageBox.MsgBoxOption.OKCANCEL:
+				case MessageBox.MsgBoxOption.OK_CANCEL:
 					return MessageBoxButtons.OKCancel;
-				case MessageBox.MsgBoxOption.YESNO:
+				case MessageBox.MsgBoxOption.YES_NO:
 					return MessageBoxButtons.YesNo;
-				case MessageBox.MsgBoxOption.YESNOCANCEL:
+				case MessageBox.MsgBoxOption.YES_NO_CANCEL:
 					return MessageBoxButtons.YesNoCancel;
 				default:
 					// Any option other than the four above, including ABORTRETRYIGNORE, gets
@@ -90,11 +90,11 @@ namespace meldanix.controllers.actions.testing
 		{
 			switch (mb.lookAndFeel())
 			{
-				case MessageBox.LookAndFeel.CRITICAL:
+				case MessageBox.LookAndFeel.LF_ERROR:
 					return MessageBoxIcon.Hand;				// aka MessageBoxIcon.Stop
-				case MessageBox.LookAndFeel.QUESTION:
+				case MessageBox.LookAndFeel.LF_QUESTION:
 					return MessageBoxIcon.Question;
-				case MessageBox.LookAndFeel.WARNING:
+				case MessageBox.LookAndFeel.LF_WARNING:
 					return MessageBoxIcon.Exclamation;		// aka MessageBoxIcon.Warning
 				default:
 					// Any other look-and-feel gets the information icon.
@@ -113,63 +113,63 @@ namespace meldanix.controllers.actions.testing
 				case MessageBox.MsgBoxOption.OK:
 					{
 						// An OK box can only be answered with OK, so the result is not checked.
-						lastReturn = MessageBox.MsgBoxReturn.OK;
+						lastReturn = MessageBox.MsgBoxReturn.RET_OK;
 						break;
 					}
-				case MessageBox.MsgBoxOption.OKCANCEL:
+				case MessageBox.MsgBoxOption.OK_CANCEL:
 					{
 						if (rslt == DialogResult.OK)
 						{
-							lastReturn = MessageBox.MsgBoxReturn.OK;
+							lastReturn = MessageBox.MsgBoxReturn.RET_OK;
 						}
 						else 
 						{
-							lastReturn = MessageBox.MsgBoxReturn.CANCEL;
+							lastReturn = MessageBox.MsgBoxReturn.RET_CANCEL;
 						}
 						break;
 					}
-				case MessageBox.MsgBoxOption.YESNO:
+				case MessageBox.MsgBoxOption.YES_NO:
 					{
 						if (rslt == DialogResult.Yes)
 						{
-							lastReturn = MessageBox.MsgBoxReturn.YES;
+							lastReturn = MessageBox.MsgBoxReturn.RET_YES;
 						}
 						else 
 						{
-							lastReturn = MessageBox.MsgBoxReturn.NO;
+							lastReturn = MessageBox.MsgBoxReturn.RET_NO;
 						}
 						break;
 					}
-				case MessageBox.MsgBoxOption.YESNOCANCEL:
+				case MessageBox.MsgBoxOption.YES_NO_CANCEL:
 					{
 						if (rslt == DialogResult.Yes)
 						{
-							lastReturn = MessageBox.MsgBoxReturn.YES;
+							lastReturn = MessageBox.MsgBoxReturn.RET_YES;
 						}
 						else if (rslt == DialogResult.No)
 						{
-							lastReturn = MessageBox.MsgBoxReturn.NO;
+							lastReturn = MessageBox.MsgBoxReturn.RET_NO;
 						}
 						else 
 						{
-							lastReturn = MessageBox.MsgBoxReturn.CANCEL;
+							lastReturn = MessageBox.MsgBoxReturn.RET_CANCEL;
 						}
 						break;
 					}
-				case MessageBox.MsgBoxOption.ABORTRETRYIGNORE:
+				case MessageBox.MsgBoxOption.YES_NO_RETRY:
 					{
 						// Abort maps to NO; Ignore, or anything else, maps to YES.
 						if (rslt == DialogResult.Abort)
 						{
-							lastReturn = MessageBox.MsgBoxReturn.NO;
+							lastReturn = MessageBox.MsgBoxReturn.RET_NO;
 						}
 						else if (rslt == DialogResult.Retry)
 						{
-							lastReturn = MessageBox.MsgBoxReturn.RETRY;
+							lastReturn = MessageBox.MsgBoxReturn.RET_RETRY;
 						}
 						else
 						{
-							lastReturn = MessageBox.MsgBoxReturn.YES;
+							lastReturn = MessageBox.MsgBoxReturn.RET_YES;
 						}
 						break;
 					}

@@ -169,8 +169,24 @@ namespace meldanix.models.sysinfo.page
             }
         }
 
+        /// <summary>
+        /// The device's header (only when it is shown), then its properties and sub-devices in
+        /// order, then the header's end.
+        /// </summary>
         public void CallHandler(ISysinfoPageHandler sysinfoPageHandler)
         {
+            if (showHeader)
+            {
+                sysinfoPageHandler.HandleDevice(title);
+            }
+            foreach (ISysinfoPageItem item in subItems)
+            {
+                item.CallHandler(sysinfoPageHandler);
+            }
+            if (showHeader)
+            {
+                sysinfoPageHandler.EndDevice();
+            }
         }
     }
 }

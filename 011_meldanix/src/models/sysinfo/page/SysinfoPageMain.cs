@@ -42,8 +42,16 @@ namespace meldanix.models.sysinfo.page
             }
         }
 
+        /// <summary>
+        /// Each section in order, then the end of the iteration.
+        /// </summary>
         public void CallHandler(ISysinfoPageHandler sysinfoPageHandler)
         {
+            foreach (SysinfoPageSection section in sections)
+            {
+                section.CallHandler(sysinfoPageHandler);
+            }
+            sysinfoPageHandler.IterationCompleted();
         }
     }
 }

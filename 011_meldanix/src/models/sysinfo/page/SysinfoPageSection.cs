@@ -123,7 +123,13 @@ namespace meldanix.models.sysinfo.page
 
         public void CallHandler(ISysinfoPageHandler sysinfoPageHandler)
         {
-            sysinfoPageHandler.HandlePageSection(devices, title, imageName);
+            // The section, then each of its devices, then the section's end.
+            sysinfoPageHandler.HandleSection(title, imageName);
+            foreach (SysinfoPageDevice device in devices)
+            {
+                device.CallHandler(sysinfoPageHandler);
+            }
+            sysinfoPageHandler.EndSection();
         }
 
     }
