@@ -80,28 +80,12 @@ namespace meldanix.models.eventdatastore
 
                 if (keyStrings.ContainsKey(id))
                 {
-                    switch (type)
-                    {
-                        // INFORMATION alerts are shown with EventType.ALERT.
-                        case AlertType.INFORMATION:
-                            alertLogHandler.AddAlertLog(message, EventType.ALERT, keyStrings[id], deviceName, timeTokens);
-                            break;
-
-                        case AlertType.FAILURE:
-                            alertLogHandler.AddAlertLog(message, EventType.FAILURE, keyStrings[id], deviceName, timeTokens);
-                            break;
-
-                        case AlertType.WARNING:
-                            alertLogHandler.AddAlertLog(message, EventType.WARNING, keyStrings[id], deviceName, timeTokens);
-                            break;
-
-                        // Alert types other than these three are dropped without notice.
-                        default:
-                            break;
-                    }
+                    // The engine's alert type is handed on; the handler decides what to show.
+                    alertLogHandler.HandlerAlert(keyStrings[id], deviceName, message, timestampString, type);
                 }
                 
             }
+            alertLogHandler.Finished();
         }
     }
 }

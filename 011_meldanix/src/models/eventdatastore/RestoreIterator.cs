@@ -28,11 +28,11 @@ namespace meldanix.models.eventdatastore
 		
 		public void Iterate()
 		{
-			// Entries reach AddEntry in Dictionary enumeration order, which is not guaranteed to
+			// Entries reach HandleRestoreLog in Dictionary enumeration order, which is not guaranteed to
 			// match insertion order.
 			foreach (KeyValuePair<string, string> entry in restoreLogs)
 			{
-				handler.AddEntry(entry.Key, entry.Value);
+				handler.HandleRestoreLog(entry.Key, entry.Value);
 			}
 		}
 	}

@@ -54,24 +54,28 @@ namespace meldanix.models.eventdatastore
 		/// </summary>
 		public void iterate()
 		{
-			// The call order is HandleScript, then for each test run SetCurrentParent followed by
-			// that run's events. A handler can therefore tie each event to the parent it was last
-			// given. A script with no test runs produces only the HandleScript call.
+			// The call order is HandleScriptLog, then for each test run HandleTestRunLog followed by
+			// that run's events, each closed by its End call; Finished comes last. A handler can
+			// therefore tie each event to the test run it was last given.
 			foreach (ScriptLog log in scriptLogs)
 			{
-				handler.HandleScript(log.name(), log.timeStamp(), log.result());
+				handler.HandleScriptLog(log.name(), GetDateString(log.timeStamp()), log.result());
 				
 				for (uint i = 0; i < log.testRunLogCount(); i++)
 				{
 					TestRunLog testLog = log.testRunLogAtIndex(i);
-					handler.SetCurrentParent(testLog.testName(), testLog.deviceName(), testLog.timeStamp(), testLog.result());
+					handler.HandleTestRunLog(testLog.testName(), testLog.deviceName(), GetDateString(testLog.timeStamp()), testLog.result());
 					for (uint j = 0; j < testLog.testRunEventLogCount(); j++)
 					{
 						TestRunEventLog eventLog = testLog.testRunEventLogAtIndex(j);
-						handler.HandleEvent(eventLog.type(), eventLog.message(), eventLog.timeStamp(), eventLog.eventCode(), eventLog.customerEventCode());
+						handler.HandleTestRunEventLog(eventLog.type(), eventLog.message(), GetDateString(eventLog.timeStamp()), eventLog.eventCode(), eventLog.customerEventCode());
+						handler.EndTestRunEventLog();
 					}
+					handler.EndTestRunLog();
 				}
+				handler.EndScriptLog();
 			}
+			handler.Finished();
 		}
 	}
 }

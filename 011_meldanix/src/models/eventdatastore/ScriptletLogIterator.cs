@@ -48,10 +48,10 @@ namespace meldanix.models.eventdatastore
 					GeneralLogger.Log(GeneralLogger.Level.NORMAL, "ERROR - Could not find scriptlet {0}... skipping.", log.key());
 					continue;
 				}
-				// The "enablePage" and "showCheckbox" values are passed exactly as the scriptlet
-				// holds them.
-				handler.HandleScript(log.key(), scriptlet.Value("enablePage"), scriptlet.Value("showCheckbox"), log.timeStamp(), log.result());
+				// Each log is handed on under its scriptlet's key, with its time as local date text.
+				handler.HandleScriptletLog(log.key(), meldanix.helpers.externalinterfaces.DateTimeUtilities.ToSystemDateTime(log.timeStamp()).ToString(), log.result());
 			}
+			handler.Finished();
 		}
 	}
 }
