@@ -62,6 +62,7 @@ using DiskScannerCSharp;
 
 namespace meldanix.controllers
 {
+    using Profiler = meldanix.models.profiler.Profiler;
     using MessageBox = System.Windows.Forms.MessageBox;
     using DateTime = System.DateTime;
     public partial class MainController : IDisposable, MainControllerInterface
@@ -2025,7 +2026,7 @@ namespace meldanix.controllers
             }
 
             if (bgScan != null
-                && backgroundScanChoice == BackgroundStartupDialog.BackgroundStartupChoice.OK)
+                && backgroundScanChoice == BackgroundStartupDialog.BackgroundStartupChoice.Continue)
             {
                 runThisOnStartup = bgScan.Argument;
                 // A background scan runs with the main window minimized.
@@ -2033,7 +2034,7 @@ namespace meldanix.controllers
             }
 
             if (pathToScriptPath != null
-                && backgroundScanChoice == BackgroundStartupDialog.BackgroundStartupChoice.OK)
+                && backgroundScanChoice == BackgroundStartupDialog.BackgroundStartupChoice.Continue)
             {
                 runThisOnStartup = pathToScriptPath.Argument;
             }
