@@ -1,4 +1,4 @@
-namespace meldanix
+namespace meldanix.models.properties
 {
     /// <summary>
     /// Constants that the views read as StringKeys.Member: keys passed to Localization.GetString, names
@@ -6,6 +6,7 @@ namespace meldanix
     /// </summary>
     static class StringKeys
     {
+        public const string sManualHowToVideoPath = "sManualHowToVideoPath";
         public const string sDone = "sDone";
         public const string sModuleScriptTestResults = "sModuleScriptTestResults";
         public const string sRunMultiplePasses = "sRunMultiplePasses";
