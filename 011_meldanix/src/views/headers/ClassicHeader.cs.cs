@@ -350,6 +350,53 @@ namespace meldanix.views.headers
 			DeviceTypeDropDownChanged();
 		}
 
+		/// <summary>
+		/// Lists, by name, every device capability that at least one device of the system has.
+		/// </summary>
+		private void RefreshDeviceTypeComboBox()
+		{
+			System.Collections.Generic.List<DeviceCapabilityItem> items = new System.Collections.Generic.List<DeviceCapabilityItem>();
+			for ( uint i = 0; i < DeviceCapability.constantCount(); i++ )
+			{
+				DeviceCapability cap = DeviceCapability.getConstantByIndex( i );
+				if ( capi.firstDevice( cap ) != null )
+				{
+					items.Add( new DeviceCapabilityItem( cap ) );
+				}
+			}
+			items.Sort();
+			deviceTypeCombo.Items.Clear();
+			deviceTypeCombo.Items.AddRange( items.ToArray() );
+		}
+
+		/// <summary>
+		/// The drop-down row fades from the header's fade colour into the background.
+		/// </summary>
+		private void dropDownPanel_Paint( object sender, PaintEventArgs e )
+		{
+			Control panel = (Control)sender;
+			if ( panel.Width > 0 && panel.Height > 0 )
+			{
+				using ( System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(
+					panel.ClientRectangle, fadeColor, panel.BackColor, System.Drawing.Drawing2D.LinearGradientMode.Vertical ) )
+				{
+					e.Graphics.FillRectangle( brush, panel.ClientRectangle );
+				}
+			}
+		}
+
+		/// <summary>
+		/// The right banner image sits at the right end of the banner row.
+		/// </summary>
+		private void bannerTableLayoutPanel_Paint( object sender, PaintEventArgs e )
+		{
+			Control panel = (Control)sender;
+			if ( headerRight != null )
+			{
+				e.Graphics.DrawImage( headerRight, panel.Width - headerRight.Width, 0, headerRight.Width, headerRight.Height );
+			}
+		}
+
 		private void DeviceTypeDropDownChanged()
 		{
 			// Does nothing when no device type is selected.

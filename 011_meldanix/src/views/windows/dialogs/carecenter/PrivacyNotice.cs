@@ -183,6 +183,28 @@ namespace meldanix.views.windows.dialogs.carecenter
         }
 
         /// <summary>
+        /// While the left button is down since a mouse down, the form follows the mouse.
+        /// </summary>
+        private void drag_MouseMove(Object sender, MouseEventArgs e)
+        {
+            if (!this.dragOffset.HasValue || e.Button != MouseButtons.Left)
+            {
+                return;
+            }
+            this.Left += e.X - this.dragOffset.Value.X;
+            this.Top += e.Y - this.dragOffset.Value.Y;
+        }
+
+        /// <summary>
+        /// Fills the panel with the dialog's colour in the same rounded shape as the window's region.
+        /// </summary>
+        private void doubleBufferedTableLayoutPanel1_Paint(object sender, PaintEventArgs e)
+        {
+            e.Graphics.FillPath(new SolidBrush(AppSetting.DLG_PRIVACY_POLICY_BACK_COLOR.ColorValue),
+                GraphicsUtility.RoundACorner(ClientRectangle, curveRadius, curveType));
+        }
+
+        /// <summary>
         /// checks which button is the mouse left button to allow for dragging.
         /// </summary>
         /// <param name="sender"></param>
