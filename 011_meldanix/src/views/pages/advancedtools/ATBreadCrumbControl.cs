@@ -78,6 +78,52 @@ private void CustomizeLinkColor(meldanix.views.custom.controls.SmartLinkLabel sl
 }
         #endregion Update bread crumb
 
+        /// <summary>
+        /// Rebuilds the trail from the page history: the pages of the kinds in ActionTypes, each
+        /// a link back to it but the last, which is the page shown, joined by the history prefix.
+        /// </summary>
+        private void ActionManager_OnPageActionExecuted(object source, meldanix.controllers.PageActionExecutedEvtArgs args)
+        {
+            this.flowLayoutPanel.Controls.Clear();
+            System.Collections.Generic.List<meldanix.helpers.externalinterfaces.IAction> trail = new System.Collections.Generic.List<meldanix.helpers.externalinterfaces.IAction>();
+            foreach (meldanix.helpers.externalinterfaces.IAction action in meldanix.controllers.MainController.Instance.ActionManager.PageHistory)
+            {
+                if (ActionTypes.Contains(action.GetType()))
+                {
+                    trail.Add(action);
+                }
+            }
+            for (int i = 0; i < trail.Count; i++)
+            {
+                if (i > 0)
+                {
+                    meldanix.views.custom.controls.SmartLabel prefix = new meldanix.views.custom.controls.SmartLabel();
+                    prefix.Text = Resources.STR_EDIT_HISTORY_PREFIX;
+                    prefix.AutoSize = true;
+                    CustomLabelColor(prefix);
+                    this.flowLayoutPanel.Controls.Add(prefix);
+                }
+                if (i == trail.Count - 1)
+                {
+                    meldanix.views.custom.controls.SmartLabel current = new meldanix.views.custom.controls.SmartLabel();
+                    current.Text = trail[i].HeaderString;
+                    current.AutoSize = true;
+                    CustomLabelColor(current);
+                    this.flowLayoutPanel.Controls.Add(current);
+                }
+                else
+                {
+                    meldanix.views.custom.controls.SmartLinkLabel link = new meldanix.views.custom.controls.SmartLinkLabel();
+                    link.Text = trail[i].HeaderString;
+                    link.Tag = trail[i];
+                    link.AutoSize = true;
+                    link.LinkClicked += HistoryAction_Click;
+                    CustomizeLinkColor(link);
+                    this.flowLayoutPanel.Controls.Add(link);
+                }
+            }
+        }
+
         #region Page Navigation processing for breadcrumb control
         /// <summary>
         /// Helps to navigate to the required previous pages on clicking
