@@ -143,6 +143,17 @@ namespace meldanix.views.custom.controls
             }
         }
 
+        /// <summary>Raised the first time the body is opened, so its content can be made then.</summary>
+        public delegate void FirstContentPanelExpansion(object source, EventArgs e);
+        public event FirstContentPanelExpansion OnFirstContentPanelExpansion;
+        private bool contentPanelExpanded;
+
+        /// <summary>The panel that holds the body's content.</summary>
+        public Control ContentPanel
+        {
+            get { return windowPanel; }
+        }
+
         public String Title
         {
             get { return titleLabel.Text; }
@@ -423,6 +434,11 @@ namespace meldanix.views.custom.controls
             {
                 if (IsCollapsed)
                 {
+                    if (!contentPanelExpanded)
+                    {
+                        contentPanelExpanded = true;
+                        if (OnFirstContentPanelExpansion != null) OnFirstContentPanelExpansion(this, EventArgs.Empty);
+                    }
                     // Start the grow animation.
                     StartGrow();
                     OnAnimationStateChanged(new AnimationChangedEventArgs(AnimationStates.STOPPED, AnimationStates.GROWING));
