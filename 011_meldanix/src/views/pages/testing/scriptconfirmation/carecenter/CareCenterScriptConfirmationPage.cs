@@ -367,11 +367,11 @@ namespace meldanix.views.pages.testing.scriptconfirmation.carecenter
       /// </summary>
       private void collapsingSelection_AnimationStateChanged( object sender, CollapsableTitledControl.AnimationChangedEventArgs e )
       {
-         if( e.PreviousState == CollapsableTitledControl.AnimationStates.GROWING && e.CurrentState == CollapsableTitledControl.AnimationStates.NORMAL )
+         if( e.PreviousState == CollapsableTitledControl.AnimationStates.GROWING && e.CurrentState == CollapsableTitledControl.AnimationStates.STOPPED )
          {
             SetCtcTitle();
          }
-         else if( e.PreviousState == CollapsableTitledControl.AnimationStates.SHRINKING && e.CurrentState == CollapsableTitledControl.AnimationStates.NORMAL )
+         else if( e.PreviousState == CollapsableTitledControl.AnimationStates.SHRINKING && e.CurrentState == CollapsableTitledControl.AnimationStates.STOPPED )
          {
             SetCtcTitle();
          }
