@@ -14,6 +14,7 @@ using asapi;
 
 namespace meldanix.controllers.actions
 {
+    using meldanix.models.scriptlet;
   /// <summary>
   /// Generic Factory for creating actions.
   /// </summary>

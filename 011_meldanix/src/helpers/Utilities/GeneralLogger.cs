@@ -3,29 +3,20 @@ using log4net;
 namespace meldanix
 {
     /// <summary>
-    /// Formatted log lines at a level, written through log4net.
+    /// Formatted log lines, written through log4net.
     /// </summary>
     static class GeneralLogger
     {
-        public enum Level { DEBUG, NORMAL, ERROR }
+        public enum Level { NORMAL }
 
         private static readonly ILog LOG = LogManager.GetLogger(typeof(GeneralLogger));
 
+        /// <summary>
+        /// A NORMAL line is logged at info level.
+        /// </summary>
         public static void Log(Level level, string format, params object[] args)
         {
-            string message = string.Format(format, args);
-            switch (level)
-            {
-                case Level.DEBUG:
-                    LOG.Debug(message);
-                    break;
-                case Level.ERROR:
-                    LOG.Error(message);
-                    break;
-                default:
-                    LOG.Info(message);
-                    break;
-            }
+            LOG.Info(string.Format(format, args));
         }
     }
 }

@@ -271,7 +271,7 @@ namespace meldanix.controllers.actions.pagenav
 						ShowScriptRunningPage.scriptObserver = new ScriptObserverWrapper();
 						// The observer is kept in a static field and registered with the script,
 						// so composition is turned back on when that script aborts or completes.
-						ShowScriptRunningPage.scriptObserver.add_OnScriptStateChange( new ScriptObserverEventHandlerDelegate( ShowScriptRunningPage.reEnableCompositionObserver ) );
+						ShowScriptRunningPage.scriptObserver.OnScriptStateChange += new ScriptObserverEventHandlerDelegate( ShowScriptRunningPage.reEnableCompositionObserver );
 						LOG.Debug( bs.bfk() );
 						this.script.registerScriptObserver( ShowScriptRunningPage.scriptObserver );
 					}
