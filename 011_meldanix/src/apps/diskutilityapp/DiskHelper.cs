@@ -4,14 +4,9 @@ namespace meldanix.apps.diskutilityapp
     using System.Collections.Generic;
     using System.Drawing;
 
-    using meldanix.ask;
     using meldanix.controllers.actions.utility;
-    using meldanix.models.common;
     using meldanix.models.externaltools;
-    using meldanix.models.localization;
     using meldanix.models.properties;
-    using meldanix.models.runtimecontext;
-    using meldanix.views.dialogs;
 
     /// <summary>
     /// Static lookup tables for the disk-space view, all built once by the static constructor from
@@ -173,6 +168,24 @@ namespace meldanix.apps.diskutilityapp
                     category = pair.Key;
             }
             return category;
+        }
+
+        /// <summary>
+        /// The category whose extension list holds ext (".JPG" or "jpg", in any case), or "" when
+        /// none does.
+        /// </summary>
+        public static String getExtensionCategory(String ext)
+        {
+            String bare = ext.TrimStart('.');
+            foreach (KeyValuePair<String, List<String>> pair in DiskHelper.extensionCategories)
+            {
+                foreach (String e in pair.Value)
+                {
+                    if (String.Equals(e.TrimStart('.'), bare, StringComparison.OrdinalIgnoreCase))
+                        return pair.Key;
+                }
+            }
+            return "";
         }
 
         /// <summary>

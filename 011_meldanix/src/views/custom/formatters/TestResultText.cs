@@ -1,11 +1,7 @@
 using System;
 using System.Text;
-using meldanix.models.common;
-using meldanix.models.formatters;
 using meldanix.models.test;
 using meldanix.models.script.scriptresult;
-using meldanix.models.ibe;
-using meldanix.models.tip;
 using meldanix.models.properties;
 using meldanix.apps.diskutilityapp;
 
@@ -13,6 +9,7 @@ using asapi;
 
 namespace meldanix.views.custom.formatters
 { 
+    using DateTime = System.DateTime;
 	/// <summary>
 	/// Provides utility to format script output in text
 	/// </summary>

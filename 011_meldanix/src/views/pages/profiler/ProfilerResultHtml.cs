@@ -3,21 +3,17 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using asapi;
-using applicationpreferences;
 using meldanix.models.profiler;
 using meldanix.models.sysinfo.page;
-using meldanix.models.ui.savedialog;
 using System.Drawing.Imaging;
-using meldanix.system;
-using meldanix.controllers.eventlog;
 using meldanix.models.datetime;
 using log4net;
 using meldanix.models.properties;
 
-using distributioninformation;
 
 namespace meldanix.views.pages.profiler
 {
+    using DateTime = System.DateTime;
     /// <summary>
     /// Renders a scan result as one HTML page. The whole report is built in the constructor, and
     /// ToString returns it. The class also acts as the sysinfo page handler, so the iterator's

@@ -10,7 +10,6 @@ using meldanix.models.script.conditionalscripts;
 
 using meldanix.models.properties;
 using meldanix.models.categorizer;
-using meldanix.models.devices;
 
 using meldanix.views.custom.controls.iconslider;
 using System.Collections.Generic;
@@ -23,7 +22,7 @@ namespace meldanix.views.pages.systemscripts.touch
 
 		private System.ComponentModel.IContainer components = null;
 
-		private StaticIconSliderControl iconSliderControl1;
+		private IconSliderControl iconSliderControl1;
     
 		private bool loaded = false;
 
@@ -115,7 +114,7 @@ namespace meldanix.views.pages.systemscripts.touch
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.iconSliderControl1 = new meldanix.views.custom.controls.iconslider.StaticIconSliderControl();
+			this.iconSliderControl1 = new meldanix.views.custom.controls.iconslider.IconSliderControl();
 			this.SuspendLayout();
 			// 
 			// iconSliderControl1
