@@ -3,7 +3,6 @@ using log4net;
 using asapi;
 using meldanix.models.properties;
 using meldanix.models.engine;
-using meldanix.views.windows.dialogs.errors;
 using meldanix.controllers;
 using meldanix.controllers.actions.utility;
 

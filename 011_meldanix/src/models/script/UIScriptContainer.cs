@@ -1,6 +1,5 @@
 using System.Timers;
 using meldanix.controllers;
-using meldanix.views.util;
 using asapi;
 
 namespace meldanix.models.script

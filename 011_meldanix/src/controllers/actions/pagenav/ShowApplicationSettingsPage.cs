@@ -1,7 +1,6 @@
 using System.Text;
 using meldanix.helpers.externalinterfaces;
 using meldanix.models.properties;
-using meldanix.views.pages.settings;
 using meldanix.views.pages.advancedtools;
 using meldanix.apps.diskutilityapp;
 namespace meldanix.controllers.actions.pagenav {

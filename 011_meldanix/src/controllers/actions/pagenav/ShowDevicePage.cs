@@ -5,7 +5,6 @@ using asapi;
 using meldanix.views.pages.device.carecenter;
 using meldanix.views.pages.device.touch;
 using meldanix.models.properties;
-using meldanix.views.pages.device.systemtools;
 using meldanix.apps.diskutilityapp;
 namespace meldanix.controllers.actions.pagenav {
 	/// <summary>

@@ -2,7 +2,6 @@ using System.Text;
 using System.Windows.Forms;
 using meldanix.helpers.externalinterfaces;
 using meldanix.views.pages;
-using meldanix.views.pages.dialogs;
 using meldanix.views.pages.testing.scriptconfirmation;
 using meldanix.views.pages.solutions;
 using meldanix.models.script;

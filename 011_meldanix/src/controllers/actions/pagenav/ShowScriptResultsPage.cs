@@ -389,7 +389,7 @@ namespace meldanix.controllers.actions.pagenav
             string text = "";
 
             //Sysinfo
-            SysinfoForLogHandler sysinfoLogHandler = new TextSysinfoForLogHandler();
+            ISysinfoForLogHandler sysinfoLogHandler = new TextSysinfoForLogHandler();
             SysinfoForLogIterator sysinfoLogIterator = new SysinfoForLogIterator(sysinfoLogHandler);
 
             // Iterate fills the handler, so its text is read only after this call.

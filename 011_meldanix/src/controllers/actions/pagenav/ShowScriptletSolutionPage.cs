@@ -1,5 +1,4 @@
 using meldanix.helpers.externalinterfaces;
-using meldanix.views.pages.disabled;
 using meldanix.views.pages.scriptletsolutionpage;
 using log4net;
 using meldanix.models.properties;

@@ -3,7 +3,6 @@ using meldanix.apps;
 using meldanix.controllers;
 using meldanix.helpers.externalinterfaces;
 using meldanix.models.properties;
-using meldanix.views.pages.health;
 
 using meldanix.views.pages.systemscripts;
 using meldanix.views.pages.systemscripts.touch;

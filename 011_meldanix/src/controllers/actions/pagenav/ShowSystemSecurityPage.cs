@@ -5,7 +5,6 @@ using meldanix.controllers;
 using meldanix.helpers.externalinterfaces;
 using meldanix.models.properties;
 using meldanix.views.custom.controls.carecenter;
-using meldanix.views.pages.health;
 using meldanix.views.pages.systemsecurity;
 
 namespace meldanix.controllers.actions.pagenav

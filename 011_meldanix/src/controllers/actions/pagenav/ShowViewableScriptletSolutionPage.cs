@@ -4,7 +4,6 @@ using meldanix.models.properties;
 using meldanix.models.scriptlet.views;
 using meldanix.views.custom.controls.carecenter;
 using meldanix.views.pages.viewablescriptlets;
-using meldanix.views.pages.systemmonitor;
 
 namespace meldanix.controllers.actions.pagenav
 {

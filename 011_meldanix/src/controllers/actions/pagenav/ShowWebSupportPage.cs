@@ -4,7 +4,6 @@ using meldanix.controllers;
 using meldanix.helpers.externalinterfaces;
 using meldanix.models.properties;
 using meldanix.views.custom.controls.carecenter;
-using meldanix.views.pages.web_and_support;
 using meldanix.views.pages.web;
 
 namespace meldanix.controllers.actions.pagenav

@@ -1,7 +1,6 @@
 using System.Threading;
 using meldanix.models.script;
 using meldanix.helpers.externalinterfaces;
-using meldanix.views.windows.initialwindow.mainwindow;
 using System.Windows;
 using meldanix.helpers.exceptions;
 using meldanix.models.sysinfo;

@@ -1,7 +1,5 @@
 using meldanix.helpers.exceptions;
 using meldanix.helpers.externalinterfaces;
-using meldanix.views.windows.document;
-using meldanix.views.windows.initialwindow.mainwindow;
 using asapi;
 using System.Windows;
 using System.Windows.Forms;
