@@ -718,11 +718,11 @@ namespace meldanix.controllers
             LOG.Debug(Localization.Language_ReloadingBB());
             try
             {
-                ScriptletLoader.UnloadCategory(Category.PreLaunch);
+                ScriptletLoader.UnloadCategory(Category.Message);
 
-                ScriptletLoader.UnloadCategory(Category.Testing);
+                ScriptletLoader.UnloadCategory(Category.Information);
 
-                ScriptletLoader.UnloadCategory(Category.Ops);
+                ScriptletLoader.UnloadCategory(Category.Offer);
                
             }
             catch (IOException e)
@@ -736,13 +736,13 @@ namespace meldanix.controllers
             LOG.Debug(Localization.Language_ReloadingBB());
             try
             {
-                ScriptletLoader.UnloadCategory(Category.PreLaunch);
+                ScriptletLoader.UnloadCategory(Category.Message);
                
-                ScriptletLoader.UnloadCategory(Category.Testing);
+                ScriptletLoader.UnloadCategory(Category.Information);
                 
-                ScriptletLoader.UnloadCategory(Category.Ops);
+                ScriptletLoader.UnloadCategory(Category.Offer);
 
-                ScriptletLoader.UnloadCategory(Category.LinkPanelActions);
+                ScriptletLoader.UnloadCategory(Category.Solution);
                
             }
             catch (IOException e)
@@ -780,15 +780,15 @@ namespace meldanix.controllers
         }
 
         /// <summary>
-        /// If the Ops category has already finished loading, the handler runs synchronously on the
+        /// If the Offer category has already finished loading, the handler runs synchronously on the
         /// caller's thread. Otherwise it is registered under source and called later with the
         /// loaded list.
         /// </summary>
         public void RegisterAllOffersLoadedEvent(String source, AllOffersFinishedLoadingEvent evt)
         {
-            if (this.ScriptletLoader.IsCategoryComplete(Category.Ops))
+            if (this.ScriptletLoader.IsCategoryComplete(Category.Offer))
             {
-                evt(this.ScriptletLoader.GetLoadedCategory(Category.Ops));
+                evt(this.ScriptletLoader.GetLoadedCategory(Category.Offer));
             }
             else
             {
@@ -811,7 +811,7 @@ namespace meldanix.controllers
 
         private void StartLoadingOffers()
         {
-            this.ScriptletLoader.LoadCategory(Category.Ops, delegate (List<ViewableScriptlet> all)
+            this.ScriptletLoader.LoadCategory(Category.Offer, delegate (List<ViewableScriptlet> all)
             {
                 this.onAllOffersLoadingComplete_.Call(all);
             });

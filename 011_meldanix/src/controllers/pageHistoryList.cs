@@ -98,7 +98,7 @@ namespace meldanix.controllers
                 if (action is IPageWithSolutionsAction)
                 {
                     // Set before the page is executed.
-                    ApplicationStatus.Instance.ShouldLoadPriorState = ApplicationStatus.RestartStatus.SOLUTION_RESTART;
+                    ApplicationStatus.Instance.ShouldLoadPriorState = ApplicationStatus.RestartStatus.Unconditional;
                 }
                 MainController.Instance.ActionManager.Execute(SerializablePages[lastPage]);
             }

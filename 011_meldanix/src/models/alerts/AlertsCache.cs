@@ -115,26 +115,26 @@ namespace meldanix.models.alerts
         }
 
         /// <summary>
-        /// The first matching category wins, tested in the order Maintenance, Performance,
-        /// Security, Dashboard. A scriptlet found in none of them throws.
+        /// The first matching category wins, tested in the order health, information, security,
+        /// message. A scriptlet found in none of them throws.
         /// </summary>
         private Category DiscoverScriptletLocation(ViewableScriptlet script)
         {
-            if (this.TestCategoryForScriptlet(script, Category.Maintenance))
+            if (this.TestCategoryForScriptlet(script, Category.HealthActionItem))
             {
-                return Category.Maintenance;
+                return Category.HealthActionItem;
             }
-            else if (this.TestCategoryForScriptlet(script, Category.Performance))
+            else if (this.TestCategoryForScriptlet(script, Category.Information))
             {
-                return Category.Performance;
+                return Category.Information;
             }
-            else if (this.TestCategoryForScriptlet(script, Category.Security))
+            else if (this.TestCategoryForScriptlet(script, Category.SecurityActionItem))
             {
-                return Category.Security;
+                return Category.SecurityActionItem;
             }
-            else if (this.TestCategoryForScriptlet(script, Category.Dashboard))
+            else if (this.TestCategoryForScriptlet(script, Category.Message))
             {
-                return Category.Dashboard;
+                return Category.Message;
             }
             throw new ApplicationException(Strings.ScriptletCategoryNotFound);
         }
@@ -173,20 +173,8 @@ namespace meldanix.models.alerts
 
         private bool TestCategoryForScriptlet(ViewableScriptlet script, Category cat)
         {
-            ScriptletCollection scriptletsForCategory = null;
-
-            // Dashboard scriptlets live in their own collection rather than being looked up by
-            // category.
-            if (cat == Category.Dashboard)
-            {
-                scriptletsForCategory = AppConfig.Instance.ScriptletCollectionForDashboard;
-            }
-            else
-            {
-                scriptletsForCategory = AppConfig.Instance.GetScriptletCategoryForCategory(cat);
-            }
-
-            return scriptletsForCategory.ContainsKey(script.Scriptlet.Name);
+            // The scriptlet is in the category when the loader holds one of that name there.
+            return meldanix.models.scriptlet.loader.ScriptletLoader.Instance.GetLoadedCategory(cat).Exists(loaded => loaded.Scriptlet.Name == script.Scriptlet.Name);
         }
 
 

@@ -53,7 +53,7 @@ namespace meldanix.models.alerts
 		}
 		public AlertCategory AlertCategory { 
             get {
-                // Any engine type other than CRITICAL falls back to Important.
+                // Any engine type other than CRITICAL falls back to a system alert.
                 if (this.alert.type().operatorEquals(AlertType.CRITICAL()))
                 {
                     return AlertCategory.CRITICAL_ALERT;

@@ -47,7 +47,7 @@ namespace meldanix.controllers.actions.pagenav {
 			if (shouldResetRebootStatus_)
 			{
 				ApplicationStatus.Instance.ClearRebootState();
-				MainController.Instance.ScriptletLoader.ReloadCategory(meldanix.models.scriptlet.Category.Maintenance, scriptlets => { });
+				MainController.Instance.ScriptletLoader.ReloadCategory(meldanix.models.scriptlet.Category.HealthActionItem, scriptlets => { });
 			}
 
 	        // History is cleared on every run, before any page is chosen, so every route, sandbox
