@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 
 using meldanix.helpers.externalinterfaces;
+using asapi;
 using meldanix.models.properties;
 
 using System.Security.Permissions;

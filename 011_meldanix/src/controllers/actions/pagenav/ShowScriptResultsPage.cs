@@ -10,6 +10,7 @@ using meldanix.models.sysinfo.log;
 using meldanix.models.properties;
 using meldanix.models.properties.commandline;
 using meldanix.views.custom.formatters;
+using meldanix.views.windows.dialogs;
 using meldanix.views.pages.testing.scriptresult;
 using meldanix.views.pages.testing.scriptresult.carecenter;
 using meldanix.controllers.actions.utility;
@@ -263,14 +264,14 @@ namespace meldanix.controllers.actions.pagenav
                 this.testLogWritten = true;
             }
 
-            // On a background-monitor run, exit only when the choice is DEST and the scan was not
+            // On a background-monitor run, exit only when the choice is Continue and the scan was not
             // aborted by the user. An aborted scan stays on the results page.
             if (this.firstRun)
             {
                 this.firstRun = false;
                 if (this.backgroundmonScriptOption != null)
                 {
-                    if (MainController.Instance.BackgroundScanChoice == BackgroundScanChoice.DEST &&
+                    if (MainController.Instance.BackgroundScanChoice == BackgroundStartupDialog.BackgroundStartupChoice.Continue &&
                         this.script.result().operatorNotEquals(TestResult.USERABORTED()))
                     {
                         MainController.Instance.ActionManager.Execute(new ExitAction(false));
