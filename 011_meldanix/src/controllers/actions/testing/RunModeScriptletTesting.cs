@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Windows;
 using meldanix.helpers.exceptions;
@@ -12,7 +13,7 @@ using asapi;
 namespace meldanix.controllers.actions.testing
 {
 	/// <summary>
-	/// Test mode: loads every scriptlet category through a fake loader, logs each list, then queues
+	/// Test mode: loads every scriptlet category through a loader of its own, logs each list, then queues
 	/// an application exit.
 	/// </summary>
 	internal class RunModeScriptletTesting : IAction
@@ -23,7 +24,7 @@ namespace meldanix.controllers.actions.testing
 			// on the same thread does not block here.
 			lock(mutex_)
 			{
-				// Static, so entries are numbered in load order across all runs, e.g. 1 to 8 for
+				// Static, so entries are numbered in load order across all runs, one a category in
 				// the first run.
 				logCount_++;
 				
@@ -32,7 +33,7 @@ namespace meldanix.controllers.actions.testing
 				logger_.Fatal("Runmode: " + logCount_ + "  Category: " + cat 
 						+ " scriptlet list  = " 
 						+ "\n================================"
-						+ string.Concat(scriptlets.ToArray())
+						+ string.Concat<ViewableScriptlet>(scriptlets)
 				);
 			}
 		}
@@ -41,50 +42,20 @@ namespace meldanix.controllers.actions.testing
 		{
 			lock(mutex_)
 			{
-				ScriptletLoader loader = new FakeScriptLoader();
-				
-				loader.LoadCategory(Category.DATAPROTECTION, delegate(List<ViewableScriptlet> scriptlets)
-				{
-					LogLoadedCategory(scriptlets, Category.DATAPROTECTION);
-				});
-				
-				loader.LoadCategory(Category.DATAWIPE, delegate(List<ViewableScriptlet> scriptlets)
-				{
-					LogLoadedCategory(scriptlets, Category.DATAWIPE);
-				});
-			
-				loader.LoadCategory(Category.REPAIRSERVICE, delegate(List<ViewableScriptlet> scriptlets)
-				{
-					LogLoadedCategory(scriptlets, Category.REPAIRSERVICE);
-				});
-				
-				loader.LoadCategory(Category.SYSTEMCHECK, delegate(List<ViewableScriptlet> scriptlets)
-				{
-					LogLoadedCategory(scriptlets, Category.SYSTEMCHECK);
-				});
+				// A loader of its own, so the application's loaded scriptlets stay as they are.
+				ScriptletLoader loader = new ScriptletLoader();
 
-				loader.LoadCategory(Category.SYSTEMDIAG, delegate(List<ViewableScriptlet> scriptlets)
+				foreach (Category cat in Enum.GetValues(typeof(Category)))
 				{
-					LogLoadedCategory(scriptlets, Category.SYSTEMDIAG);
-				});
-			
-				loader.LoadCategory(Category.QUICKDIAG, delegate(List<ViewableScriptlet> scriptlets)
-				{
-					LogLoadedCategory(scriptlets, Category.QUICKDIAG);
-				});
-
-				loader.LoadCategory(Category.REPAIR, delegate(List<ViewableScriptlet> scriptlets)
-				{
-					LogLoadedCategory(scriptlets, Category.REPAIR);
-				});
-
-				loader.LoadCategory(Category.SYSTEMDIAGWXP, delegate(List<ViewableScriptlet> scriptlets)
-				{
-					LogLoadedCategory(scriptlets, Category.SYSTEMDIAGWXP);
-				});
+					Category loaded = cat;
+					loader.LoadCategory(loaded, delegate(List<ViewableScriptlet> scriptlets)
+					{
+						LogLoadedCategory(scriptlets, loaded);
+					});
+				}
 
 				// Called only after every LoadCategory call, so the exit is requested once all
-				// eight categories have been asked for.
+				// categories have been asked for.
 				ShutdownApp();
 			}
 		}
