@@ -44,7 +44,7 @@ namespace meldanix.models.device
 			// until the process restarts.
 			if (confFile == null)
 			{
-				confFile = new ResourceBundle (NamespaceAliases.meldanix_diskutility_app.Config.prefixName__disk_utility, new MELDANIXLocale (asapi.Language.nil (), asapi.asapicsharp.locale ().customer (), asapi.asapicsharp.locale ().variant ()), NamespaceAliases.meldanix_diskutility_app.Config.moduleId__display, NamespaceAliases.meldanix_diskutility_app.Config.viewId__device_config).getDefaultExistingSearchPath ();
+				confFile = new ResourceBundle (NamespaceAliases.meldanix_diskutility_app.Config.prefixName__disk_utility, new MELDANIXLocale (Language.nil (), asapi.asapicsharp.locale ().customer (), asapi.asapicsharp.locale ().variant ()), NamespaceAliases.meldanix_diskutility_app.Config.moduleId__display, NamespaceAliases.meldanix_diskutility_app.Config.viewId__device_config).getDefaultExistingSearchPath ();
 
 				// An empty search path means no configuration file was found, and construction
 				// fails.
