@@ -117,7 +117,7 @@ namespace meldanix.views.pages.advancedtools
         void ChildSavableUpdated(object sender, SavableUpdateEventArgs e)
         {
             // The button follows whichever pane reported last.
-            this.saveButton.Enabled = e.Savable;
+            this.saveButton.Enabled = e.IsSavable;
         }
 
         /// <summary>
