@@ -394,6 +394,14 @@ namespace meldanix.controllers
         }
 
         /// <summary>
+        /// The alerts of this run.
+        /// </summary>
+        public AlertsCache Alerts
+        {
+            get { return AlertsCache.Instance; }
+        }
+
+        /// <summary>
         /// Without a main window this reports false, so callers run their work inline on the
         /// current thread.
         /// </summary>

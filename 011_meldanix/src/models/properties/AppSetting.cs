@@ -226,6 +226,7 @@ namespace meldanix.models.properties
 		public static AppSetting		LINKPANEL_SCRIPTACTION { get { return new AppSetting(bs.ui()); } }
 		public static AppSetting		AUTOSAVE_FILE_LOCATION { get { return new AppSetting(bs.uh()); } }
 		public static AppSetting		DEFAULT_DRIVER_LOCATION { get { return new AppSetting("DEFAULT_DRIVER_LOCATION"); } }
+		public static AppSetting		DRIVESPACE_PIECAT_LIST { get { return new AppSetting("DRIVESPACE_PIECAT_LIST"); } }
 		
 		public static AppSetting		SHOW_WRITABLE_MEDIA_WARNING { get { return new AppSetting(bs.ug()); } }
 		public static AppSetting		SYSTEM_SUMMARY_STYLE_ADDPADDING { get { return new AppSetting(bs.uf()); } }

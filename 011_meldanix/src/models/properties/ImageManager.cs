@@ -9,7 +9,7 @@ namespace meldanix.models.properties
     /// Each instance wraps one image file path. The static members turn an image name into a file
     /// in a size-specific folder and fall back to a placeholder when that file is missing.
     /// </summary>
-    internal class ImageManager
+    internal partial class ImageManager
     {
         private static readonly ILog LOG = LogManager.GetLogger(typeof (ImageManager));
 

@@ -9,6 +9,7 @@ namespace meldanix
         public const string CUSTOMER_PELVITIA = "pelvitia";
         public const string DEVICE_SEPARATOR_LINE = "DEVICE_SEPARATOR_LINE";
         public const string PATH = "PATH";
+        public const string PATH_TO_XMLPATHS = "xmlpaths.txt";
         public const string SC2E01000096 = "Exception while running the test: ";
         public const string SC2E01000097 = "Pass ";
         public const string SC2E01000098 = " of ";
