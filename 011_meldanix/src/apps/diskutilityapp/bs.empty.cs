@@ -239,7 +239,7 @@ namespace meldanix.apps.diskutilityapp
         internal static object dfr() { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); }
         internal static object dfu() { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); }
         internal static object dky() { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); }
-        internal static object dx() { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); }
+        internal static string dx() { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); }
         internal static string dyy() { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); }
         internal static object ehk() { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); }
         internal static object ehl() { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); }
@@ -532,8 +532,8 @@ namespace meldanix.apps.diskutilityapp
         internal static object BTToolName { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
         internal static string BackupWizard { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
         internal static string Cancel { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
-        internal static object Color { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
-        internal static object ColorChoose { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
+        internal static string Color() { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); }
+        internal static string ColorChoose() { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); }
         internal static object CommaWS { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
         internal static object DHPAttempt { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
         internal static object DHPScriptMissing { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
@@ -552,7 +552,7 @@ namespace meldanix.apps.diskutilityapp
         internal static string EISProcessname { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
         internal static object EmbedHPName { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
         internal static string ExploreTool { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
-        internal static object ExtPercentage { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
+        internal static string ExtPercentage() { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); }
         internal static object ExternalToolLaunchMessage { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
         internal static string FLSearchPattern { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
         internal static object FTMsg { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
@@ -564,11 +564,11 @@ namespace meldanix.apps.diskutilityapp
         internal static string IPanel { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
         internal static object IncompatiableWarning { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
         internal static string InternetProperties { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
-        internal static object Name { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
+        internal static string Name() { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); }
         internal static string NetworkSetupWizard { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
         internal static string NetworkSharingCenter { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
         internal static string NetworkingConnection { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
-        internal static object OK { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
+        internal static string OK() { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); }
         internal static string OK_ { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
         internal static string PhnMdmOpn { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
         internal static object PowerField { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
@@ -600,7 +600,7 @@ namespace meldanix.apps.diskutilityapp
         internal static object SecondHPFileMissing { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
         internal static string ShareWiz { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
         internal static object ShockSensorTool { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
-        internal static object SliceNameCantBeEmpty { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
+        internal static string SliceNameCantBeEmpty() { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); }
         internal static string Space { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
         internal static object TVSUToolName { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
         internal static object TVSUUpdateFileAbsent { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
@@ -626,6 +626,6 @@ namespace meldanix.apps.diskutilityapp
         internal static string WindowsUpd { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
         internal static object YUMIBAุ { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
         internal static string dbMELDANIX { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
-        internal static object gracelandURL { get { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); } }
+        internal static string gracelandURL() { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); }
     }
 }
