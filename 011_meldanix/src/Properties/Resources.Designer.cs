@@ -380,41 +380,5 @@ namespace meldanix.Properties {
             }
         }
     
-        
-        /// <summary>
-        ///   Looks up a localized string similar to HELPTEXT_DEVICE_PAGE.
-        /// </summary>
-        internal static string HELPTEXT_DEVICE_PAGE {
-            get {
-                return ResourceManager.GetString("HELPTEXT_DEVICE_PAGE", resourceCulture);
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized string similar to TEXT_DETAILS.
-        /// </summary>
-        internal static string TEXT_DETAILS {
-            get {
-                return ResourceManager.GetString("TEXT_DETAILS", resourceCulture);
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized string similar to TEXT_DEVICES.
-        /// </summary>
-        internal static string TEXT_DEVICES {
-            get {
-                return ResourceManager.GetString("TEXT_DEVICES", resourceCulture);
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized string similar to TEXT_TOOLS.
-        /// </summary>
-        internal static string TEXT_TOOLS {
-            get {
-                return ResourceManager.GetString("TEXT_TOOLS", resourceCulture);
-            }
-        }
     }
 }
