@@ -379,6 +379,5 @@ namespace meldanix.Properties {
                 return ResourceManager.GetString("WINDOWS_HELP", resourceCulture);
             }
         }
-    
     }
 }
