@@ -63,7 +63,7 @@ namespace meldanix.views.pages.answercenter
             // The sections stay empty and the wait cursor stays on until the loader calls
             // ReadyToLoad with the solution scriptlets. Nothing on the page can be clicked before
             // then, so every handler can rely on the cache being filled.
-            MainController.Instance.ScriptletLoader.LoadCategory(Category.SOLUTION, new OnCompleteDelegate(ReadyToLoad));
+            MainController.Instance.ScriptletLoader.LoadCategory(Category.Solution, new OnCompleteDelegate(ReadyToLoad));
         }
 
         #endregion ---------------------------------------------------------------- constructor

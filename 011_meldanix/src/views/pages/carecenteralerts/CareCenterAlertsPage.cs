@@ -137,14 +137,14 @@ namespace meldanix.views.pages.carecenteralerts
             // Zero after all passes means the empty notice is shown.
             var count = 0;
             var onlyIgnoredAlerts = false;
-            var alerts = alertsLoader.GetLoadedCategory(Category.Recommendation);
+            var alerts = alertsLoader.GetLoadedCategory(Category.HealthActionItem);
 
             // Display all required action alerts first
             DisplayAlertsByStatus(alerts, ActionItemStatusCode.ActionRequired,
                                   ref count, ref onlyIgnoredAlerts);
 
             // Within each status, recommendations are listed before alerts.
-            var info = alertsLoader.GetLoadedCategory(Category.Alert);
+            var info = alertsLoader.GetLoadedCategory(Category.Information);
 
             DisplayAlertsByStatus(info, ActionItemStatusCode.ActionRequired,
                                   ref count, ref onlyIgnoredAlerts);

@@ -403,7 +403,7 @@ namespace meldanix.views.pages.home {
             /// right after the request. OnSolutionsLoaded receives the result.
             /// </summary>
             internal static void LoadSolutions(SandBoxPage page, object sender, EventArgs e) {
-                MainController.Instance.ScriptletLoader.Load(Category.SandBox,
+                MainController.Instance.ScriptletLoader.Load(Category.Solution,
                     new OnCompleteDelegate(page.OnSolutionsLoaded));
                 page.solutionViewer.DisableSolutions();
             }

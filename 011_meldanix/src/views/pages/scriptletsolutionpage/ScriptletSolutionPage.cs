@@ -21,7 +21,7 @@ namespace meldanix.views.pages.scriptletsolutionpage
             this.solutionName = solutionName;
             // The load starts as soon as the page is constructed, and the callback receives the
             // solutions category.
-            MainController.Instance.ScriptletLoader.LoadCategory(Category.SOLUTIONS, new OnCompleteDelegate(this.SolutionsLoaded));
+            MainController.Instance.ScriptletLoader.LoadCategory(Category.Solution, new OnCompleteDelegate(this.SolutionsLoaded));
         }
 
         protected override void Dispose(bool disposing)

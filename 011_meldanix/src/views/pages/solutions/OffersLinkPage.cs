@@ -23,7 +23,7 @@ namespace meldanix.views.pages.solutions
 			offerViewer.AutoScroll = true;
 
 			// Requested at construction. Results arrive through OnOffersLoaded.
-			MainController.Instance.ScriptletLoader.LoadCategory(Category.OUTERMOST, new OnCompleteDelegate(OnOffersLoaded));
+			MainController.Instance.ScriptletLoader.LoadCategory(Category.Offer, new OnCompleteDelegate(OnOffersLoaded));
 		}
 
         private void OnOffersLoaded(List<ViewableScriptlet> offers)

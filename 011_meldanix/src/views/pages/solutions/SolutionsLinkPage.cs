@@ -9,7 +9,7 @@ using meldanix.models.scriptlet;
 using meldanix.models.scriptlet.controller;
 using meldanix.models.scriptlet.loader;
 using meldanix.models.scriptlet.troubleshooter;
-using static meldanix.models.scriptlet.views.solution;
+using meldanix.models.scriptlet.views.solution;
 
 using meldanix.controllers;
 using meldanix.views.custom.controls;
@@ -84,7 +84,7 @@ namespace meldanix.views.pages.solutions
 		{
 			ApplicationStatus.RestartStatus restart = ApplicationStatus.Instance.ShouldLoadPriorState;
 
-			if (restart == ApplicationStatus.RestartStatus.FirstStart)
+			if (restart == ApplicationStatus.RestartStatus.None)
 			{
                 //test to see if this solution is really a troubleshooter.
 				if (!TryToLoadTroubleshooter(solutionName_))
@@ -97,7 +97,7 @@ namespace meldanix.views.pages.solutions
 			else
 			{
 				// Resetting the status lets pages created later in this run take the normal path.
-				ApplicationStatus.Instance.ShouldLoadPriorState = ApplicationStatus.RestartStatus.FirstStart;
+				ApplicationStatus.Instance.ShouldLoadPriorState = ApplicationStatus.RestartStatus.None;
 
                 string healthSelectorScriptlet = elixir.bs.healthSelector;
                 View healthSelector = new View(healthSelectorScriptlet, elixir.bs.healthhelp);

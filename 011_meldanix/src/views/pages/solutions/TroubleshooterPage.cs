@@ -9,7 +9,7 @@ using meldanix.models.scriptlet;
 using meldanix.models.scriptlet.controller;
 using meldanix.models.scriptlet.loader;
 using meldanix.models.scriptlet.troubleshooter;
-using static meldanix.models.scriptlet.views.solution;
+using meldanix.models.scriptlet.views.solution;
 
 using meldanix.controllers;
 using meldanix.views.custom.controls;
@@ -87,7 +87,7 @@ namespace meldanix.views.pages.solutions
 		{
 			ApplicationStatus.RestartStatus restart = ApplicationStatus.Instance.ShouldLoadPriorState;
 
-			if (restart == ApplicationStatus.RestartStatus.FirstStart)
+			if (restart == ApplicationStatus.RestartStatus.None)
 			{
 				// Falls back to treating the name as a solution. If that also fails, no view is
 				// created.
@@ -99,7 +99,7 @@ namespace meldanix.views.pages.solutions
 			else
 			{
 				// Reset so pages created later in this run take the normal path.
-				ApplicationStatus.Instance.ShouldLoadPriorState = ApplicationStatus.RestartStatus.FirstStart;
+				ApplicationStatus.Instance.ShouldLoadPriorState = ApplicationStatus.RestartStatus.None;
 
 				// A null scriptlet selects the default view.
 				CreateScriptletView(null);

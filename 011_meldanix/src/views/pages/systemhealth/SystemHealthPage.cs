@@ -21,7 +21,7 @@ namespace meldanix.views.pages.systemhealth
 		/// All content comes from the base page, given the system health category and the small
 		/// action item style.
 		/// </summary>
-		public SystemHealthPage() : base( Category.SYSTEM_HEALTH, DisplayStyle.SmallActionItem )
+		public SystemHealthPage() : base( Category.HealthActionItem, DisplayStyle.SmallActionItem )
 		{
 		}
 

@@ -23,7 +23,7 @@ namespace meldanix.views.pages.systemsecurity
 		/// All content comes from the base page, given the system security category and the small
 		/// action item style.
 		/// </summary>
-		public SystemSecurityPage() : base( Category.SYSTEM_SECURITY, DisplayStyle.SmallActionItem )
+		public SystemSecurityPage() : base( Category.SecurityActionItem, DisplayStyle.SmallActionItem )
 		{
 		}
 

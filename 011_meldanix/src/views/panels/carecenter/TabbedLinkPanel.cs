@@ -70,7 +70,7 @@ namespace meldanix.views.panels.carecenter
             int checkResultIssueCount = 0;
             foreach (CheckResult cr in MainController.Instance.ScriptletLoader.CheckResults)
             {
-                if (cr.ScriptletLocation == Category.System_Health)
+                if (cr.ScriptletLocation == Category.HealthActionItem)
                 {
                     checkResultIssueCount += cr.IssueCount;
                 }
@@ -80,7 +80,7 @@ namespace meldanix.views.panels.carecenter
             checkResultIssueCount = 0;
             foreach (CheckResult cr in MainController.Instance.ScriptletLoader.CheckResults)
             {
-                if (cr.ScriptletLocation == Category.System_Security)
+                if (cr.ScriptletLocation == Category.SecurityActionItem)
                 {
                     checkResultIssueCount += cr.IssueCount;
                 }

@@ -77,11 +77,11 @@ namespace meldanix.views.pages.home.carecenter
         InitializeButtons();
         InitializeNewsBox();
 
-        MainController.Instance.ScriptletLoader.LoadCategory(Category.System, delegate(List<ViewableScriptlet> list)
+        MainController.Instance.ScriptletLoader.LoadCategory(Category.HealthActionItem, delegate(List<ViewableScriptlet> list)
         {
           TriggerSetButtonContents(list);
         });
-        MainController.Instance.ScriptletLoader.LoadCategory(Category.Security, delegate(List<ViewableScriptlet> list)
+        MainController.Instance.ScriptletLoader.LoadCategory(Category.SecurityActionItem, delegate(List<ViewableScriptlet> list)
         {
           TriggerSetButtonContents(list);
         });
@@ -204,7 +204,7 @@ namespace meldanix.views.pages.home.carecenter
     void InitializeNewsBox()
     {
       // Now set-up the news information section
-      MainController.Instance.ScriptletLoader.LoadCategory(Category.News, delegate(List<models.scriptlet.ViewableScriptlet> scripts)
+      MainController.Instance.ScriptletLoader.LoadCategory(Category.Message, delegate(List<models.scriptlet.ViewableScriptlet> scripts)
       {
         foreach (ViewableScriptlet script in scripts)
         {
@@ -218,12 +218,12 @@ namespace meldanix.views.pages.home.carecenter
       });
 
       // Load the messages scriptlet
-      MainController.Instance.ScriptletLoader.LoadCategory(Category.Messages, delegate(List<models.scriptlet.ViewableScriptlet> scripts)
+      MainController.Instance.ScriptletLoader.LoadCategory(Category.Message, delegate(List<models.scriptlet.ViewableScriptlet> scripts)
       {
         // The messages are drawn once from the first load. After that, the watcher is used for
         // later changes, and each reload replaces the stored watcher.
         DisplayMessages(scripts);
-        messageWatcher_ = new models.scriptlet.loader.CategoryWatcher(Category.Messages, DisplayMessages);
+        messageWatcher_ = new models.scriptlet.loader.CategoryWatcher(Category.Message, DisplayMessages);
       });
     }
 
@@ -363,8 +363,8 @@ namespace meldanix.views.pages.home.carecenter
         ScriptletLoader scriptletLoader = MainController.Instance.ScriptletLoader;
         // Removes the System and Security load callbacks so the loader no longer calls back into
         // this page once it is disposed.
-        scriptletLoader.UnregisterLoadCallback(Category.System, this.TriggerSetButtonContents);
-        scriptletLoader.UnregisterLoadCallback(Category.Security, this.TriggerSetButtonContents);
+        scriptletLoader.UnregisterLoadCallback(Category.HealthActionItem, this.TriggerSetButtonContents);
+        scriptletLoader.UnregisterLoadCallback(Category.SecurityActionItem, this.TriggerSetButtonContents);
         MainController.Instance.UnregisterAllScriptletLoadingComplete("CareCenterHomePage");
       }
 

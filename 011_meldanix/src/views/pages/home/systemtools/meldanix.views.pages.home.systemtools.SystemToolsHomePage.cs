@@ -70,13 +70,13 @@ namespace meldanix.views.pages.home.systemtools
             // unattached.
             try
             {
-                MainController.Instance.ScriptletLoader.LoadCategory(Category.OffersLocal,
+                MainController.Instance.ScriptletLoader.LoadCategory(Category.Offer,
                     delegate(List<ViewableScriptlet> list)
                     {
                         this.TriggerSetButtonContents(list);
                     });
                 
-                MainController.Instance.ScriptletLoader.LoadCategory(Category.OffersRemote,
+                MainController.Instance.ScriptletLoader.LoadCategory(Category.Offer,
                     delegate(List<ViewableScriptlet> list)
                     {
                         this.TriggerSetButtonContents(list);
@@ -190,7 +190,7 @@ namespace meldanix.views.pages.home.systemtools
             // The NEWS requirement is added before the load starts, so the buttons cannot be
             // enabled before this callback completes it.
             buttonEnabler_.Add(ScriptletId.NEWS);
-            MainController.Instance.ScriptletLoader.LoadCategory(Category.SystemTools,
+            MainController.Instance.ScriptletLoader.LoadCategory(Category.Message,
                 delegate(List<ViewableScriptlet> scripts)
                 {
                     this.DisplaySpecificScriptlet(sysinfo, ScriptletId.CARECENTER_RECENT_MESSAGES);
@@ -204,7 +204,7 @@ namespace meldanix.views.pages.home.systemtools
             sysinfo.Dock = DockStyle.Fill;
             this.InsertTab(Localization.GetString(LocKey.TAB_TITLE_LAST_SCHEDULE_RUN), sysinfo);
 
-            MainController.Instance.ScriptletLoader.LoadCategory(Category.Resolutions,
+            MainController.Instance.ScriptletLoader.LoadCategory(Category.Troubleshooter,
                 delegate(List<ViewableScriptlet> scripts)
                 {
                     this.DisplaySpecificScriptlet(sysinfo, ScriptletId.LAST_SCHEDULED_RUN);
@@ -217,7 +217,7 @@ namespace meldanix.views.pages.home.systemtools
             sysinfo.Dock = DockStyle.Fill;
             this.InsertTab(Localization.GetString(LocKey.TAB_TITLE_TROUBLE_SHOOTERS), sysinfo);
 
-            MainController.Instance.ScriptletLoader.LoadCategory(Category.Resolutions,
+            MainController.Instance.ScriptletLoader.LoadCategory(Category.Troubleshooter,
                 delegate(List<ViewableScriptlet> scripts)
                 {
                     this.DisplaySpecificScriptlet(sysinfo, ScriptletId.TROUBLE_SHOOTERS);
@@ -237,7 +237,7 @@ namespace meldanix.views.pages.home.systemtools
             sysinfo.Dock = DockStyle.Fill;
             this.InsertTab(Localization.GetString(LocKey.TAB_TITLE_RECENT_MESSAGES), sysinfo);
 
-            MainController.Instance.ScriptletLoader.LoadCategory(Category.SystemTools,
+            MainController.Instance.ScriptletLoader.LoadCategory(Category.Message,
                 delegate(List<ViewableScriptlet> scripts)
                 {
                     this.DisplaySpecificScriptlet(sysinfo, ScriptletId.CARECENTER_RECENT_MESSAGES);
@@ -524,7 +524,7 @@ namespace meldanix.views.pages.home.systemtools
             this.advertisementPanel.Controls.Add(view);
             this.buttonEnabler_.Add(ScriptletId.OFFERS);
 
-            ScriptletLoader.Instance.LoadCategory(Category.Offers,
+            ScriptletLoader.Instance.LoadCategory(Category.Offer,
             delegate(List<ViewableScriptlet> scripts)
             {
                 // Each offer is forced to the expanded style before display, whatever style it
@@ -549,8 +549,8 @@ namespace meldanix.views.pages.home.systemtools
             ScriptletLoader loader = MainController.Instance.ScriptletLoader;
             // SYSTEM_INFO_OFFERS is required only while at least one of the two offer categories
             // is still loading. If both are already complete, nothing is added here.
-            if (!(loader.IsCategoryComplete(Category.OffersLocal) &&
-                  loader.IsCategoryComplete(Category.OffersRemote)))
+            if (!(loader.IsCategoryComplete(Category.Offer) &&
+                  loader.IsCategoryComplete(Category.Offer)))
             {
                 buttonEnabler_.Add(ScriptletId.SYSTEM_INFO_OFFERS);
             }

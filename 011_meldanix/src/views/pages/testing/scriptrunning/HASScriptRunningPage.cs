@@ -234,7 +234,7 @@ namespace meldanix.views.pages.testing.scriptrunning
 
       private void HandleScriptChangedEvent(Object source, ScriptStateChangeEventInterface args)
       {
-         if (args.Type == ScriptEventType.SCRIPT_COMPLETE ||
+         if (args.Type == ScriptEventType.SCRIPT_FINISHED ||
              args.Type == ScriptEventType.SCRIPT_ABORTED)
          {
             // The finish events here only log. Moving to the results page is driven by
@@ -245,7 +245,7 @@ namespace meldanix.views.pages.testing.scriptrunning
             }
          }
 
-         if (args.Type == ScriptEventType.PROGRESS_UPDATE)
+         if (args.Type == ScriptEventType.SCRIPT_EVENT)
          {
             ThreadSafeUpdatePercentage(null);
          }
@@ -295,8 +295,8 @@ namespace meldanix.views.pages.testing.scriptrunning
       {
          // If this is the first progress update for this test run, update the Test Status
          // controls.
-         if (args.Type == TestRunEventType.TEST_RUN_START ||
-             args.Type == TestRunEventType.PROGRESS_UPDATE)
+         if (args.Type == TestRunEventType.TESTING_START ||
+             args.Type == TestRunEventType.TEST_PERCENT_COMPLETE)
          {
             ThreadSafeUpdateLabels(new object[] { args });
          }
@@ -318,7 +318,7 @@ namespace meldanix.views.pages.testing.scriptrunning
             deviceNameLabel.Text = ttArgs.TestRunInfo.device().name();
 
             // A new test run clears the previous test's progress message back to the wait text.
-            if (ttArgs.Type == TestRunEventType.TEST_RUN_START)
+            if (ttArgs.Type == TestRunEventType.TESTING_START)
             {
                this.progressMessageTextLabel.Text = Localization.GetString(Str.PleaseWaitEllipsis);
             }

@@ -262,14 +262,14 @@ namespace meldanix.views.pages.testing.scriptrunning
             {
                 // Finished and error events are only logged here. The results page opens through
                 // OnScriptFinishedRunning.
-                if (args.Type == ScriptEventType.finished || args.Type == ScriptEventType.error)
+                if (args.Type == ScriptEventType.SCRIPT_FINISHED || args.Type == ScriptEventType.SCRIPT_ABORTED)
                 {
                     if (MainController.Instance.ExitInitiated == false)
                     {
                         LOG.Debug(DATestApp.MSG_DEBUG_SCRIPT_FINISHED_EVENT);
                     }
                 }
-				if (args.Type == ScriptEventType.progress)
+				if (args.Type == ScriptEventType.SCRIPT_EVENT)
 				{
 					ThreadSafeUpdatePercentage(null);
 				}
@@ -292,7 +292,7 @@ namespace meldanix.views.pages.testing.scriptrunning
 		private void HandleTestStartEvent(Object source, TestStateArgsInterface args)
 		{
             // Only start and end events change the labels, so other event types cause no UI work.
-            if (TestRunEventType.started == args.Type || TestRunEventType.ended == args.Type)
+            if (TestRunEventType.TESTING_START == args.Type || TestRunEventType.TESTING_FINISHED == args.Type)
             {
                 object[] argObj = new object[] { args };
                 ThreadSafeUpdateLabels(argObj);
@@ -319,7 +319,7 @@ namespace meldanix.views.pages.testing.scriptrunning
             TestStateChangeArgs args2 = args[0] as TestStateChangeArgs;
             devNameValue.Text = args2.TestRunInfo.device().name();
             testNameValue.Text = args2.TestRunInfo.test().localizedName();
-            if (args2.Type == TestRunEventType.started)
+            if (args2.Type == TestRunEventType.TESTING_START)
             {
                 progressValue.Text = Localization.GetString(LocKey.BL_PAGE_SCRIPTRESULT_TEST_IN_PROGRESS);
             }

@@ -132,7 +132,7 @@ namespace meldanix.views.pages.testing.scriptrunning
 
 			TestRunInfo info = args.TestRunInfo;
 
-			if (args.Type == TestRunEventType.TEST_RUN_START_EVENT)
+			if (args.Type == TestRunEventType.TESTING_START)
 			{
 				// This runs on the caller's thread before any marshalling, so each start event
 				// numbers the pass shown next. For example, the third start with passes = 5 shows
@@ -147,9 +147,9 @@ namespace meldanix.views.pages.testing.scriptrunning
 				
 			}
 
-			if ((args.Type == TestRunEventType.TEST_RUN_FINISH_EVENT) ||
-					(args.Type == TestRunEventType.TEST_RUN_CANCELLED_EVENT) ||
-					(args.Type == TestRunEventType.TEST_RUN_FAILED_EVENT))
+			if ((args.Type == TestRunEventType.TESTING_FINISHED) ||
+					(args.Type == TestRunEventType.TESTING_ABORTED) ||
+					(args.Type == TestRunEventType.TESTING_NOT_STARTED))
 			{
 				// Passing false marks the pass as no longer running, so the pass label drops to
 				// the regular font and the not-applicable colour.
@@ -159,7 +159,7 @@ namespace meldanix.views.pages.testing.scriptrunning
 														false});
 			}
 
-			if (args.Type == TestRunEventType.TEST_RUN_PROGRESS_EVENT)
+			if (args.Type == TestRunEventType.TEST_PERCENT_COMPLETE)
 			{
 				LOG.Info(DiskUtilityApp.TEST_RUN_ROW_UPDATE_PROGRESS + this.testRunSpec.test().localizedName()
 							+ DiskUtilityApp.PROGRESS_EVENT + info.percentComplete());
@@ -168,7 +168,7 @@ namespace meldanix.views.pages.testing.scriptrunning
 
 			// Progress text replaces the status message only when tests run in parallel. Otherwise
 			// these events are ignored.
-			if ((args.Type == TestRunEventType.TEST_RUN_PROGRESS_INFORMATION_EVENT) && this.HasParallelTests)
+			if ((args.Type == TestRunEventType.TEST_PROGRESS_MESSAGE) && this.HasParallelTests)
 			{
 				this.ThreadSafeUpdateProgressMessage(new object[]{info.progressInformation(),
 															TestResultUtility.GetColorFromTestResult(info.result()),
@@ -176,14 +176,14 @@ namespace meldanix.views.pages.testing.scriptrunning
 															true});
 			}
 
-			if (args.Type == TestRunEventType.TEST_RUN_SHOW_MESSAGEBOX_EVENT)
+			if (args.Type == TestRunEventType.MESSAGE_BOX)
 			{
 				asapi.MessageBox messageBox = args.MessageBox;
 
 				this.ThreadSafeShowMessageBox(new object[]{messageBox, info});
 			}
 
-			if (args.Type == TestRunEventType.TEST_RUN_ABORT_MESSAGEBOX_EVENT)
+			if (args.Type == TestRunEventType.MESSAGE_BOX_ABORT)
 			{
 				asapi.MessageBox messageBox = args.MessageBox;
 				

@@ -54,7 +54,7 @@ namespace meldanix.views.pages.testing.scriptrunning.carecenter {
             // thread, so the update goes through ThreadSafeUpdatePercentage rather than touching
             // controls directly.
             scriptObserver.OnScriptStateChange += delegate(Object source, ScriptStateChangeEventInterface args) {
-                if (args.Type == ScriptEventType.TYPE_UTILITY_SCRIPT_PERCENT_COMPLETE_CHANGE) {
+                if (args.Type == ScriptEventType.SCRIPT_EVENT) {
                     ThreadSafeUpdatePercentage(null);
                 }
             };

@@ -82,7 +82,7 @@ namespace meldanix.views.pages.testing.scriptrunning.windowed
             this.Invalidate(); //This seems to fix this issue -
                                 //Progress percentage is not updated correctly.
 
-            if ( args.Type == TestRunEventType.TEST_BEGINNING )
+            if ( args.Type == TestRunEventType.TESTING_START )
             {
                 ThreadSafeUpdateProgressPercentage( new object[] { 0 } );
                 // The order is fixed: index 0 is the text and index 1 must be a Color, because
@@ -94,9 +94,9 @@ namespace meldanix.views.pages.testing.scriptrunning.windowed
             }
 
             // Display pass, fail or abort
-            if ( ( args.Type == TestRunEventType.TEST_COMPLETED ) ||
-                 ( args.Type == TestRunEventType.TEST_ABORTED ) ||
-                 ( args.Type == TestRunEventType.TEST_FAILED ) )
+            if ( ( args.Type == TestRunEventType.TESTING_FINISHED ) ||
+                 ( args.Type == TestRunEventType.TESTING_ABORTED ) ||
+                 ( args.Type == TestRunEventType.TESTING_NOT_STARTED ) )
             {
                 // Completed, aborted and failed all show the same thing, the result's localized
                 // name, coloured by that result.
@@ -109,13 +109,13 @@ namespace meldanix.views.pages.testing.scriptrunning.windowed
 
 
             // Display Percentage
-            if ( args.Type == TestRunEventType.TEST_PROGRESS )
+            if ( args.Type == TestRunEventType.TEST_PERCENT_COMPLETE )
             {
                 ThreadSafeUpdateProgressPercentage( new object[] { info.percentComplete() } );
             }
 
 
-            if ( args.Type == TestRunEventType.TEST_PROGRESS_STATUS_UPDATED )
+            if ( args.Type == TestRunEventType.TEST_PROGRESS_MESSAGE )
             {
                 ThreadSafeUpdateProgressMessage( new object[] {    info.progressInformation(),
                                                                    TestResultUtility.GetColorFromTestResult( info.result() ),
@@ -123,13 +123,13 @@ namespace meldanix.views.pages.testing.scriptrunning.windowed
                                                                    true } );
             }
 
-            if ( args.Type == TestRunEventType.TEST_SHOW_MESSAGEBOX )
+            if ( args.Type == TestRunEventType.MESSAGE_BOX )
             {
                 asapi.MessageBox messageBox = args.MessageBox;
                 ThreadSafeShowMessageBox( new object[] { messageBox, info } );
             }
 
-            if ( args.Type == TestRunEventType.TEST_ABORT_MESSAGEBOX )
+            if ( args.Type == TestRunEventType.MESSAGE_BOX_ABORT )
             {
                 asapi.MessageBox messageBox = args.MessageBox;
                 ThreadSafeAbortMessageBox( new object[] { messageBox, info } );

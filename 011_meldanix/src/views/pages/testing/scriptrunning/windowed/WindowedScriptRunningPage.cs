@@ -90,11 +90,11 @@ namespace meldanix.views.pages.testing.scriptrunning.windowed
         {
             // Progress events may arrive off the UI thread; ThreadSafeUpdatePercentage marshals
             // them.
-            if (args.Type == ScriptEventType.ProgressUpdate)
+            if (args.Type == ScriptEventType.SCRIPT_EVENT)
             {
                 ThreadSafeUpdatePercentage(null);
             }
-            else if (args.Type == ScriptEventType.ScriptFinished)
+            else if (args.Type == ScriptEventType.SCRIPT_FINISHED)
             {
                 // this is called on a different thread, so we need to invoke this
                 Invoke(new Action<int>(delegate(int a)
