@@ -10,7 +10,7 @@ namespace meldanix.views.custom.controls {
     /// A custom control that uses a DoubleBufferedTableLayoutPanel to display sysinfo-based data
     /// with an icon.
     /// </summary>
-    public class DeviceSysinfoTable : DoubleBufferedTableLayoutPanel, DialogStyle.IDialogStyleSupported {
+    public class DeviceSysinfoTable : DoubleBufferedTableLayoutPanel, custom.utilities.DialogStyle.IDialogStyleSupported {
         #region private variables
 
         private Color oddColor;

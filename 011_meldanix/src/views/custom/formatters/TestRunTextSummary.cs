@@ -109,6 +109,31 @@ namespace meldanix.views.custom.formatters
         #region methods ...
 
 
+        /// <summary>
+        /// One line a pass with its result (and, when verbose, its start and end times), counting
+        /// each result.
+        /// </summary>
+        private void CreateSummary(bool verbose)
+        {
+            retval = new StringBuilder();
+            counts = new Dictionary<TestResult, Int32>(new TestResultComparer());
+            retval.AppendLine("Test:   " + mptr.testRunSpec().test().localizedName());
+            for (uint pass = 1; pass <= mptr.passes(); pass++)
+            {
+                TestResult result = mptr.resultForPass(pass);
+                int count;
+                counts.TryGetValue(result, out count);
+                counts[result] = count + 1;
+                retval.Append("Pass: " + pass.ToString().PadLeft(3) + "   Result: " + result.localizedName());
+                if (verbose)
+                {
+                    retval.Append("   Start: " + mptr.startTimeForPass(pass) + "   End: " + mptr.endTimeForPass(pass));
+                }
+                retval.AppendLine();
+            }
+        }
+
+
         ///<inheritdoc/>
         public override string ToString()
         {

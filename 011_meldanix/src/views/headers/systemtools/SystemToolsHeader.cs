@@ -70,9 +70,9 @@ namespace meldanix.views.headers.systemtools
                 this.BackColor = Color.Transparent;
 
                 //set header button properties and events
-                settings.Image = help.Image = (models.properties.AppSetting.PAGE_THEME.EnumValue<models.properties.Theme>() == models.properties.Theme.DARK ? models.properties.ImageManager.GetImage(MELDANIXApp.ICON_HEADER_BUTTONS_LIGHT) : models.properties.ImageManager.GetImage(MELDANIXApp.ICON_HEADER_BUTTONS_DARK));
+                settings.Image = help.Image = (models.properties.AppSetting.PAGE_THEME.EnumValue<models.properties.Theme>() == models.properties.Theme.classic ? models.properties.ImageManager.GetImage(MELDANIXApp.ICON_HEADER_BUTTONS_LIGHT) : models.properties.ImageManager.GetImage(MELDANIXApp.ICON_HEADER_BUTTONS_DARK));
                 settings.Cursor = help.Cursor = Cursors.Hand;
-                settings.ForeColor = help.ForeColor = (models.properties.AppSetting.PAGE_THEME.EnumValue<models.properties.Theme>() == models.properties.Theme.DARK ? Color.White : Color.Black);
+                settings.ForeColor = help.ForeColor = (models.properties.AppSetting.PAGE_THEME.EnumValue<models.properties.Theme>() == models.properties.Theme.classic ? Color.White : Color.Black);
                 settings.Text = models.properties.Localization.GetString(MELDANIXApp.HEADER_BUTTON_SETTINGS);
                 help.Text = models.properties.Localization.GetString(MELDANIXApp.HEADER_BUTTON_HELP);
 

@@ -48,7 +48,7 @@ namespace meldanix.views.pages.advancedtools
             {
                 // Only the IW theme gets the IW image; every other theme falls back to the DW
                 // image.
-                this.BackgroundImage = (meldanix.models.properties.AppSetting.PAGE_THEME.EnumValue<meldanix.models.properties.Theme>() == meldanix.models.properties.Theme.IW) ? meldanix.models.properties.ImageManager.GetImage(@"Pages/breadcrumbiw.png") : meldanix.models.properties.ImageManager.GetImage(@"Pages/breadcrumbdw.png");
+                this.BackgroundImage = (meldanix.models.properties.AppSetting.PAGE_THEME.EnumValue<meldanix.models.properties.Theme>() == meldanix.models.properties.Theme.ice) ? meldanix.models.properties.ImageManager.GetImage(@"Pages/breadcrumbiw.png") : meldanix.models.properties.ImageManager.GetImage(@"Pages/breadcrumbdw.png");
                 this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
                 this.BackColor = System.Drawing.Color.Transparent;
                 // A height of 0 leaves the height unlimited, so once the links pass 864 pixels

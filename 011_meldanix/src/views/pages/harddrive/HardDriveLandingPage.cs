@@ -169,6 +169,32 @@ namespace meldanix.views.pages.harddrive
             this.mainTable.Controls.Add(contentTable, 0, this.mainTable.RowCount++);
         }
 
+        /// <summary>
+        /// The burner is installed: its row keeps only the burner image and the bootable-disc link.
+        /// </summary>
+        private void AddUinstallOptions()
+        {
+            DynamicPictureBox hardDriveImage = new DynamicPictureBox();
+            hardDriveImage.Name = ResourceTextIdentifiers.HardDrive_InstallBurnerDVD_DriveImage;
+            hardDriveImage.Image = ImageManager.GetImage64(ImageManager.TORRITIX_DVD_BURNER);
+
+            var v = new SmartLinkLabel();
+            v.Text = Localization.GetString(ResourceTextIdentifiers.HardDrive_InstallBurnerDVD_CreateDVDLabel);
+            v.Dock = DockStyle.Fill;
+            v.AutoSize = true;
+            v.LinkClicked += (o, b) => MainController.Instance.ActionManager.Execute(ExternalToolsUtility.CREATE_BOOTABLE_CD);
+
+            var contentTable = new DoubleBufferedTableLayoutPanel();
+            contentTable.Name = ResourceTextIdentifiers.HardDrive_InstallBurnerDVD_ContentTable;
+            contentTable.Dock = DockStyle.Fill;
+            contentTable.AutoSize = true;
+            contentTable.Controls.Add(hardDriveImage, 0, 0);
+            contentTable.Controls.Add(v, 1, 0);
+
+            this.mainTable.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            this.mainTable.Controls.Add(contentTable, 0, this.mainTable.RowCount++);
+        }
+
         private void LaunchURL()
         {
             throw new Exception(Resources.ExceptionTextResources.ERROR_NOT_YET_IMPLEMENTED);

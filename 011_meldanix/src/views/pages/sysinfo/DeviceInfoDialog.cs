@@ -112,7 +112,7 @@ namespace meldanix.views.pages.sysinfo
 
             // These calls come after both tables are in their panels, so a recursive pass over the
             // form's controls reaches them.
-            DialogStyle.DialogStyleUtility.SetDialogStyleRec(this, true);
+            custom.utilities.DialogStyle.DialogStyleUtility.SetDialogStyleRec(this, true);
             MouseHook.HookRec(this);
 
             this.Icon = Icon.ExtractAssociatedIcon(Application.ExecutablePath);

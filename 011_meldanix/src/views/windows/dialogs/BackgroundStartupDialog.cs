@@ -15,7 +15,8 @@ namespace meldanix.views.windows.dialogs {
 			Continue,
 			Delay,
 			Settings,
-			Cancel
+			Cancel,
+			None
 		};
 		 /// <summary>
 		 /// The countdown never sets this, so it keeps its default, the first member Continue, and
@@ -135,6 +136,19 @@ namespace meldanix.views.windows.dialogs {
 		/// Only the buttons call this; a timeout leaves the file in place. Any failure, such as an
 		/// empty path, is logged at debug level and ignored so the choice still goes through.
 		/// </summary>
+		/// <summary>
+		/// Leaves the dialog's message at the background monitor's custom message location while
+		/// the dialog is up; HackTeardown removes it once the user chooses.
+		/// </summary>
+		private void HackSetup() {
+			try {
+				string hackFilename = Environment.ExpandEnvironmentVariables(AppSetting.BACKGROUNDMON_CUSTOM_MESSAGE_LOCATION.StringValue);
+				File.WriteAllText(hackFilename, this.Text);
+			} catch(Exception ex) {
+				LOG.Debug(bs.bep() + ex.Message);
+			}
+		}
+
 		private void HackTeardown() {
 			try {
 				string hackFilename = AppSetting.BACKGROUNDMON_CUSTOM_MESSAGE_LOCATION.StringValue;

@@ -122,7 +122,7 @@ namespace meldanix.views.windows.dialogs
 		/// <param name="e">Arguments associated with the redraw or animation event.</param>
 		private void Blink(object sender, DynamicPictureBoxEventArgs e)
 		{
-			if (e.PreviousState == ImageState.GROWING)
+			if (e.PreviousState == AnimationStates.GROWING)
 			{
 				if (e.PreviousAlignment == PictureAlignments.TOP_LEFT)
 				{
@@ -158,7 +158,7 @@ namespace meldanix.views.windows.dialogs
 				}
 			}
 
-			if (e.PreviousState == ImageState.GROWING)
+			if (e.PreviousState == AnimationStates.GROWING)
 			{
 				this.InfoImage.StartShrink();
 			}

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using meldanix.views.custom.utilities.DialogStyle;
 using static asapi.asapicsharp;
+using asapi;
 using meldanix.models.properties;
 using meldanix.apps.diskutilityapp;
 

@@ -38,7 +38,7 @@ namespace meldanix.views.windows.dialogs {
 			this.OKBtn.Text = Localization.GetString(xclient.OK_);
 			this.CancelBtn.Text = Localization.GetString(xclient.Cancel);
 			this.InfoImage.Image = ImageManager.GetImage64(xclient.Save_Close_Prompt_information_Icon);
-			DialogStyle.DialogStyleUtility.SetDialogStyleRec(this, true);
+			custom.utilities.DialogStyle.DialogStyleUtility.SetDialogStyleRec(this, true);
 			// Replaces the designer's resource icon with the executable's own icon.
 			this.Icon = System.Drawing.Icon.ExtractAssociatedIcon(System.Windows.Forms.Application.ExecutablePath);
 			// Left-to-right languages keep the existing RightToLeft value.
@@ -51,7 +51,7 @@ namespace meldanix.views.windows.dialogs {
 		/// from MIDDLE_LEFT back to MIDDLE_LEFT.
 		/// </summary>
 		private void Blink(object sender, DynamicPictureBoxEventArgs e) {
-			if (e.PreviousState == DynamicPictureBoxState.Shrinking) {
+			if (e.PreviousState == custom.controls.AnimationStates.SHRINKING) {
 				if (e.PreviousAlignment == PictureAlignments.MIDDLE_LEFT) {
 					this.InfoImage.PictureAlignment = PictureAlignments.TOP_LEFT;
 				} else if (e.PreviousAlignment == PictureAlignments.TOP_LEFT) {
@@ -72,7 +72,7 @@ namespace meldanix.views.windows.dialogs {
 			}
 
 			// A finished shrink starts another shrink; anything else starts a grow.
-			if (e.PreviousState == DynamicPictureBoxState.Shrinking) {
+			if (e.PreviousState == custom.controls.AnimationStates.SHRINKING) {
 				this.InfoImage.StartShrink();
 			} else {
 				this.InfoImage.StartGrow();

@@ -148,10 +148,10 @@ namespace meldanix.views.custom.controls.iconslider
                     // The hover image is the other theme's arrow, so an arrow switches to the
                     // opposite look under the mouse. If loading fails, the arrows stay null and
                     // DrawArrows draws none.
-                    this.leftArrowImageNormal = AppSetting.PAGE_THEME.EnumValue<Theme>() == Theme.DARK ? ImageManager.GetImage(diskutilityapp.leftArrowDarkTheme) : ImageManager.GetImage(diskutilityapp.leftArrowLightTheme);
-                    this.leftArrowImageHover = AppSetting.PAGE_THEME.EnumValue<Theme>() == Theme.DARK ? ImageManager.GetImage(diskutilityapp.leftArrowLightTheme) : ImageManager.GetImage(diskutilityapp.leftArrowDarkTheme);
-                    this.rightArrowImageNormal = AppSetting.PAGE_THEME.EnumValue<Theme>() == Theme.DARK ? ImageManager.GetImage(diskutilityapp.rightArrowDarkTheme) : ImageManager.GetImage(diskutilityapp.rightArrowLightTheme);
-                    this.rightArrowImageHover = AppSetting.PAGE_THEME.EnumValue<Theme>() == Theme.DARK ? ImageManager.GetImage(diskutilityapp.rightArrowLightTheme) : ImageManager.GetImage(diskutilityapp.rightArrowDarkTheme);
+                    this.leftArrowImageNormal = AppSetting.PAGE_THEME.EnumValue<Theme>() == Theme.classic ? ImageManager.GetImage(diskutilityapp.leftArrowDarkTheme) : ImageManager.GetImage(diskutilityapp.leftArrowLightTheme);
+                    this.leftArrowImageHover = AppSetting.PAGE_THEME.EnumValue<Theme>() == Theme.classic ? ImageManager.GetImage(diskutilityapp.leftArrowLightTheme) : ImageManager.GetImage(diskutilityapp.leftArrowDarkTheme);
+                    this.rightArrowImageNormal = AppSetting.PAGE_THEME.EnumValue<Theme>() == Theme.classic ? ImageManager.GetImage(diskutilityapp.rightArrowDarkTheme) : ImageManager.GetImage(diskutilityapp.rightArrowLightTheme);
+                    this.rightArrowImageHover = AppSetting.PAGE_THEME.EnumValue<Theme>() == Theme.classic ? ImageManager.GetImage(diskutilityapp.rightArrowLightTheme) : ImageManager.GetImage(diskutilityapp.rightArrowDarkTheme);
                 }
                 catch { }
 

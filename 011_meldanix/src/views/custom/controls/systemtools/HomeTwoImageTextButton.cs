@@ -16,7 +16,7 @@ namespace meldanix.views.custom.controls.systemtools {
             try
             {
                 // Only for normal theme
-                if (AppSetting.PAGE_THEME.EnumValue<Theme>() != Theme.PCDISKIL_DARK_THEME)
+                if (AppSetting.PAGE_THEME.EnumValue<Theme>() != Theme.classic)
                 {
                     rightLabel.ForeColor = System.Drawing.Color.Black;
                     centerText.ForeColor = System.Drawing.Color.Black;

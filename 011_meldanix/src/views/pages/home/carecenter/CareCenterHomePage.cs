@@ -201,6 +201,30 @@ namespace meldanix.views.pages.home.carecenter
     }
 
     //--------------------------------------------------------------------------
+    /// <summary>
+    /// Pushes the current health and security colours to the button images again.
+    /// </summary>
+    void SetButtonContents()
+    {
+      AlertsCache.Instance.mgrScriptCategoryResults.KickStart();
+    }
+
+    //--------------------------------------------------------------------------
+    /// <summary>
+    /// Shows each message below the news, the news item itself excepted.
+    /// </summary>
+    void DisplayMessages(List<models.scriptlet.ViewableScriptlet> scripts)
+    {
+      foreach (ViewableScriptlet script in scripts)
+      {
+        if (script.Name != DeviceManageUtilityInterface.News_Name)
+        {
+          newsContainer.DisplayActionItem(script);
+        }
+      }
+    }
+
+    //--------------------------------------------------------------------------
     void InitializeNewsBox()
     {
       // Now set-up the news information section

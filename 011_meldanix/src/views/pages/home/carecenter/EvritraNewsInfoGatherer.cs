@@ -89,6 +89,14 @@ namespace meldanix.views.pages.home.carecenter
             };
         }
 
+        /// <summary>
+        /// Drops the items whose URL matches one of the unwanted patterns.
+        /// </summary>
+        private static List<EvritraNewsItem> FilterNewsItems(List<EvritraNewsItem> newsItems)
+        {
+            return newsItems.FindAll(info => !unwantedNewsUrls_.Exists(r => r.IsMatch(info.URL)));
+        }
+
 
         /// <summary>
         /// With model M and Windows 7 this gives ".../Evritra_Online_Support/M?dpid=WINDOWS_7";

@@ -10,6 +10,8 @@ using asapi;
 using log4net;
 using meldanix.controllers;
 using meldanix.controllers.actions.utility;
+using meldanix.controllers.actions.testing;
+using meldanix.helpers.externalinterfaces;
 using meldanix.models.properties;
 using meldanix.models.script;
 using meldanix.models.script.conditionalscripts;
@@ -325,7 +327,7 @@ namespace meldanix.views.pages.testing.scriptconfirmation
 		{
 			// WriteToReport scripts hide the specification panel unless the page was opened from a
 			// DeviceTreeNode.
-			if (script.name().StartsWith((string)"STScript.WriteToReport") && !(categoryNode is DeviceTreeNode))
+			if (script.name().StartsWith((string)"STScript.WriteToReport") && categoryNode?.type() != ICategoryNode.TYPE.DEVICE_NODE)
 			{
 				scriptSpecFlowLayoutPanel.Visible = false;
 			}

@@ -171,7 +171,7 @@ namespace meldanix.views.pages.testing.scriptresult
 			// afterwards. This and the restyling run even when the sender is not a
 			// TestResultControl.
 			this.bodyPanel.AutoScrollMinSize = scrollingContentPanel.PreferredSize;
-			DialogStyle.DialogStyleUtility.SetDialogStyleRec(this, true);
+			custom.utilities.DialogStyle.DialogStyleUtility.SetDialogStyleRec(this, true);
 		}
 
 		private void saveButton_Click(object sender, EventArgs e)
