@@ -131,6 +131,30 @@ namespace meldanix.views.pages.carecenteralerts
                 RegisterAndRunScriptletRunCompleteDelegate(DisplayAlerts);
         }
 
+        /// <summary>
+        /// Shows the scriptlets of the given status and counts them. One whose failed checks are
+        /// all ignored is left out unless every alert is shown; onlyIgnoredAlerts tells whether
+        /// all found so far were such.
+        /// </summary>
+        private void DisplayAlertsByStatus(List<ViewableScriptlet> scripts, ActionItemStatusCode status,
+                                           ref int count, ref bool onlyIgnoredAlerts)
+        {
+            foreach (ViewableScriptlet script in scripts) {
+                if (script.Scriptlet.Status != status) {
+                    continue;
+                }
+                int failed = script.Scriptlet.GetTotalFailedCheckResultCount();
+                if (!showAllAlerts && failed > 0 && script.Scriptlet.GetIgnoredFailedCheckResultCount() == failed) {
+                    onlyIgnoredAlerts = count == 0;
+                    RemoveScriptlet(script.Name);
+                    continue;
+                }
+                DisplayScriptlet(script);
+                ++count;
+                onlyIgnoredAlerts = false;
+            }
+        }
+
         private void DisplayAlerts()
         {
             var alertsLoader = MainController.Instance.ScriptletLoader;

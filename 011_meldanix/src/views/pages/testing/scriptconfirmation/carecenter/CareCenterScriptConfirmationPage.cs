@@ -228,6 +228,61 @@ namespace meldanix.views.pages.testing.scriptconfirmation.carecenter
          tlp.RowStyles.Add( new RowStyle( SizeType.Percent , 100) ); 
       }
 
+      /// <summary>
+      /// The specification's choices, in a collapsable row; each change rebuilds the script and
+      /// the test rows.
+      /// </summary>
+      private void AddSelections( DoubleBufferedTableLayoutPanel tlp )
+      {
+         scriptSpecControl = new ScriptSpecificationControl( scriptSpecification, device );
+         script = scriptSpecControl.Script;
+         scriptSpecControl.OnScriptChanged += delegate( Script newScript, bool timeBased )
+         {
+            script = newScript;
+            UpdateScriptView( timeBased );
+            SetCtcTitle();
+         };
+         collapsingSelection.BodyControl = scriptSpecControl;
+         collapsingSelection.Dock = DockStyle.Fill;
+         collapsingSelection.AnimationStateChanged += this.collapsingSelection_AnimationStateChanged;
+         SetCtcTitle();
+         tlp.Controls.Add( collapsingSelection, 0, tlp.RowCount++ );
+         tlp.RowStyles.Add( new RowStyle() );
+      }
+
+      /// <summary>
+      /// One row a test run of the script, alternating in shade, and the tips for its tests; an
+      /// empty script cannot be started.
+      /// </summary>
+      private void UpdateScriptView( bool timeBased )
+      {
+         testRows.SuspendLayout();
+         testRows.Controls.Clear();
+         testRows.RowStyles.Clear();
+         testRows.RowCount = 0;
+         testButton.Enabled = script.testRunSpecCount() > 0;
+         for( uint i = 0; i < script.testRunSpecCount(); i++ )
+         {
+            TestConfirmationRow row = new TestConfirmationRow( script.testRunSpecAtIndex( i ), i % 2 == 1 );
+            row.Dock = DockStyle.Fill;
+            testRows.Controls.Add( row, 0, testRows.RowCount++ );
+            testRows.RowStyles.Add( new RowStyle() );
+         }
+         addScriptTipNotes();
+         testRows.ResumeLayout();
+      }
+
+      /// <summary>
+      /// The scrolling panel lays out again so its scroll range follows the rows' height.
+      /// </summary>
+      private void testRows_ClientSizeChanged( object sender, EventArgs e )
+      {
+         if( testRows.Parent != null )
+         {
+            testRows.Parent.PerformLayout();
+         }
+      }
+
       private void AddWizardButtons( DoubleBufferedTableLayoutPanel tlp )
       {
          DoubleBufferedTableLayoutPanel buttonTable = new DoubleBufferedTableLayoutPanel();
