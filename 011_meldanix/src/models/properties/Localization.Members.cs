@@ -43,8 +43,8 @@ namespace meldanix.models.properties
         public const String CMD_MINISYSINFO_ALTERNATE = "-m";
         public const String CMD_MINISYSINFO_DESC = "Shows the mini system information.";
         public const String CMD_OVRRD = "-o";
-        public const String CMD_OVRRD_ALTERNATE = "--override";
-        public const String CMD_OVRRD_DESC = "Overrides the device capability with the given one.";
+        public const String CMD_OVRRD_ALTERNATE = "--run";
+        public const String CMD_OVRRD_DESC = "Runs the script at the given path.";
         public const String CMD_QA = "-q";
         public const String CMD_QA_ALTERNATE = "--qa";
         public const String CMD_QA_DESC = "Quality assurance mode.";

@@ -20,10 +20,10 @@ namespace meldanix
         public const string INVALID_CHARS_BEGINNING = "[";
         public const string INVALID_FILENAME_CHARACTERS_ENDING = "]";
         public const string LOGS = "logs";
-        public const string OPTION_BACKGROUNDMON = "--backgroundmon";
+        public const string OPTION_BACKGROUNDMON = "--bgscan";
         public const string OPTION_BURNIN = "-b";
         public const string OPTION_DISK_ONLYRUN_OPTION = "--diskonly";
-        public const string OPTION_DISK_ONLYRUN_OPTION_HAS = "--diskonlyhas";
+        public const string OPTION_DISK_ONLYRUN_OPTION_HAS = "--has";
         public const string OPTION_ONCE = "--once";
         public const string OPTION_RUN = "--run";
         public const string OPTION_TESTRUNOUTPUT = "--testrunoutput";
