@@ -9,7 +9,7 @@ using meldanix.models.scriptlet;
 using meldanix.models.scriptlet.controller;
 using meldanix.models.scriptlet.loader;
 using meldanix.models.scriptlet.troubleshooter;
-using meldanix.models.scriptlet.views.solution;
+using static meldanix.models.scriptlet.views.solution;
 
 using meldanix.controllers;
 using meldanix.views.custom.controls;
@@ -17,6 +17,7 @@ using log4net;
 
 namespace meldanix.views.pages.solutions
 {
+    using View = meldanix.models.scriptlet.views.solution.View;
 	/// <summary>
 	/// Page that shows a named troubleshooter, or a solution of that name, inside a bordered panel
 	/// once both catalogues have loaded.
