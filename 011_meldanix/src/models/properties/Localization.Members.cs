@@ -145,55 +145,55 @@ namespace meldanix.models.properties
         public const String for_URL_ = " for URL ";
         public const String lginfo_SystemToolsLog_FileName = "log4net.config";
         public const String pcdversion = "version";
-        public static String Authentication_CantFindDeviceCapabilities() { return "Cant Find Device Capabilities: "; }
-        public static String Authentication_UnableToLoadLicense() { return "Unable To Load License: "; }
-        public static String BackgroundTask_NotChecking() { return "Not Checking: "; }
-        public static String BackgroundTask_Skip() { return "Skip: "; }
-        public static String ChangingTaskToNA() { return "Changing Task To NA: "; }
-        public static String HelpStandalone_ProgressCaption() { return "Progress Caption: "; }
-        public static String HelpStandalone_ProgressTitle() { return "Progress Title: "; }
-        public static String Language_CommandLineOptionsModal() { return "Command Line Options Modal: "; }
-        public static String Language_ErrorCommandLineArgs() { return "Error Command Line Args: "; }
-        public static String Language_ErrorCreatingDirectory() { return "Error Creating Directory: "; }
-        public static String Language_EventLog() { return "Event Log: "; }
-        public static String Language_EventLogStart() { return "Event Log Start: "; }
-        public static String Language_MainWindow() { return "Main Window: "; }
-        public static String Language_MismatchCL() { return "Mismatch CL: "; }
-        public static String Language_OOBECheckFailed() { return "OOBECheck Failed: "; }
-        public static String Language_ParameterCL() { return "Parameter CL: "; }
-        public static String Language_ReloadingBB() { return "Reloading BB: "; }
-        public static String Language_UnableToLoadScriptlet() { return "Unable To Load Scriptlet: "; }
-        public static String Language_ValidCLOptions() { return "Valid CLOptions: "; }
-        public static String OobeConfigCheck() { return "Oobe Config Check: "; }
-        public static String OobeConfigPathNull() { return "Oobe Config Path Null: "; }
-        public static String OobeConfigRegistryWrite() { return "Oobe Config Registry Write: "; }
-        public static String PIA_RETRY_WORK_1() { return "RETRY_WORK_1: "; }
-        public static String PIA_RETRY_WORK_2() { return "RETRY_WORK_2: "; }
-        public static String SaveAndClosePrompt_Error() { return "Error: "; }
-        public static String ScheduledTasks_InvalidFormat() { return "Invalid Format: "; }
-        public static String ScheduledTasks_NotConfigured() { return "Not Configured: "; }
-        public static String ScriptFailed_MiniSysinfo() { return "Mini Sysinfo: "; }
-        public static String ScriptRun_SilentProfilerPrep() { return "Silent Profiler Prep: "; }
-        public static String Scriptex_SilentProfDiffInitRunFail() { return "Silent Prof Diff Init Run Fail: "; }
-        public static String Scriptex_SilentProfSuccess() { return "Silent Prof Success: "; }
-        public static String StopWatchLogger_AssertAdminPriv() { return "Assert Admin Priv: "; }
-        public static String StopWatchLogger_AuthenticationComplete() { return "Authentication Complete: "; }
-        public static String StopWatchLogger_BeginInitialization() { return "Begin Initialization: "; }
-        public static String StopWatchLogger_DecisionMaking() { return "Decision Making: "; }
-        public static String StopWatchLogger_DiskScannerManagerInit() { return "Disk Scanner Manager Init: "; }
+        public static String Authentication_CantFindDeviceCapabilities() { return "Can't find device capabilities: "; }
+        public static String Authentication_UnableToLoadLicense() { return "Unable to load license: "; }
+        public static String BackgroundTask_NotChecking() { return "Not checking the background task."; }
+        public static String BackgroundTask_Skip() { return "Skipping the background task."; }
+        public static String ChangingTaskToNA() { return "Changing the task to not available."; }
+        public static String HelpStandalone_ProgressCaption() { return "Loading the help..."; }
+        public static String HelpStandalone_ProgressTitle() { return "Help"; }
+        public static String Language_CommandLineOptionsModal() { return "The burn-in and big UI options cannot be given together."; }
+        public static String Language_ErrorCommandLineArgs() { return "Command line"; }
+        public static String Language_ErrorCreatingDirectory() { return "Error creating directory: "; }
+        public static String Language_EventLog() { return "Event log."; }
+        public static String Language_EventLogStart() { return "Starting the background system information."; }
+        public static String Language_MainWindow() { return "Main window."; }
+        public static String Language_MismatchCL() { return "The command line is not valid: "; }
+        public static String Language_OOBECheckFailed() { return "The out-of-box check failed."; }
+        public static String Language_ParameterCL() { return "The program takes these options:\r\n\r\n"; }
+        public static String Language_ReloadingBB() { return "Reloading the scriptlets."; }
+        public static String Language_UnableToLoadScriptlet() { return "Unable to load scriptlet: "; }
+        public static String Language_ValidCLOptions() { return "\r\n\r\n"; }
+        public static String OobeConfigCheck() { return "Oobe config check: "; }
+        public static String OobeConfigPathNull() { return "Oobe config path null: "; }
+        public static String OobeConfigRegistryWrite() { return "Oobe config registry write: "; }
+        public static String PIA_RETRY_WORK_1() { return "Creating the retry task."; }
+        public static String PIA_RETRY_WORK_2() { return "Removing the spent retry task."; }
+        public static String SaveAndClosePrompt_Error() { return "The save and close prompt could not be shown."; }
+        public static String ScheduledTasks_InvalidFormat() { return "Invalid format: "; }
+        public static String ScheduledTasks_NotConfigured() { return "Not configured: "; }
+        public static String ScriptFailed_MiniSysinfo() { return "The mini system information failed: "; }
+        public static String ScriptRun_SilentProfilerPrep() { return "Preparing the silent profiler."; }
+        public static String Scriptex_SilentProfDiffInitRunFail() { return "The silent profiler diff failed: "; }
+        public static String Scriptex_SilentProfSuccess() { return "The silent profiler succeeded."; }
+        public static String StopWatchLogger_AssertAdminPriv() { return "Assert admin priv: "; }
+        public static String StopWatchLogger_AuthenticationComplete() { return "Authentication complete: "; }
+        public static String StopWatchLogger_BeginInitialization() { return "Begin initialization: "; }
+        public static String StopWatchLogger_DecisionMaking() { return "Decision making: "; }
+        public static String StopWatchLogger_DiskScannerManagerInit() { return "Disk scanner manager init: "; }
         public static String StopWatchLogger_Enumerate() { return "Enumerate: "; }
-        public static String StopWatchLogger_EnumerationComplete() { return "Enumeration Complete: "; }
-        public static String StopWatchLogger_LaunchEnumeration() { return "Launch Enumeration: "; }
-        public static String StopWatchLogger_PostEnumeration() { return "Post Enumeration: "; }
-        public static String StopWatchLogger_PreEnumeration() { return "Pre Enumeration: "; }
-        public static String StopWatchLogger_StartAuthentication() { return "Start Authentication: "; }
-        public static String StopWatchLogger_UserPromptsComplete() { return "User Prompts Complete: "; }
-        public static String StopWatchLogger_UserPromptsProcesses() { return "User Prompts Processes: "; }
-        public static String TaskScheduler_CantFindScheduleTask() { return "Cant Find Schedule Task: "; }
-        public static String TaskScheduler_CantFindScheduledTask() { return "Cant Find Scheduled Task: "; }
-        public static String TaskScheduler_CantFindTaskNamed() { return "Cant Find Task Named: "; }
-        public static String TaskScheduler_ScheduleNextTask() { return "Schedule Next Task: "; }
-        public static String Test_Silent_Profiler() { return "Silent_Profiler: "; }
+        public static String StopWatchLogger_EnumerationComplete() { return "Enumeration complete: "; }
+        public static String StopWatchLogger_LaunchEnumeration() { return "Launch enumeration: "; }
+        public static String StopWatchLogger_PostEnumeration() { return "Post enumeration: "; }
+        public static String StopWatchLogger_PreEnumeration() { return "Pre enumeration: "; }
+        public static String StopWatchLogger_StartAuthentication() { return "Start authentication: "; }
+        public static String StopWatchLogger_UserPromptsComplete() { return "User prompts complete: "; }
+        public static String StopWatchLogger_UserPromptsProcesses() { return "User prompts processes: "; }
+        public static String TaskScheduler_CantFindScheduleTask() { return "Can't find schedule task: "; }
+        public static String TaskScheduler_CantFindScheduledTask() { return "Can't find scheduled task: "; }
+        public static String TaskScheduler_CantFindTaskNamed() { return "Can't find task named: "; }
+        public static String TaskScheduler_ScheduleNextTask() { return "Schedule next task: "; }
+        public static String Test_Silent_Profiler() { return "Silent profiler test."; }
 
         /// <summary>
         /// The localized string of key with each parameter's name (such as "%more") replaced by
