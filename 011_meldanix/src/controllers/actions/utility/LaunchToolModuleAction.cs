@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using asapi;
 using log4net;
+using MessageManager;
 using meldanix.helpers.externalinterfaces;
 using meldanix.controllers.actions;
 using meldanix.helpers;
