@@ -58,6 +58,20 @@ namespace meldanix.apps.diskutilityapp
         public const string STR_ER_0006 = "STR_ER_0006";
         public const string STR_ER_0007 = "STR_ER_0007";
         public const string STR_ER_0008 = "STR_ER_0008";
+        public const string CareCenterHomePage_AdditionalInformation = "CareCenterHomePage_AdditionalInformation";
+        public const string CareCenterHomePage_DiagAndToolsButton = "CareCenterHomePage_DiagAndToolsButton";
+        public const string CareCenterHomePage_NewsScriptName = "CareCenterHomePage_NewsScriptName";
+        public const string CareCenterHomePage_SystemHealthButtonTitle = "CareCenterHomePage_SystemHealthButtonTitle";
+        public const string CareCenterHomePage_SystemHealthCautionIcon = "CareCenterHomePage_SystemHealthCautionIcon";
+        public const string CareCenterHomePage_SystemHealthErrorIcon = "CareCenterHomePage_SystemHealthErrorIcon";
+        public const string CareCenterHomePage_SystemHealthGoodIcon = "CareCenterHomePage_SystemHealthGoodIcon";
+        public const string CareCenterHomePage_SystemHealthIcon = "CareCenterHomePage_SystemHealthIcon";
+        public const string CareCenterHomePage_SystemSecurityButtonTitle = "CareCenterHomePage_SystemSecurityButtonTitle";
+        public const string CareCenterHomePage_SystemSecurityCautionIcon = "CareCenterHomePage_SystemSecurityCautionIcon";
+        public const string CareCenterHomePage_SystemSecurityErrorIcon = "CareCenterHomePage_SystemSecurityErrorIcon";
+        public const string CareCenterHomePage_SystemSecurityGrayIcon = "CareCenterHomePage_SystemSecurityGrayIcon";
+        public const string CareCenterHomePage_SystemSecurityIcon = "CareCenterHomePage_SystemSecurityIcon";
+        public const string Toolkit_Diagnostics_and_Tools = "Toolkit_Diagnostics_and_Tools";
     }
 
     /// <summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using meldanix.apps;
+using meldanix.apps.diskutilityapp;
 using meldanix.controllers;
 
 using meldanix.helpers.externalinterfaces;

@@ -7,6 +7,7 @@ namespace meldanix.views.pages.home.carecenter
   using log4net;
 
   using meldanix.helpers.externalinterfaces;
+  using meldanix.apps.diskutilityapp;
   using meldanix.models.alerts;
   using meldanix.models.properties;
   using meldanix.models.scriptlet;
