@@ -11,7 +11,6 @@ using meldanix.controllers.actions.pagenav;
 using meldanix.controllers;
 using meldanix.models.script.conditionalscripts;
 using meldanix.controllers.actions.utility;
-using meldanix.apps.diskutilityapp.@internal;
 
 namespace meldanix.views.pages.diagnosticsandtools
 {
@@ -54,7 +53,7 @@ namespace meldanix.views.pages.diagnosticsandtools
                 ScriptSpecificationCache.Instance.GetSpecificationByDevice(device);
 
             if (specification != null)
-                return new ShowScriptConfirmationPage(specification, device);
+                return new ShowScriptConfirmationPage(specification, device, null);
 
             // fall back to a script running every test of the device
             Script script = new Script();
@@ -69,7 +68,7 @@ namespace meldanix.views.pages.diagnosticsandtools
             }
 
             // A device with no tests still gets a confirmation page, with an empty script.
-            return new ShowScriptConfirmationPage(script, device);
+            return new ShowScriptConfirmationPage(script, device, null);
         }
 
         /// <summary>

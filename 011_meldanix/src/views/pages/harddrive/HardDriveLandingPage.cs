@@ -348,7 +348,7 @@ namespace meldanix.views.pages.harddrive
             ScriptSpecification spec = ScriptSpecificationCache.Instance.GetSpecificationByDevice(d);
             if (spec != null)
             {
-                MainController.Instance.ActionManager.Execute(new ShowScriptConfirmationPage(spec, d));
+                MainController.Instance.ActionManager.Execute(new ShowScriptConfirmationPage(spec, d, null));
             }
         }
 

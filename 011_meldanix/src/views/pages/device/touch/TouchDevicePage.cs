@@ -141,7 +141,7 @@ namespace meldanix.views.pages.device.touch
                 // script.
                 if (scriptSpecification != null)
                 {
-                    MainController.Instance.ActionManager.Execute(new ShowScriptConfirmationPage(scriptSpecification, node.device()));
+                    MainController.Instance.ActionManager.Execute(new ShowScriptConfirmationPage(scriptSpecification, node.device(), null));
                     return;
                 }
 
@@ -149,7 +149,7 @@ namespace meldanix.views.pages.device.touch
                 Script s =  node.script();
                 // This overwrites the node's script description with the device name on every tap.
                 s.setDescription(node.device().name());
-                MainController.Instance.ActionManager.Execute(new ShowScriptConfirmationPage(s, node.device()));
+                MainController.Instance.ActionManager.Execute(new ShowScriptConfirmationPage(s, node.device(), null));
             }
             else if ((source as StaticSlidingIcon).Tag is CategoryNode)
             {

@@ -216,7 +216,7 @@ namespace meldanix.views.pages.home.touch {
 			ColorFadeUtility colorFade = new ColorFadeUtility(this.BackColor, this.ForeColor, 10, 1);
 			// Called for each intermediate colour of the fade, from the background colour to the
 			// foreground colour.
-			colorFade.ColorFadeProgress += new ColorFadeProgressEvent(dragTipLabel_ColorFadeProgress);
+			colorFade.ColorFadeProgress += new ColorFadeUtility.ColorFadeProgressEvent(dragTipLabel_ColorFadeProgress);
 			colorFade.Start();
 		}
 		
