@@ -14,7 +14,7 @@ namespace meldanix.views.pages.device {
     /// Tile for one ToolNode, with the icon above the name. A click on either one launches the tool
     /// with the same command and arguments.
     /// </summary>
-    public class ExternalToolControl : UserControl {
+    public class ExternalToolControl : UserControl, IDevicePageControl {
 
         private static readonly ILog LOG = LogManager.GetLogger(typeof(ExternalToolControl));
         private string toolNameString;

@@ -572,7 +572,7 @@ namespace meldanix.views.custom.controls.carecenter
 
 				if (this.currentMonthState.State.ContainsKey(category))
 				{
-					List<DayState> states = this.currentMonthState.State[category];
+					IList<DayState> states = this.currentMonthState.State[category];
 
 					int day = e.Column-1;
 					if (day >= 0 && day < states.Count)

@@ -633,7 +633,7 @@ namespace meldanix.views.pages.testing.scriptconfirmation
 		{
 			// Runs the current script, which may have been replaced by the specification control
 			// since the page opened.
-			IAction action = new RunScriptAction(script);
+			IAction action = new RunScriptAction(new UIScriptContainer(script));
 			action.Execute();
 		}
 

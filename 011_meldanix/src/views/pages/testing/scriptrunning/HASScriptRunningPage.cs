@@ -284,7 +284,7 @@ namespace meldanix.views.pages.testing.scriptrunning
             // update the overall progress percentage
             progressPercentLabel.Text = string.Format(Str.HundredPercentProgress,
                                                       script.percentComplete());
-            progressPercentLabel.ForeColor = this.script.result().GetColorFromTestResult();
+            progressPercentLabel.ForeColor = TestResultUtility.GetColorFromTestResult(this.script.result());
          }
       }
 

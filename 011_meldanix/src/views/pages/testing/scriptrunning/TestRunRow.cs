@@ -79,7 +79,7 @@ namespace meldanix.views.pages.testing.scriptrunning
 			this.progressImage.Image = AppSetting.IMAGES_TESTRESULT_NA.Image16Value;
 			
 			this.testObserverWrapper = new TestRunObserverWrapper();
-			this.testObserverWrapper.add_OnTestStateChanged(new TestRunObserverEventHandlerDelegate(HandleTestChange));
+			this.testObserverWrapper.OnTestStateChanged += new TestRunObserverEventHandlerDelegate(HandleTestChange);
 			testRunSpec.registerTestRunObserver(testObserverWrapper);
 
 			// Only the text and icon are set here. Visibility is decided in
@@ -340,7 +340,7 @@ namespace meldanix.views.pages.testing.scriptrunning
 			// A fresh delegate still unsubscribes, because delegates compare equal by target and
 			// method. The wrapper stays registered with the spec. Only this row's handler is
 			// detached.
-			testObserverWrapper.remove_OnTestStateChanged(new TestRunObserverEventHandlerDelegate(HandleTestChange));
+			testObserverWrapper.OnTestStateChanged -= new TestRunObserverEventHandlerDelegate(HandleTestChange);
 			base.Dispose(disposing);
 		}
 
