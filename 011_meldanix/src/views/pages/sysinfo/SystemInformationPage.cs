@@ -123,7 +123,7 @@ namespace meldanix.views.pages.sysinfo {
 			string feedbackURL = AppSetting.SHOW_SCRIPTRESULT_SENDFEEDBACK.StringValue;
 			// Both feedback links stay hidden when no URL is configured or on Windows XP.
 			if (String.IsNullOrEmpty(feedbackURL) ||
-				OperatingSystem.getCurrentOperatingSystemMajor().operatorEquals(OperatingSystemMajorVersion.WIN_XP())) {
+				meldanix.OperatingSystem.getCurrentOperatingSystem().getMajor().operatorEquals(OperatingSystemMajorVersion.WIN_XP())) {
 				feedbackLink.Visible = false;
 				feedbackLinkImage.Visible = false;
 			} else {
