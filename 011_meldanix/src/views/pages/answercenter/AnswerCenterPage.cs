@@ -463,7 +463,7 @@ namespace meldanix.views.pages.answercenter
                     // in the SOLUTION category.
                     string subjectName = m_cacheScriptletSolutions.Find(
                         delegate(ViewableScriptlet result) { return ( result.Name == keyword ); }).Name;
-                    MainController.Instance.ActionManager.Execute(new ShowScriptletSolution(subjectName));
+                    MainController.Instance.ActionManager.Execute(new ShowScriptletSolutionPage(subjectName));
                     break;
             }
         }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using meldanix.models.scriptlet;
 using meldanix.models.scriptlet.loader;
 using meldanix.apps.diskutilityapp;
@@ -22,6 +23,22 @@ namespace meldanix.views.pages.scriptletsolutionpage
             // The load starts as soon as the page is constructed, and the callback receives the
             // solutions category.
             MainController.Instance.ScriptletLoader.LoadCategory(Category.Solution, new OnCompleteDelegate(this.SolutionsLoaded));
+        }
+
+        /// <summary>
+        /// Shows the loaded solution of the page's name, filling the page; with no such solution
+        /// the page stays empty.
+        /// </summary>
+        private void SolutionsLoaded(List<ViewableScriptlet> solutions)
+        {
+            ViewableScriptlet scriptlet = solutions.Find(s => s.Name == this.solutionName);
+            if (scriptlet == null)
+            {
+                return;
+            }
+            var view = new meldanix.models.scriptlet.views.solution.View(scriptlet, this.Name, DisplayStyle.Solution.Name, string.Empty);
+            view.Dock = DockStyle.Fill;
+            this.Controls.Add(view);
         }
 
         protected override void Dispose(bool disposing)
