@@ -92,7 +92,7 @@ namespace meldanix.views.custom.formatters
             sb.AppendLine (("").PadLeft ((level + 2) * 2) + d.name ());
             sb.AppendLine (("").PadLeft ((level + 1) * 2) + Localized.SysinfoHTMLSpanClose);
             // value
-            sb.AppendLine (("").PadLeft ((level + 2) * 2) + d.value().toString());
+            sb.AppendLine (("").PadLeft ((level + 2) * 2) + d.description());
             // device close
             sb.AppendLine (("").PadLeft ((level + 1) * 2) + Localized.SysinfoHTMLBlockClose);
             // add index

@@ -182,7 +182,7 @@ namespace meldanix.views.custom.formatters
                 result.Append(AppController.HR_START);
 
                 // display system information (sysinfo)
-                HTMLViewSysinfoPageHandler handler = new HTMLViewSysinfoPageHandler(useImages, false);
+                var handler = new meldanix.views.pages.sysinfo.webbrowsercontent.UiHTMLViewSysinfoPageHandler(useImages, false);
                 SysinfoPageIterator iter = new SysinfoPageIterator(handler);
                 iter.Iterate();
 

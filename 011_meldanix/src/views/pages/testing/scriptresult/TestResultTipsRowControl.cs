@@ -88,7 +88,7 @@ namespace meldanix.views.pages.testing.scriptresult
                 tipsRowControl = new HtmlTipRow (Text);
             }
 
-            else if (tipType.operatorEquals (TipType.MELVATO_HELP_TIP ()))
+            else if (tipType.operatorEquals (TipType.PCDR_HELP_TIP ()))
             {
                 // This uses the test stored by the latest OnTest call. It is null if no OnTest
                 // call came first.
