@@ -24,6 +24,11 @@ namespace meldanix.views.custom.controls
             get { return scaledImage; }
             set { scaledImage = value; }
         }
+
+        /// <summary>The size the image is scaled to, and whether its aspect ratio is kept.</summary>
+        public int ScaledImageWidth { get; set; }
+        public int ScaledImageHeight { get; set; }
+        public bool ScaledImageMaintainAspectRatio { get; set; }
         #endregion
 
         #region Constructors

@@ -50,6 +50,27 @@ namespace meldanix.views.custom.controls
             set { oversized = value; Invalidate(); }
         }
 
+        /// <summary>The checked state.</summary>
+        public bool Value
+        {
+            get { return Checked; }
+            set { Checked = value; }
+        }
+
+        /// <summary>Shows the box as neither checked nor unchecked.</summary>
+        public bool IsStateIndeterminate
+        {
+            get { return CheckState == CheckState.Indeterminate; }
+            set { CheckState = value ? CheckState.Indeterminate : (Checked ? CheckState.Checked : CheckState.Unchecked); }
+        }
+
+        /// <summary>A read-only box does not change when clicked.</summary>
+        public bool ReadOnly
+        {
+            get { return !AutoCheck; }
+            set { AutoCheck = !value; }
+        }
+
         /// <summary>
         /// Mnemonic underlines are always shown, however the form was activated.
         /// </summary>

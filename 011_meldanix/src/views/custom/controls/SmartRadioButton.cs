@@ -28,6 +28,16 @@ namespace meldanix.views.custom.controls
             set { oversized = value; }
         }
 
+        /// <summary>Set when the choice is neither made nor refused; it is only kept.</summary>
+        public bool IsStateIndeterminate { get; set; }
+
+        /// <summary>A read-only button does not change when clicked.</summary>
+        public bool ReadOnly
+        {
+            get { return !AutoCheck; }
+            set { AutoCheck = !value; }
+        }
+
         #endregion Properties
 
         #region Constructors

@@ -20,6 +20,7 @@ using meldanix.views.custom.controls.iconslider;
 namespace meldanix.views.pages.home
 {
     using DateTime = System.DateTime;
+    using StringManager = meldanix.apps.diskutilityapp.bs;
     public partial class SandBoxPage : UserControl
     {
         private Timer progressTimer;
