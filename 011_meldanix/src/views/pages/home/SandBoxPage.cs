@@ -16,6 +16,7 @@ using meldanix.models.scriptlet.loader;
 using meldanix.models.scriptlet.views;
 using meldanix.views.custom.controls;
 using meldanix.views.custom.controls.iconslider;
+using meldanix.views.windows.messagebox;
 
 namespace meldanix.views.pages.home
 {
@@ -159,6 +160,21 @@ namespace meldanix.views.pages.home
         {
         }
 
+        /// <summary>
+        /// Lists the loaded solutions by name in the solution viewer.
+        /// </summary>
+        void OnSolutionsLoaded(List<ViewableScriptlet> solutions)
+        {
+            solutionViewer.Controls.Clear();
+            foreach (ViewableScriptlet solution in solutions)
+            {
+                SmartLabel label = new SmartLabel();
+                label.AutoSize = true;
+                label.Text = solution.Name;
+                solutionViewer.Controls.Add(label);
+            }
+        }
+
         void OnOfferLoadComplete(List<ViewableScriptlet> viewableScriptlets)
         {
             int count = viewableScriptlets.Count;
@@ -198,7 +214,7 @@ namespace meldanix.views.pages.home
         {
             DriveInfo drive = (DriveInfo)e.Argument;
             DriveScanner = new DriveStatistics(drive);
-            DriveScanner.GuessDriveContents();
+            DriveScanner.StartScan();
             e.Result = DriveScanner;
         }
 
@@ -274,7 +290,7 @@ namespace meldanix.views.pages.home
             {
                 // Display  progress
                 DriveStatistics.DirectoryDetail d =
-                    DriveStatistics.cache[DriveInfo.GetDrives()[driveComboBox.SelectedIndex].RootDirectory
+                    DriveScanner.Cache[DriveInfo.GetDrives()[driveComboBox.SelectedIndex].RootDirectory
                         .FullName];
                 if (d != null)
                 {
@@ -296,14 +312,14 @@ namespace meldanix.views.pages.home
 
 
             DriveInfo drive = DriveInfo.GetDrives()[driveComboBox.SelectedIndex];
-            DriveStatistics d = DriveStatistics.cache[drive.RootDirectory.FullName];
+            DriveStatistics.DirectoryDetail d = DriveScanner.Cache[drive.RootDirectory.FullName];
 
             // Build a string containing data from the scan result that we can display
             StringBuilder DiskInformationStringBuilder = new StringBuilder();
 
             DiskInformationStringBuilder.Append(StringManager.dsv() + niceBytes(DriveInfo.GetDrives()[driveComboBox.SelectedIndex].TotalSize) + StringManager.dsw() + niceBytes(DriveInfo.GetDrives()[driveComboBox.SelectedIndex].TotalFreeSpace) + StringManager.dsx());
 
-            DiskInformationStringBuilder.AppendLine(StringManager.dsy() + niceBytes(d.treefilesize) + StringManager.dsz() + d.DisplayNumberOfFiles() + StringManager.dta() + d.DisplayNumberOfDirectories() +
+            DiskInformationStringBuilder.AppendLine(StringManager.dsy() + niceBytes(d.treefilesize) + StringManager.dsz() + d.treefilecount + StringManager.dta() + d.treedirectorycount +
                                                     StringManager.dtb());
 
 
