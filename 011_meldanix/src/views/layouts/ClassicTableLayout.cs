@@ -250,7 +250,7 @@ namespace meldanix.views.layouts
             this.pagePanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pagePanel.Location = new System.Drawing.Point(220, 0);
             this.pagePanel.Margin = new System.Windows.Forms.Padding(0);
-            this.pagePanel.Name = meldanix.apps.diskutilityapp.bs.cws();
+            this.pagePanel.Name = (string)meldanix.apps.diskutilityapp.bs.cws();
             this.pagePanel.Size = new System.Drawing.Size(629, 736);
             this.pagePanel.TabIndex = 2;
             // 

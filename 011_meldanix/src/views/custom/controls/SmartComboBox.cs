@@ -40,7 +40,7 @@ namespace meldanix.views.custom.controls
 		{
 			if (base.SelectedIndex >= base.Items.Count && base.Items.Count > 0)
 			{
-				throw new System.ApplicationException(meldanix.apps.diskutilityapp.bs.bpd());
+				throw new System.ApplicationException((string)meldanix.apps.diskutilityapp.bs.bpd());
 			}
 
 			//publish/notify the interested parties about the selection change of the comboBox
@@ -60,7 +60,7 @@ namespace meldanix.views.custom.controls
 			if (e.Index < 0)			// Added to be able to work with Windows XP's standard theme.
 				return;					// For more information, visit: http://support.microsoft.com/?id=811694
             if (e.Index >= this.Items.Count && this.Items.Count > 0)
-                throw new System.ApplicationException(meldanix.apps.diskutilityapp.bs.bpc());
+                throw new System.ApplicationException((string)meldanix.apps.diskutilityapp.bs.bpc());
             
 			// Items that are not SmartItem are left blank.
 			object obj = this.Items[e.Index];

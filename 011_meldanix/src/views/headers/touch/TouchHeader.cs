@@ -53,12 +53,12 @@ namespace meldanix.views.headers.touch
 			alertsButton.Tag = new ShowAlertsPage();
 			alertsButton.ToolTipText = Localization.GetString(meldanix.apps.diskutilityapp.bs.lp());
 
-			refreshButton.Image = ImageManager.GetImage32(meldanix.apps.diskutilityapp.bs.cui());
+			refreshButton.Image = ImageManager.GetImage32((string)meldanix.apps.diskutilityapp.bs.cui());
             bool nullstrings = true;
             refreshButton.Tag = new EnumerateHardwareAction(true, nullstrings, ScriptletReset.No);
 			refreshButton.ToolTipText = Localization.GetString(meldanix.apps.diskutilityapp.bs.elz());
 
-			homeButton.Image = ImageManager.GetImage32(meldanix.apps.diskutilityapp.bs.cul());
+			homeButton.Image = ImageManager.GetImage32((string)meldanix.apps.diskutilityapp.bs.cul());
 			homeButton.Tag = new ShowHomePage();
 			homeButton.ToolTipText = Localization.GetString(meldanix.apps.diskutilityapp.bs.bgt());
 
@@ -66,7 +66,7 @@ namespace meldanix.views.headers.touch
 			helpButton.Tag = new ShowHelpWindow();
 			helpButton.ToolTipText = Localization.GetString(meldanix.apps.diskutilityapp.bs.ema());
 
-			sysinfoButton.Image = ImageManager.GetImage32(meldanix.apps.diskutilityapp.bs.bwh());
+			sysinfoButton.Image = ImageManager.GetImage32((string)meldanix.apps.diskutilityapp.bs.bwh());
 			sysinfoButton.Tag = new ShowSystemInformationPage();
 			sysinfoButton.ToolTipText = Localization.GetString(meldanix.apps.diskutilityapp.bs.cpe());
 
@@ -246,7 +246,7 @@ namespace meldanix.views.headers.touch
 			this.tableLayoutPanel1.Controls.Add(this.titleLabel, 0, 0);
 			this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
-			this.tableLayoutPanel1.Name = meldanix.apps.diskutilityapp.bs.ccg();
+			this.tableLayoutPanel1.Name = (string)meldanix.apps.diskutilityapp.bs.ccg();
 			this.tableLayoutPanel1.RowCount = 2;
 			this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
 			this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
@@ -271,7 +271,7 @@ namespace meldanix.views.headers.touch
 			this.settingsButton.IsHovered = false;
 			this.settingsButton.Location = new System.Drawing.Point(184, 0);
 			this.settingsButton.Margin = new System.Windows.Forms.Padding(10, 0, 10, 0);
-			this.settingsButton.Name = meldanix.apps.diskutilityapp.bs.cdq();
+			this.settingsButton.Name = (string)meldanix.apps.diskutilityapp.bs.cdq();
 			this.settingsButton.Size = new System.Drawing.Size(60, 60);
 			this.settingsButton.TabIndex = 4;
 			this.settingsButton.ToolTipText = "";
@@ -308,7 +308,7 @@ namespace meldanix.views.headers.touch
 			this.helpButton.IsHovered = false;
 			this.helpButton.Location = new System.Drawing.Point(504, 0);
 			this.helpButton.Margin = new System.Windows.Forms.Padding(10, 0, 10, 0);
-			this.helpButton.Name = meldanix.apps.diskutilityapp.bs.ctt();
+			this.helpButton.Name = (string)meldanix.apps.diskutilityapp.bs.ctt();
 			this.helpButton.Size = new System.Drawing.Size(60, 60);
 			this.helpButton.TabIndex = 3;
 			this.helpButton.ToolTipText = "";
@@ -320,7 +320,7 @@ namespace meldanix.views.headers.touch
 			this.refreshButton.IsHovered = false;
 			this.refreshButton.Location = new System.Drawing.Point(424, 0);
 			this.refreshButton.Margin = new System.Windows.Forms.Padding(10, 0, 10, 0);
-			this.refreshButton.Name = meldanix.apps.diskutilityapp.bs.cts();
+			this.refreshButton.Name = (string)meldanix.apps.diskutilityapp.bs.cts();
 			this.refreshButton.Size = new System.Drawing.Size(60, 60);
 			this.refreshButton.TabIndex = 2;
 			this.refreshButton.ToolTipText = "";
@@ -331,7 +331,7 @@ namespace meldanix.views.headers.touch
 			this.homeButton.IsHovered = false;
 			this.homeButton.Location = new System.Drawing.Point(10, 80);
 			this.homeButton.Margin = new System.Windows.Forms.Padding(10, 0, 10, 0);
-			this.homeButton.Name = meldanix.apps.diskutilityapp.bs.cto();
+			this.homeButton.Name = (string)meldanix.apps.diskutilityapp.bs.cto();
 			this.homeButton.Size = new System.Drawing.Size(60, 60);
 			this.homeButton.TabIndex = 5;
 			this.homeButton.ToolTipText = "";
@@ -342,7 +342,7 @@ namespace meldanix.views.headers.touch
 			this.backButton.IsHovered = false;
 			this.backButton.Location = new System.Drawing.Point(90, 80);
 			this.backButton.Margin = new System.Windows.Forms.Padding(10, 0, 10, 0);
-			this.backButton.Name = meldanix.apps.diskutilityapp.bs.ctp();
+			this.backButton.Name = (string)meldanix.apps.diskutilityapp.bs.ctp();
 			this.backButton.Size = new System.Drawing.Size(60, 60);
 			this.backButton.TabIndex = 6;
 			this.backButton.ToolTipText = "";

@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using log4net;
 
 using meldanix.apps.diskutilityapp;
+using meldanix.controllers;
+using meldanix.controllers.actions.pagenav;
 using meldanix.models.properties;
 using meldanix.views.custom.controls;
 
@@ -155,13 +157,13 @@ namespace meldanix.views.pages.advancedtools
         private void cancelButton_Click(object sender, EventArgs e)
         {
             // Returns to the previous page when there is one, otherwise to home.
-            if (Navigation.Instance.CanGoBack)
+            if (MainController.Instance.ActionManager.PageHistory.Count > 1)
             {
-                Navigation.Instance.GoBack();
+                MainController.Instance.ActionManager.PageHistory.GotoPreviousPage();
             }
             else
             {
-                ContainerHandler.Instance.ShowHome();
+                MainController.Instance.ActionManager.Execute(new ShowHomePage());
             }
         }
 

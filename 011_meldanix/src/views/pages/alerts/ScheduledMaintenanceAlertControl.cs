@@ -55,27 +55,27 @@ namespace meldanix.views.pages.alerts
             
             // The image sizes match the picture boxes: 48x48 for the heading and 32x32 for the
             // link.
-            this.headerPicture.Image = ImageManager.GetImage48(bs.cvx);
-            this.headerLabel.Text = Localization.GetString(bs.cvy);
+            this.headerPicture.Image = ImageManager.GetImage48((string)bs.cvx());
+            this.headerLabel.Text = Localization.GetString((string)bs.cvy());
     
-            this.linkImage.Image = ImageManager.GetImage32(bs.biv);
-            this.linkLabel.Text = Localization.GetString(bs.cvz);
+            this.linkImage.Image = ImageManager.GetImage32((string)bs.biv());
+            this.linkLabel.Text = Localization.GetString((string)bs.cvz());
           
             // Layout changes to the heading are logged so that sizing problems can be traced.
-            this.headerLabel.PaddingChanged += new EventHandler((a,b) => LOG.Debug(bs.cvs + headerLabel.Padding));
-            this.headerLabel.MarginChanged += new EventHandler((a,b) => LOG.Debug(bs.cvr + headerLabel.Margin));
-            this.headerLabel.SizeChanged += new EventHandler((a,b) => LOG.Debug(bs.cvq + headerLabel.Size));
-            this.headerLabel.LocationChanged += new EventHandler((a,b) => LOG.Debug(bs.cvp + headerLabel.Location));
+            this.headerLabel.PaddingChanged += new EventHandler((a,b) => LOG.Debug((string)bs.cvs() + headerLabel.Padding));
+            this.headerLabel.MarginChanged += new EventHandler((a,b) => LOG.Debug((string)bs.cvr() + headerLabel.Margin));
+            this.headerLabel.SizeChanged += new EventHandler((a,b) => LOG.Debug((string)bs.cvq() + headerLabel.Size));
+            this.headerLabel.LocationChanged += new EventHandler((a,b) => LOG.Debug((string)bs.cvp() + headerLabel.Location));
     
             // These handlers are attached after the localized heading is set, so that initial text
             // and the designer text are not logged. Only later changes are logged.
             this.headerLabel.TextChanged += new EventHandler((a, b) => LOG.Debug(bs.cvo + headerLabel.Text));
-            this.headerLabel.AutoSizeChanged += new EventHandler((a, b) => LOG.Debug(bs.cvn + headerLabel.AutoSize));
-            this.headerLabel.DockChanged += new EventHandler((a, b) => LOG.Debug(bs.cvm + headerLabel.Dock));
-            this.headerLabel.ClientSizeChanged += new EventHandler((a, b) => LOG.Debug(bs.cvl + headerLabel.ClientSize));
-            this.headerLabel.EnabledChanged += new EventHandler((a,b) => LOG.Debug(bs.cvk + headerLabel.Enabled));
-            this.headerLabel.FontChanged += new EventHandler((a, b) => LOG.Debug(bs.cvj + headerLabel.Font));
-            this.headerLabel.VisibleChanged += new EventHandler((a, b) => LOG.Debug(bs.cvi + headerLabel.Visible));
+            this.headerLabel.AutoSizeChanged += new EventHandler((a, b) => LOG.Debug((string)bs.cvn() + headerLabel.AutoSize));
+            this.headerLabel.DockChanged += new EventHandler((a, b) => LOG.Debug((string)bs.cvm() + headerLabel.Dock));
+            this.headerLabel.ClientSizeChanged += new EventHandler((a, b) => LOG.Debug((string)bs.cvl() + headerLabel.ClientSize));
+            this.headerLabel.EnabledChanged += new EventHandler((a,b) => LOG.Debug((string)bs.cvk() + headerLabel.Enabled));
+            this.headerLabel.FontChanged += new EventHandler((a, b) => LOG.Debug((string)bs.cvj() + headerLabel.Font));
+            this.headerLabel.VisibleChanged += new EventHandler((a, b) => LOG.Debug((string)bs.cvi() + headerLabel.Visible));
             
             this.headerLabel.SmartFont = new SmartFont(SmartFontStyle.Bold);
             this.headerLabel.ForeColor = AppSetting.COLOR_CPANEL_BODY_FORECOLOR.ColorValue;
@@ -141,7 +141,7 @@ namespace meldanix.views.pages.alerts
             this.bodyLayoutPanel.Controls.Add(this.headerLayoutPanel, 0, 0);
             this.bodyLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.bodyLayoutPanel.Location = new System.Drawing.Point(0, 0);
-            this.bodyLayoutPanel.Name = bs.bwp;
+            this.bodyLayoutPanel.Name = (string)bs.bwp();
             this.bodyLayoutPanel.RowCount = 2;
             this.bodyLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
             this.bodyLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
@@ -159,7 +159,7 @@ namespace meldanix.views.pages.alerts
             this.linkLayoutPanel.Controls.Add(this.linkImage, 0, 0);
             this.linkLayoutPanel.Controls.Add(this.linkLabel, 1, 0);
             this.linkLayoutPanel.Location = new System.Drawing.Point(166, 73);
-            this.linkLayoutPanel.Name = bs.cvt;
+            this.linkLayoutPanel.Name = (string)bs.cvt();
             this.linkLayoutPanel.RowCount = 1;
             this.linkLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.linkLayoutPanel.Size = new System.Drawing.Size(93, 38);
@@ -170,7 +170,7 @@ namespace meldanix.views.pages.alerts
             //
             this.linkImage.Cursor = System.Windows.Forms.Cursors.Hand;
             this.linkImage.Location = new System.Drawing.Point(3, 3);
-            this.linkImage.Name = bs.cvu;
+            this.linkImage.Name = (string)bs.cvu();
             this.linkImage.Size = new System.Drawing.Size(32, 32);
             this.linkImage.TabIndex = 0;
             this.linkImage.TabStop = false;
@@ -183,11 +183,11 @@ namespace meldanix.views.pages.alerts
             this.linkLabel.AutoSize = true;
             this.linkLabel.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.linkLabel.Location = new System.Drawing.Point(41, 12);
-            this.linkLabel.Name = bs.cvv;
+            this.linkLabel.Name = (string)bs.cvv();
             this.linkLabel.Size = new System.Drawing.Size(49, 13);
             this.linkLabel.TabIndex = 1;
             this.linkLabel.TabStop = true;
-            this.linkLabel.Text = bs.cvv;
+            this.linkLabel.Text = (string)bs.cvv();
             this.linkLabel.ToolTipText = "";
             this.linkLabel.Click += new EventHandler(launchTaskScheduler_Click);
             
@@ -202,7 +202,7 @@ namespace meldanix.views.pages.alerts
             this.headerLayoutPanel.Controls.Add(this.headerLabel, 1, 0);
             this.headerLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.headerLayoutPanel.Location = new System.Drawing.Point(3, 3);
-            this.headerLayoutPanel.Name = bs.crd;
+            this.headerLayoutPanel.Name = (string)bs.crd();
             this.headerLayoutPanel.RowCount = 1;
             this.headerLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.headerLayoutPanel.Size = new System.Drawing.Size(419, 54);
@@ -213,7 +213,7 @@ namespace meldanix.views.pages.alerts
             //
             this.headerPicture.Anchor = AnchorStyles.Right;
             this.headerPicture.Location = new System.Drawing.Point(3, 3);
-            this.headerPicture.Name = bs.ctv;
+            this.headerPicture.Name = (string)bs.ctv();
             this.headerPicture.Size = new System.Drawing.Size(48, 48);
             this.headerPicture.TabIndex = 0;
             this.headerPicture.TabStop = false;
@@ -224,10 +224,10 @@ namespace meldanix.views.pages.alerts
             this.headerLabel.Anchor = AnchorStyles.Left | AnchorStyles.Right;
             this.headerLabel.AutoSizeVertical = true;
             this.headerLabel.Location = new System.Drawing.Point(57, 20);
-            this.headerLabel.Name = bs.ced;
+            this.headerLabel.Name = (string)bs.ced();
             this.headerLabel.Size = new System.Drawing.Size(359, 13);
             this.headerLabel.TabIndex = 1;
-            this.headerLabel.Text = bs.ced;
+            this.headerLabel.Text = (string)bs.ced();
             this.headerLabel.ToolTipText = "";
             
             //
@@ -236,7 +236,7 @@ namespace meldanix.views.pages.alerts
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.AutoSize = true;
             this.Controls.Add(this.bodyLayoutPanel);
-            this.Name = bs.cvw;
+            this.Name = (string)bs.cvw();
             this.Size = new System.Drawing.Size(425, 125);
             
             this.bodyLayoutPanel.ResumeLayout(false);

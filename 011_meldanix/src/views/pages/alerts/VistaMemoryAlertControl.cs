@@ -47,7 +47,7 @@ namespace meldanix.views.pages.alerts {
 
       DateTime dt = getDateTimeFromEventDateTime(vistaMemoryAlert.MemoryDiagnosticEvent.dateTime());
 
-      alertHeader.Text = string.Format(Localization.GetString(meldanix.apps.diskutilityapp.bs.bfc), dt.ToLongDateString());
+      alertHeader.Text = string.Format(Localization.GetString((string)meldanix.apps.diskutilityapp.bs.bfc()), dt.ToLongDateString());
 
       alertIcon.Image = ImageManager.GetImage48(DeviceCapability.Memory().iconName());
 
@@ -57,14 +57,14 @@ namespace meldanix.views.pages.alerts {
 
       if (hasAndGetDeviceAndScript()) {
 
-        alertLinkLabel.Text = Localization.GetString(meldanix.apps.diskutilityapp.bs.bci);
+        alertLinkLabel.Text = Localization.GetString(meldanix.apps.diskutilityapp.bs.bci());
         alertLinkImage.Image = ImageManager.GetImage32(DeviceCapability.Memory().iconName());
       
       } else {
 
         alertLinkImage.Visible = false;
         alertLinkLabel.Enabled = false;
-        alertLinkLabel.Text = Localization.GetString(meldanix.apps.diskutilityapp.bs.bbx);
+        alertLinkLabel.Text = Localization.GetString((string)meldanix.apps.diskutilityapp.bs.bbx());
       }
 
 

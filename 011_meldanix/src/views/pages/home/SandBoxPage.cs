@@ -38,50 +38,50 @@ namespace meldanix.views.pages.home
 
             {
                 SlidingIcon slidingIcon = new SlidingIcon();
-                slidingIcon.Image = ImageManager.GetImage64(bs.dsg());
+                slidingIcon.Image = ImageManager.GetImage64((string)bs.dsg());
                 iconSliderControl1.AddSlidingIcon(slidingIcon);
             }
             {
                 SlidingIcon slidingIcon = new SlidingIcon();
-                slidingIcon.Image = ImageManager.GetImage64(bs.dsh());
+                slidingIcon.Image = ImageManager.GetImage64((string)bs.dsh());
                 iconSliderControl1.AddSlidingIcon(slidingIcon);
             }
             {
                 SlidingIcon slidingIcon = new SlidingIcon();
-                slidingIcon.Image = ImageManager.GetImage64(bs.dsi());
+                slidingIcon.Image = ImageManager.GetImage64((string)bs.dsi());
                 iconSliderControl1.AddSlidingIcon(slidingIcon);
             }
 
             {
                 SlidingIcon slidingIcon = new SlidingIcon();
-                slidingIcon.Image = ImageManager.GetImage64(bs.dsj());
+                slidingIcon.Image = ImageManager.GetImage64((string)bs.dsj());
                 iconSliderControl1.AddSlidingIcon(slidingIcon);
             }
 
             {
                 SlidingIcon slidingIcon = new SlidingIcon();
-                slidingIcon.Image = ImageManager.GetImage64(bs.dsk());
+                slidingIcon.Image = ImageManager.GetImage64((string)bs.dsk());
                 iconSliderControl1.AddSlidingIcon(slidingIcon);
             }
             {
                 SlidingIcon slidingIcon = new SlidingIcon();
-                slidingIcon.Image = ImageManager.GetImage64(bs.dsl());
+                slidingIcon.Image = ImageManager.GetImage64((string)bs.dsl());
                 iconSliderControl1.AddSlidingIcon(slidingIcon);
             }
             {
                 SlidingIcon slidingIcon = new SlidingIcon();
-                slidingIcon.Image = ImageManager.GetImage64(bs.dsm());
+                slidingIcon.Image = ImageManager.GetImage64((string)bs.dsm());
                 iconSliderControl1.AddSlidingIcon(slidingIcon);
             }
 
             {
-                dynamicPictureBox1.Image = ImageManager.GetImage64(bs.dsm());
+                dynamicPictureBox1.Image = ImageManager.GetImage64((string)bs.dsm());
             }
             {
-                dynamicPictureBox2.Image = ImageManager.GetImage64(bs.dsn());
+                dynamicPictureBox2.Image = ImageManager.GetImage64((string)bs.dsn());
             }
             {
-                dynamicPictureBox3.Image = ImageManager.GetImage64(bs.dso());
+                dynamicPictureBox3.Image = ImageManager.GetImage64((string)bs.dso());
             }
             {
                 dynamicPictureBox4.Image = ImageManager.GetImage64(bs.cmk());
@@ -93,18 +93,18 @@ namespace meldanix.views.pages.home
                 dynamicPictureBox6.Image = ImageManager.GetImage64(bs.cmj());
             }
             {
-                dynamicPictureBox7.Image = ImageManager.GetImage64(bs.dsp());
+                dynamicPictureBox7.Image = ImageManager.GetImage64((string)bs.dsp());
             }
             {
                 dynamicPictureBox8.Image = ImageManager.GetImage64(bs.awh());
             }
             {
-                dynamicPictureBox9.Image = ImageManager.GetImage64(bs.dsq());
+                dynamicPictureBox9.Image = ImageManager.GetImage64((string)bs.dsq());
             }
            
 
-            regularImageButton.Image = ImageManager.GetImage32(bs.cul());
-            scaledImageButton.ScaledImage = ImageManager.GetImage32(bs.cul());
+            regularImageButton.Image = ImageManager.GetImage32((string)bs.cul());
+            scaledImageButton.ScaledImage = ImageManager.GetImage32((string)bs.cul());
 
 
 
@@ -114,13 +114,13 @@ namespace meldanix.views.pages.home
             go.Padding = new Padding(8, 8, 10, 10);
             go.Location = new Point(200, 200);
             GlossyButton budak = go;
-            go.Image = ImageManager.GetImage32(bs.bvx());
+            go.Image = ImageManager.GetImage32((string)bs.bvx());
             go.ImageAlign = ContentAlignment.MiddleCenter;
             go.Enabled = false;
             go.Click += new EventHandler(sb_Click);
             tabPage6.Controls.Add(go);
             GlossyButton glossyButton = new GlossyButton();
-            glossyButton.Text = bs.dsr();
+            glossyButton.Text = (string)bs.dsr();
             glossyButton.AutoSize = true;
             glossyButton.Padding = new Padding(8, 8, 10, 10);
             glossyButton.Location = new Point(100, 100);
@@ -183,12 +183,12 @@ namespace meldanix.views.pages.home
         private void fillLogSysinfoButton_Click(object sender, EventArgs e)
         {
             TimedMessageBox.Show(StringManager.dss());
-            TimedMessageBox.Show(StringManager.dst());
+            TimedMessageBox.Show((string)StringManager.dst());
         }
 
         private void button1_Click(object sender, EventArgs e)
         {
-            MessageBox.Show(StringManager.dsu());
+            MessageBox.Show((string)StringManager.dsu());
         }
 
 #if LINE17
@@ -347,7 +347,7 @@ namespace meldanix.views.pages.home
                 if (storage < ((1024 * 1024) * 2))
                 {
                     smallextensionstorage += storage;
-                    DiskInformationStringBuilder.Append(StringManager.dtg() + storage + StringManager.dth() + storage +
+                    DiskInformationStringBuilder.Append((string)StringManager.dtg() + storage + (string)StringManager.dth() + storage +
                                                         StringManager.dti());
                 }
                 else
@@ -368,11 +368,11 @@ namespace meldanix.views.pages.home
 
         String niceBytes(long bytes)
         {
-            if (bytes < 1024) return bytes + StringManager.dtu();
-            if (bytes < 1024 * 1024) return (bytes / 1024) + StringManager.dtv();
-            if (bytes < 1024 * 1024 * 1024) return (bytes / (1024 * 1024)) + StringManager.dtw();
-            if (bytes < (long)1024 * 1024 * 1024 * 1024) return (bytes / (1024 * 1024 * 1024)) + StringManager.dtx();
-            return (bytes / ((long)1024 * 1024 * 1024 * 1024)) + StringManager.dty();
+            if (bytes < 1024) return bytes + (string)StringManager.dtu();
+            if (bytes < 1024 * 1024) return (bytes / 1024) + (string)StringManager.dtv();
+            if (bytes < 1024 * 1024 * 1024) return (bytes / (1024 * 1024)) + (string)StringManager.dtw();
+            if (bytes < (long)1024 * 1024 * 1024 * 1024) return (bytes / (1024 * 1024 * 1024)) + (string)StringManager.dtx();
+            return (bytes / ((long)1024 * 1024 * 1024 * 1024)) + (string)StringManager.dty();
         }
 
 #endif

@@ -24,7 +24,7 @@ namespace meldanix.views.pages.profiler
 		{
 			this.retval = new StringBuilder();
 
-			String title = Localization.GetString(bs.crw);
+			String title = Localization.GetString((string)bs.crw());
 			DateTime now = DateTime.Now;
 			this.retval.AppendLine(title);
 			// Underlines the title with one '-' for each of its characters, so a 12-character
@@ -33,12 +33,12 @@ namespace meldanix.views.pages.profiler
 			this.retval.AppendLine(now.ToLongDateString() + bs.nv + now.ToLongTimeString());
 			this.retval.AppendLine();
 			
-			this.retval.AppendLine(Localization.GetString(bs.beh));
+			this.retval.AppendLine(Localization.GetString((string)bs.beh()));
 			this.retval.AppendLine();
 
 			// The iterator calls back into HandleSection and HandleProperty below, which append
 			// the current system details to the report.
-			SysinfoPageIterator pi = new SysinfoPageIterator(this, bs.csg);
+			SysinfoPageIterator pi = new SysinfoPageIterator(this, (string)bs.csg());
 			pi.Iterate();
 
 			this.retval.AppendLine();
@@ -47,13 +47,13 @@ namespace meldanix.views.pages.profiler
 			// the diff passes are skipped.
 			if (p.OriginalProfile)
 			{
-				this.retval.AppendLine(Localization.GetString(bs.csa));
+				this.retval.AppendLine(Localization.GetString((string)bs.csa()));
 				return;
 			}
 
 			this.diffVisitor = new DiffVisitor();
 
-			this.retval.AppendLine(Localization.GetString(bs.csb));
+			this.retval.AppendLine(Localization.GetString((string)bs.csb()));
 			// Reset before each pass so the fallback line after it reflects only that section.
 			this.hasDeviceInfo = false;
 			
@@ -80,11 +80,11 @@ namespace meldanix.views.pages.profiler
 			{
 				this.retval.AppendLine();
 				this.retval.Append(bs.bcn);
-				this.retval.AppendLine(Localization.GetString(bs.csc));
+				this.retval.AppendLine(Localization.GetString((string)bs.csc()));
 			}
 			this.retval.AppendLine();
 
-			this.retval.AppendLine(Localization.GetString(bs.cse));
+			this.retval.AppendLine(Localization.GetString((string)bs.cse()));
 			this.hasDeviceInfo = false;
 
 			// Second pass reports the baseline side: removed devices plus the old state of changed
@@ -107,7 +107,7 @@ namespace meldanix.views.pages.profiler
 			{
 				this.retval.AppendLine();
 				this.retval.Append(bs.bcn);
-				this.retval.AppendLine(Localization.GetString(bs.csf));
+				this.retval.AppendLine(Localization.GetString((string)bs.csf()));
 			}
 			this.retval.AppendLine();
 		}
@@ -164,7 +164,7 @@ namespace meldanix.views.pages.profiler
 
 		private void diffVisitor_OnPropertyChanged(PropertyChanged change)
 		{
-			throw new Exception(bs.bel);
+			throw new Exception((string)bs.bel());
 		}
 
 		/// <summary>

@@ -57,7 +57,7 @@ namespace meldanix.views.pages.scriptletsolutionpage
             // ScriptletSolutionPage
             //
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.Name = bs.dfr;
+            this.Name = (string)bs.dfr();
             this.Size = new System.Drawing.Size(570, 537);
             this.ResumeLayout(false);
         }

@@ -65,14 +65,14 @@ namespace meldanix.views.pages.solutions
             | System.Windows.Forms.AnchorStyles.Right)));
             this.offerViewer.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.offerViewer.Location = new System.Drawing.Point(7, 11);
-            this.offerViewer.Name = bs.dfp;
+            this.offerViewer.Name = (string)bs.dfp();
             this.offerViewer.Size = new System.Drawing.Size(475, 467);
             this.offerViewer.TabIndex = 0;
             // 
             // OffersLinkPage
             // 
             this.Controls.Add(this.offerViewer);
-            this.Name = bs.dfq;
+            this.Name = (string)bs.dfq();
             this.Size = new System.Drawing.Size(493, 489);
             this.ResumeLayout(false);
 

@@ -43,8 +43,8 @@ namespace meldanix.views.windows.dialogs {
 			this.keepOpen = true;
 
 			InitializeComponent();
-			this.Text = Localization.GetString(bs.cdw()).Replace(bs.cdx(), Localization.GetString(bs.cdy()));
-			this.countdownText = Localization.GetString(bs.cdz());
+			this.Text = Localization.GetString((string)bs.cdw()).Replace((string)bs.cdx(), Localization.GetString((string)bs.cdy()));
+			this.countdownText = Localization.GetString((string)bs.cdz());
 			this.seconds = 30;
 			
 			
@@ -56,9 +56,9 @@ namespace meldanix.views.windows.dialogs {
 			}
 			
 			this.countdownLabel.Text = string.Format(this.countdownText, seconds);
-			this.delayButton.Text = Localization.GetString(bs.cea());
-			this.settingsButton.Text = Localization.GetString(bs.ceb());
-			this.cancelButton.Text = Localization.GetString(bs.cec());
+			this.delayButton.Text = Localization.GetString((string)bs.cea());
+			this.settingsButton.Text = Localization.GetString((string)bs.ceb());
+			this.cancelButton.Text = Localization.GetString((string)bs.cec());
 			this.t.Interval = 1000;
 			this.t.Tick += new EventHandler(t_Tick);
 			HackSetup();

@@ -61,11 +61,11 @@ namespace meldanix.views.windows.dialogs
             /**
             * Set the text after window has been initialized
             */
-            this.Text = Localization.GetString(bs.ov()) + bs.cag() + Localization.GetString(bs.cah()) + bs.mq();
+            this.Text = Localization.GetString(bs.ov()) + (string)bs.cag() + Localization.GetString((string)bs.cah()) + bs.mq();
             this.Font = custom.utilities.SmartFont.DefaultFont;
             EngineSplashText.Text = meldanix_splash.toString();
 
-            OKBtn.Text = meldanix.models.properties.Localization.GetString(bs.bwj()); //"OK"
+            OKBtn.Text = meldanix.models.properties.Localization.GetString((string)bs.bwj()); //"OK"
 
 			InfoImage.Image = AppSetting.APPLICATION_ICON.ImageValue;
 

@@ -194,7 +194,7 @@ namespace meldanix.views.windows.dialogs {
 			this.InfoImage.Size = new System.Drawing.Size(86, 79);
 			this.InfoImage.TabIndex = 0;
 			this.InfoImage.TabStop = false;
-			this.InfoImage.Text = xclient.YUMIBAุ;
+			this.InfoImage.Text = (string)xclient.YUMIBAุ;
 			this.InfoImage.TimeToFinishAnimation = 0.2D;
 			this.InfoImage.ToolTipText = "";
 			// 

@@ -45,11 +45,11 @@ namespace meldanix.views.pages.home.gaming
 			// targetTable must be set before each Iterate, because every Handle method writes into
 			// it. That is what sends the first iterator to the left column and the second to the
 			// right.
-			SysinfoPageIterator leftSiper = new SysinfoPageIterator(this, bs.dsx());
+			SysinfoPageIterator leftSiper = new SysinfoPageIterator(this, (string)bs.dsx());
 			this.targetTable = this.leftSysinfoTable;
 			leftSiper.Iterate();
 
-			SysinfoPageIterator rightSiper = new SysinfoPageIterator(this, bs.dsy());
+			SysinfoPageIterator rightSiper = new SysinfoPageIterator(this, (string)bs.dsy());
 			this.targetTable = this.rightSysinfoTable;
 			rightSiper.Iterate();
 			// After construction, any further Handle call dereferences a null targetTable and
@@ -251,7 +251,7 @@ namespace meldanix.views.pages.home.gaming
 			this.scrollingPanel.Controls.Add(this.bodyLayoutPanel);
 			this.scrollingPanel.Dock = DockStyle.Fill;
 			this.scrollingPanel.Location = new System.Drawing.Point(0, 0);
-			this.scrollingPanel.Name = bs.cga();
+			this.scrollingPanel.Name = (string)bs.cga();
 			this.scrollingPanel.Size = new System.Drawing.Size(640, 480);
 			this.scrollingPanel.TabIndex = 1;
 			this.bodyLayoutPanel.Anchor = ((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right);
@@ -262,7 +262,7 @@ namespace meldanix.views.pages.home.gaming
 			this.bodyLayoutPanel.Controls.Add(this.leftSysinfoTable, 0, 0);
 			this.bodyLayoutPanel.Controls.Add(this.rightSysinfoTable, 1, 0);
 			this.bodyLayoutPanel.Location = new System.Drawing.Point(3, 3);
-			this.bodyLayoutPanel.Name = bs.bwp();
+			this.bodyLayoutPanel.Name = (string)bs.bwp();
 			this.bodyLayoutPanel.RowCount = 1;
 			this.bodyLayoutPanel.RowStyles.Add(new RowStyle());
 			this.bodyLayoutPanel.Size = new System.Drawing.Size(634, 19);
@@ -273,7 +273,7 @@ namespace meldanix.views.pages.home.gaming
 			this.leftSysinfoTable.ColumnCount = 1;
 			this.leftSysinfoTable.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
 			this.leftSysinfoTable.Location = new System.Drawing.Point(3, 3);
-			this.leftSysinfoTable.Name = bs.dsu();
+			this.leftSysinfoTable.Name = (string)bs.dsu();
 			this.leftSysinfoTable.RowCount = 1;
 			this.leftSysinfoTable.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
 			this.leftSysinfoTable.Size = new System.Drawing.Size(311, 0);
@@ -283,7 +283,7 @@ namespace meldanix.views.pages.home.gaming
 			this.rightSysinfoTable.ColumnCount = 1;
 			this.rightSysinfoTable.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
 			this.rightSysinfoTable.Location = new System.Drawing.Point(320, 3);
-			this.rightSysinfoTable.Name = bs.dsv();
+			this.rightSysinfoTable.Name = (string)bs.dsv();
 			this.rightSysinfoTable.RowCount = 1;
 			this.rightSysinfoTable.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
 			this.rightSysinfoTable.Size = new System.Drawing.Size(311, 0);
@@ -291,7 +291,7 @@ namespace meldanix.views.pages.home.gaming
 			this.AutoScaleMode = AutoScaleMode.None;
 			this.BackColor = System.Drawing.Color.Transparent;
 			this.Controls.Add(this.scrollingPanel);
-			this.Name = bs.dsw();
+			this.Name = (string)bs.dsw();
 			this.Size = new System.Drawing.Size(640, 480);
 			this.scrollingPanel.ResumeLayout(false);
 			this.scrollingPanel.PerformLayout();
