@@ -146,7 +146,7 @@ namespace meldanix.apps.diskutilityapp
 			this.startButton = new meldanix.views.custom.controls.GlossyButton();
 			this.driveComboBox = new System.Windows.Forms.ComboBox();
 			this.doubleBufferedPanel3 = new meldanix.views.custom.controls.DoubleBufferedPanel(this.components);
-			this.tabControl1 = new meldanix.views.custom.controls.PrettyTabControl();
+			this.tabControl1 = new meldanix.views.custom.controls.SmartTabControl();
 			this.Statistics = new System.Windows.Forms.TabPage();
 			this.doubleBufferedSplitContainer2 = new meldanix.views.custom.controls.DoubleBufferedSplitContainer(this.components);
 			this.doubleBufferedPanel4 = new meldanix.views.custom.controls.DoubleBufferedPanel(this.components);

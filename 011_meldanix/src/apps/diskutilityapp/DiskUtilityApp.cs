@@ -147,7 +147,7 @@ namespace meldanix.apps.diskutilityapp
         private DoubleBufferedPanel doubleBufferedPanel3;
         private DoubleBufferedSplitContainer doubleBufferedSplitContainer2;
         private DoubleBufferedPanel doubleBufferedPanel4;
-        private PrettyTabControl tabControl1;
+        private SmartTabControl tabControl1;
         private TabPage TreeMapView;
         private TabPage Statistics;
         private DoubleBufferedPanel doubleBufferedPanel5;
@@ -1226,7 +1226,7 @@ namespace meldanix.apps.diskutilityapp
             }
 
             setting = new PieSettings();
-            setting.OnPieSettingsUpdate += new EventHandler(this.OnPieSettingsUpdate);
+            setting.onPieSettingUpdate += new PieSettings.PieSettingSaveEventHandler(this.OnPieSettingsUpdate);
             ControlUtilities.AddDialog(setting, DialogType.CarecenterDialog);
             setting.ShowDialog(this.FindForm());
         }

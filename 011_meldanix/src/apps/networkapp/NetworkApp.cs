@@ -150,7 +150,7 @@ namespace meldanix.apps.networkapp
 			collapsibleTools.Size = collapsibleTools.GetPreferredSize(collapsibleTools.Size);
 			collapsibleTools.Dock = DockStyle.Fill;
 			collapsibleTools.Title = Localization.GetString((string)meldanix.apps.diskutilityapp.bs.bou());
-			collapsibleTools.OnFirstContentPanelExpansion += new CollapsableControl.FirstContentPanelExpansion(AddToolsFirstPanelExpansion);
+			collapsibleTools.OnFirstContentPanelExpansion += new CollapsableTitledControl.FirstContentPanelExpansion(AddToolsFirstPanelExpansion);
 		}
 
 		private void AddToolsFirstPanelExpansion(object source, EventArgs e)
@@ -827,7 +827,7 @@ namespace meldanix.apps.networkapp
 			this.lastTest = new meldanix.views.custom.controls.SmartLabel();
 			this.lastTestValue = new meldanix.views.custom.controls.SmartLabel();
 			this.tlpNetworkDetails = new meldanix.views.custom.controls.DoubleBufferedTableLayoutPanel(this.components);
-			this.collapsibleTools = new meldanix.views.custom.controls.CollapsableControl();
+			this.collapsibleTools = new meldanix.views.custom.controls.CollapsableTitledControl();
 			this.doubleBufferedPanel1.SuspendLayout();
 			this.doubleBufferedTableLayoutPanel2.SuspendLayout();
 			this.doubleBufferedTableLayoutPanel1.SuspendLayout();
@@ -1195,7 +1195,7 @@ namespace meldanix.apps.networkapp
 		private SmartLabel downloadSpeedValue;
 		private SmartLabel latency;
 		private SmartLabel latencyValue;
-		private CollapsableControl collapsibleTools;
+		private CollapsableTitledControl collapsibleTools;
 		private DoubleBufferedTableLayoutPanel doubleBufferedTableLayoutPanel2;
 		private SmartLabel lastTest;
 		private SmartLabel lastTestValue;

@@ -19,6 +19,11 @@ namespace meldanix.views.contextmenu
     class DiskToolContextMenu
     {
         /// <summary>
+        /// The drive chosen in the disk utility, which the menu's tools are for.
+        /// </summary>
+        public DriveInfo DriveInfo { get; set; }
+
+        /// <summary>
         /// Creates the context menu strip for a file from the list.
         /// </summary>
         /// <param name="filename">File Name</param>
