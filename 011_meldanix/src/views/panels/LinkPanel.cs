@@ -581,7 +581,7 @@ namespace meldanix.views.panels
 			if (specification != null)
 			{
 				// The setting is read on each click. Values other than these two do nothing.
-				if (AppSetting.LINKPANEL_SCRIPTACTION.EnumValue<LinkPanelScriptAction>() == LinkPanelScriptAction.ShowConfirmationPage)
+				if (AppSetting.LINKPANEL_SCRIPTACTION.EnumValue<LinkPanelScriptAction>() == LinkPanelScriptAction.ShowScriptConfirmationPage)
 				{
 					MainController.Instance.ActionManager.Execute(new ShowScriptConfirmationPage(specification, null, null));
 				}
