@@ -14,6 +14,16 @@ namespace meldanix.views.htmltemplate {
 	/// </summary>
 	public class Context: Dictionary<string, ICloneable>, ICloneable {
 
+		public Context() {
+		}
+
+		/// <summary>
+		/// A context holding one value.
+		/// </summary>
+		public Context(string key, ICloneable val) {
+			Add(key, val);
+		}
+
 		/// <summary>
 		/// Adds to a clone and leaves this instance unchanged. A key already present throws
 		/// ArgumentException.

@@ -60,5 +60,16 @@ namespace meldanix.views.pages.advancedtools
         {
             ClearCategoryLogs();
         }
+
+        /// <summary>
+        /// Empties every category's logs.
+        /// </summary>
+        private void ClearCategoryLogs()
+        {
+            foreach (ICategoryHistoryLogsInView categoryLogs in categoryLogsInView.Values)
+            {
+                categoryLogs.Clear();
+            }
+        }
     }
 }
