@@ -9,7 +9,7 @@ using meldanix.models.scriptlet;
 using meldanix.models.scriptlet.controller;
 using meldanix.models.scriptlet.loader;
 using meldanix.models.scriptlet.troubleshooter;
-using meldanix.models.scriptlet.views.solution;
+using static meldanix.models.scriptlet.views.solution;
 
 using meldanix.controllers;
 using meldanix.views.custom.controls;
