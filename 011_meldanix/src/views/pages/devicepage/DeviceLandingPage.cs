@@ -8,6 +8,7 @@ using System.Text;
 using asapi;
 
 using meldanix.models.properties;
+using meldanix.models.categorizer;
 using meldanix.controllers;
 using meldanix.controllers.actions.pagenav;
 using meldanix.views.custom.utilities;
@@ -105,24 +106,24 @@ namespace meldanix.views.pages.devicepage {
             categoryTable.SuspendLayout();
             // Categories are listed in this fixed order, not sorted. Any category the root does
             // not contain is skipped.
-            CategoryNode detect = RuntimeEnvironment.Instance.CategoryRoot.find("Detect");
+            CategoryNode detect = FindCategory("Detect");
             if(detect != null) {
                 AddCategoryToTable(categoryTable, detect);
             }
-            CategoryNode diskui = RuntimeEnvironment.Instance.CategoryRoot.find("DiskManager");
+            CategoryNode diskui = FindCategory("DiskManager");
             if(diskui != null) {
                 AddCategoryToTable(categoryTable, diskui);
             }
-            CategoryNode volumeManager = RuntimeEnvironment.Instance.CategoryRoot.find("VolumeManager");
+            CategoryNode volumeManager = FindCategory("VolumeManager");
 
             if(volumeManager != null) {
                 AddCategoryToTable(categoryTable, volumeManager);
             }
-            CategoryNode iscsiAuthentication = RuntimeEnvironment.Instance.CategoryRoot.find("iSCSIAuthentication");
+            CategoryNode iscsiAuthentication = FindCategory("iSCSIAuthentication");
             if(iscsiAuthentication != null) {
                 AddCategoryToTable(categoryTable, iscsiAuthentication);
             }
-            CategoryNode fusionIoChronos = RuntimeEnvironment.Instance.CategoryRoot.find("FusionIoChronos");
+            CategoryNode fusionIoChronos = FindCategory("FusionIoChronos");
             if(fusionIoChronos != null) {
                 AddCategoryToTable(categoryTable, fusionIoChronos);
             }
@@ -200,7 +201,7 @@ namespace meldanix.views.pages.devicepage {
             // Sorted dictionary for devices
             SortedDictionary<string, object> links = new SortedDictionary<string, object>();
 
-            foreach(DeviceNode dn in parent.deviceChildren()) {
+            foreach(DeviceNode dn in CategorizerUtility.GetListOfTopLevelNodes(parent).OfType<DeviceNode>()) {
                 // We only care about one item per device.
                 if(links.ContainsKey(dn.device().deviceType().localizedDescription()) == false) {
                     links.Add(dn.device().deviceType().localizedDescription(), dn.device().deviceType());
@@ -208,17 +209,16 @@ namespace meldanix.views.pages.devicepage {
             }
 
             // Categories could have UI nodes with states beneath them.
-            foreach(UINode un in parent.uiChildren()) {
-                // Every UI child's parent must be a CategoryNode, or this cast throws. Its name
-                // shares the key space with device descriptions, so a clash keeps the earlier
+            foreach(UIElementNode un in CategorizerUtility.GetListOfTopLevelNodes(parent).OfType<UIElementNode>()) {
+                // A UI child links to its parent, this category. Its name shares the key space with device descriptions, so a clash keeps the earlier
                 // entry.
-                if(links.ContainsKey(((CategoryNode)un.parent()).name()) == false) {
-                    links.Add(((CategoryNode)un.parent()).name(), un.parent());
+                if(links.ContainsKey(parent.name()) == false) {
+                    links.Add(parent.name(), parent);
                 }
             }
 
             // Build the category links.
-            foreach(CategoryNode cn in parent.categoryChildren()) {
+            foreach(CategoryNode cn in CategorizerUtility.GetListOfTopLevelNodes(parent).OfType<CategoryNode>()) {
                 if(links.ContainsKey(cn.name()) == false) {
                     links.Add(cn.name(), cn);
                 }
@@ -301,6 +301,11 @@ namespace meldanix.views.pages.devicepage {
             }
         }
 
+
+        /// <summary>The top-level category of the link panel's tree with this key, or null.</summary>
+        private static CategoryNode FindCategory(string key) {
+            return CategorizerUtility.GetListOfTopLevelNodes().OfType<CategoryNode>().FirstOrDefault(c => c.key() == key);
+        }
 
         private static int fo(KeyValuePair<string, object> x, KeyValuePair<string, object> y) { return x.Key.CompareTo(y.Key); }
 

@@ -227,11 +227,11 @@ namespace meldanix.views.windows.help
             AddCategoryImages(categoryNode);
             helpTreeNode.ImageKey = categoryNode.key();
             helpTreeNode.SelectedImageKey = categoryNode.key();
-            foreach (Module module in categoryNode.modules())
+            foreach (Module module in meldanix.models.categorizer.CategorizerUtility.GetListOfModulesPerCategory(categoryNode))
             {
                 helpTreeNode.Nodes.Add(GetModuleCategoryNode(module));
             }
-            foreach (CategoryNode subCategoryNode in categoryNode.subCategories())
+            foreach (CategoryNode subCategoryNode in meldanix.models.categorizer.CategorizerUtility.GetListOfTopLevelNodes(categoryNode).OfType<CategoryNode>())
             {
                 helpTreeNode.Nodes.Add(GetCategoryNodeTreeNode(subCategoryNode));
             }

@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Diagnostics;
 using System.Windows.Forms;
 using asapi;
 using meldanix.models.device;
+using meldanix.models.categorizer;
 using meldanix.models.properties;
 using meldanix.models.script.conditionalscripts;
 using meldanix.views.custom.controls;
@@ -101,7 +104,7 @@ namespace meldanix.views.pages.device.carecenter
       title.Text = cn.title();
 
       mcCCPanel.Header.Controls.Add(title);
-      mcCCPanel.Body.Controls.Add(this.DeviceTable(cn));
+      mcCCPanel.Body.Controls.Add(this.DeviceTable(null, cn));
 
       return mcCCPanel;
     }
@@ -112,9 +115,11 @@ namespace meldanix.views.pages.device.carecenter
     /// 
     /// This table is customized to an inner 2 column table on the contents panel.
     /// </summary>
+    /// With a category, the devices listed are the category's own device nodes instead.
     /// <returns>DoubleBufferedTableLayoutPanel</returns>
-    private DoubleBufferedTableLayoutPanel DeviceTable(asapi.DeviceCapability deviceCapability)
+    private DoubleBufferedTableLayoutPanel DeviceTable(asapi.DeviceCapability deviceCapability, CategoryNode category = null)
     {
+      List<string> categoryDevices = category == null ? null : CategorizerUtility.GetListOfTopLevelNodes(category).OfType<DeviceNode>().Select(n => n.device().guid()).ToList();
       /* Main table panel for the contents panel. */
       DoubleBufferedTableLayoutPanel tlp = new DoubleBufferedTableLayoutPanel();
       tlp.AutoScroll = true;
@@ -137,7 +142,7 @@ namespace meldanix.views.pages.device.carecenter
          * If the capability is shared by the device added to the Device Table, add the device on the
          * table with the applicable links.
          */
-        if (d.capabilities().isCapable(deviceCapability))
+        if (categoryDevices != null ? categoryDevices.Contains(d.guid()) : d.capabilities().isCapable(deviceCapability))
         {
           // Devices that share the capability but fail this check get no row at all.
           if (DeviceUtility.DisplayDevice(d))
