@@ -1,7 +1,7 @@
 namespace meldanix.helpers.externalinterfaces
 {
   /// <summary>
-  /// Unknown is 0, so a default value means no result yet. Ignored sits between Pass and Warning,
+  /// NotTested is 0, so a default value means no result yet. Ignored sits between Pass and Warning,
   /// so numeric comparisons for severity would rank it there.
   /// </summary>
   public enum ActionItemStatusCode
@@ -9,11 +9,11 @@ namespace meldanix.helpers.externalinterfaces
             /// <summary>
             /// result is not yet available
             /// </summary>
-            Unknown,
+            NotTested,
             /// <summary>
             /// the item was run and passed
             /// </summary>
-            Pass,
+            Passed,
             /// <summary>
             /// the item was not run, but was included in the set and
             /// expected to be run
@@ -26,11 +26,16 @@ namespace meldanix.helpers.externalinterfaces
             /// <summary>
             /// the item was run and failed
             /// </summary>
-            Fail,
+            Failed,
             /// <summary>
             /// the item was run, failed, and of such a nature that
             /// all subsequent items should be aborted
             /// </summary>
-            CriticalFail
+            CriticalFail,
+            Unsupported,
+            Indeterminate,
+            ActionRequired,
+            ActionRecommended,
+            Informative
         };
 }

@@ -3,14 +3,16 @@ namespace meldanix.helpers.externalinterfaces
     public enum CheckResultStatus
     {
         /// <summary>
-        /// Unknown is 0, the default. The member set differs from ActionItemStatusCode, so values
+        /// NotRun is 0, the default. The member set differs from ActionItemStatusCode, so values
         /// must be converted explicitly.
         /// </summary>
-        Unknown,
+        NotRun,
         Unavailable,
         Ignored,
         NotRelevant,
-        Fail,
-        Pass
+        Failed,
+        Passed,
+        Running,
+        Indeterminate
     }
 }

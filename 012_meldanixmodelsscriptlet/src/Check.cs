@@ -81,8 +81,8 @@ namespace meldanix.models.scriptlet
 		}
 
 		/// <summary>
-		/// Example: " True " becomes "true" and passes. "1" or "yes" gives ERROR. Any dependency
-		/// that is not PASS makes the result UNKNOWN without reading the value.
+		/// Example: " True " becomes "true" and passes. "1" or "yes" gives Unavailable. Any dependency
+		/// that is not Passed makes the result Indeterminate without reading the value.
 		/// </summary>
 		private void SetCheckResultValue(string value)
 		{
@@ -91,9 +91,9 @@ namespace meldanix.models.scriptlet
 			{
 				// if any dependencies are not PASS, then we are neither PASS nor FAIL,
 				// we are UNKNOWN, and we're done.
-				if (scriptletInterface_.getCheckResult(dependency, false) != CheckResultStatus.PASS)
+				if (scriptletInterface_.getCheckResult(dependency, false) != CheckResultStatus.Passed)
 				{
-					result_ = CheckResultStatus.UNKNOWN;
+					result_ = CheckResultStatus.Indeterminate;
 					return;
 				}
 			}
@@ -104,15 +104,15 @@ namespace meldanix.models.scriptlet
 			// set the check result value
 			// if true then the check passed
 			if (realvalue == true.ToString().ToLower())
-				result_ = CheckResultStatus.PASS;
+				result_ = CheckResultStatus.Passed;
 
 			// if false then the check failed
 			else if (realvalue == false.ToString().ToLower())
-				result_ = CheckResultStatus.FAIL;
+				result_ = CheckResultStatus.Failed;
 
 			// if neither, then the check is in error
 			else
-				result_ = CheckResultStatus.ERROR;
+				result_ = CheckResultStatus.Unavailable;
 
 			log_.Debug("Check's result value has been set: " + Name + " = " + result_.ToString());
 		}
@@ -145,9 +145,9 @@ namespace meldanix.models.scriptlet
 			// check for dependencies
 			if (!scriptletInterface_.HasChecksDependenciesPassed(this))
 			{
-				// A dependency that has not passed gives UNKNOWN, and the status code sent is null
+				// A dependency that has not passed gives Indeterminate, and the status code sent is null
 				// rather than an error.
-				result_ = CheckResultStatus.UNKNOWN;
+				result_ = CheckResultStatus.Indeterminate;
 				scriptletInterface_.setCheckStatusCode(name_, null);
 				return;
 			}
@@ -167,27 +167,27 @@ namespace meldanix.models.scriptlet
 				}
 			}
 			else
-				result_ = CheckResultStatus.ERROR;
+				result_ = CheckResultStatus.Unavailable;
  
-			// ERROR is the default for any value not listed. FIXED is reported as ERROR, and
-			// UNKNOWN as a null status.
-			ActionItemStatusCode? statusCode = ActionItemStatusCode.ERROR;
+			// Indeterminate is the default for any value not listed. NotRelevant and Unavailable are
+			// reported as Indeterminate, and an Indeterminate check as a null status.
+			ActionItemStatusCode? statusCode = ActionItemStatusCode.Indeterminate;
 			switch (result_)
 			{
-				case CheckResultStatus.ERROR:
-					statusCode = ActionItemStatusCode.ERROR;
+				case CheckResultStatus.Unavailable:
+					statusCode = ActionItemStatusCode.Indeterminate;
 					break;
-				case CheckResultStatus.FIXED:
-					statusCode = ActionItemStatusCode.ERROR;
+				case CheckResultStatus.NotRelevant:
+					statusCode = ActionItemStatusCode.Indeterminate;
 					break;
-				case CheckResultStatus.UNKNOWN:
+				case CheckResultStatus.Indeterminate:
 					statusCode = null;
 					break;
-				case CheckResultStatus.PASS:
-					statusCode = ActionItemStatusCode.SUCCESS;
+				case CheckResultStatus.Passed:
+					statusCode = ActionItemStatusCode.Passed;
 					break;
-				case CheckResultStatus.FAIL:
-					statusCode = ActionItemStatusCode.FAILURE;
+				case CheckResultStatus.Failed:
+					statusCode = ActionItemStatusCode.Failed;
 					break;
 			}
 
@@ -349,9 +349,9 @@ namespace meldanix.models.scriptlet
 		private DynamicCode code_;
 		private List<ReturnType> returnTypes_ = new List<ReturnType>();
 		/// <summary>
-		/// Starts as ERROR, so a check whose code never reports back reads as ERROR.
+		/// Starts as Unavailable, so a check whose code never reports back reads as Unavailable.
 		/// </summary>
-		private CheckResultStatus result_ = CheckResultStatus.ERROR;
+		private CheckResultStatus result_ = CheckResultStatus.Unavailable;
 		/// <summary>
 		/// Starts at 1, so a check with neither issue-free nor an IssueCount return type reports
 		/// one issue.

@@ -171,7 +171,7 @@ namespace meldanix.models.scriptlet
 
 			// A check result that is no longer Pending takes precedence and is returned as its
 			// enum name. Otherwise the plain attribute value is read.
-			if(checkResult != CheckResultStatus.Pending)
+			if(checkResult != CheckResultStatus.NotRun)
 			{
 				return(checkResult.ToString());
 			}

@@ -22,7 +22,7 @@ namespace meldanix.models.scriptlet
         private DynamicCode(string jscriptCode)
         {
             jscript_ = jscriptCode;
-            state_ = State.Initial;
+            state_ = State.Unknown;
             id_ = CreateUniqueId();
         }
 
@@ -45,7 +45,7 @@ namespace meldanix.models.scriptlet
         {
             // The state is set before the callback is queued, so State already reads Finished when
             // the callback runs.
-            state_ = State.Finished;
+            state_ = State.Complete;
             // "a|b" gives two items, and an empty string gives one empty item. Items are appended
             // to any earlier ones rather than replacing them.
             string[] results = result.Split('|');
@@ -72,11 +72,11 @@ namespace meldanix.models.scriptlet
             // IsFinished.
             if (exceptionInfo != null && exceptionInfo.Contains("PropertyNotYetAvailable"))
             {
-                state_ = State.Unavailable;
+                state_ = State.ResultNotYetAvailable;
             }
             else
             {
-                state_ = State.Failed;
+                state_ = State.Exception;
             }
 
             // A new empty list, so the callback gets no items while references to the old list
@@ -105,7 +105,7 @@ namespace meldanix.models.scriptlet
 
         public bool IsFinished
         {
-            get { return state_ == State.Finished || state_ == State.Failed; }
+            get { return state_ == State.Complete || state_ == State.Exception; }
         }
 
         public string JScript
@@ -119,7 +119,7 @@ namespace meldanix.models.scriptlet
             {
                 // Only a Finished task gives a value. Failed, pending or unavailable tasks throw,
                 // and so does a finished task with no items.
-                if (State == State.Finished)
+                if (State == State.Complete)
                 {
                     if (resultSet_.Count > 0)
                     {

@@ -1,5 +1,4 @@
 using meldanix.models.scriptlet;
-using meldanix.models.scriptlet.controller.state;
 using meldanix.helpers.externalinterfaces;
 //Interfaces that are allowed to be exposed to other scriptlets in a multi-scriptlet-per-frame container
 

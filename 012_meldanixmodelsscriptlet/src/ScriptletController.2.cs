@@ -116,7 +116,7 @@ namespace meldanix.models.scriptlet
                                     scriptlet.RequireCheckRerun();
                                 };
 
-                            PropertyObserver observer = new PropertyObserver(device, prop, PropertyChanged, PropertyRemoved);
+                            observers.PropertyObserver observer = new observers.PropertyObserver(device, prop, PropertyChanged, PropertyRemoved);
                             scriptlet.RegisterPropertyObserver(prop, observer);
                             scriptlet.RegisterDeviceObserver(device);
 
@@ -333,7 +333,7 @@ namespace meldanix.models.scriptlet
             ScriptLog lastRun = EventDataStoreStorage.Get.GetMostRecentHardwareScan();
             if (lastRun != null)
             {
-                DateTime localTime = DateTimeUtilities.ConvertGmtToLocalTime(lastRun.timeStamp());
+                System.DateTime localTime = DateTimeUtilities.ConvertGmtToLocalTime(lastRun.timeStamp());
                 string unlocalizedTime = DateTimeUtilities.ToUnlocalizedDateTime(localTime);
                 results.Append("lastRun: '");
                 results.Append(unlocalizedTime);
@@ -378,7 +378,7 @@ namespace meldanix.models.scriptlet
                         scriptlet_.RequireCheckRerun();
                     };
 
-                PropertyObserver observer = new PropertyObserver(device, deviceProperty, onChanged, onRemoved);
+                observers.PropertyObserver observer = new observers.PropertyObserver(device, deviceProperty, onChanged, onRemoved);
                 scriptlet_.RegisterPropertyObserver(deviceProperty, observer);
                 scriptlet_.RegisterDeviceObserver(device);
             };
@@ -1111,7 +1111,7 @@ namespace meldanix.models.scriptlet
             {
                 // The true argument asks for the check result with ignored state taken into
                 // account. Only checks that are currently enabled are marked ignored.
-                if (scriptlet_.getCheckResult(checkName, true) == CheckResultStatus.Enabled)
+                if (scriptlet_.getCheckResult(checkName, true) == CheckResultStatus.Failed)
                 {
                     SetCheckIgnoredFlag(checkName, "true");
                 }
@@ -1125,7 +1125,7 @@ namespace meldanix.models.scriptlet
         {
             foreach (string checkName in scriptlet_.GetCheckNames())
             {
-                if (scriptlet_.getCheckResult(checkName, true) == CheckResultStatus.Disabled)
+                if (scriptlet_.getCheckResult(checkName, true) == CheckResultStatus.Indeterminate)
                 {
                     SetCheckIgnoredFlag(checkName, "false");
                 }

@@ -1,7 +1,6 @@
 using System;
 using meldanix.models.scriptlet.actions;
 using meldanix.helpers.externalinterfaces;
-using meldanix.models.scriptlet.controller.state;
 using meldanix.models.scriptlet;
 
 namespace meldanix.models.scriptlet.external

@@ -2,12 +2,10 @@ using System;
 
 using meldanix.models.scriptlet.external;
 using LocalizationStorage = meldanix.models.scriptlet.external.LocalizationStorage;
-using meldanix.models.scriptlet.gui;
 using meldanix.models.scriptlet.actions;
 using meldanix.models.scriptlet.views;
 
 using meldanix.helpers.externalinterfaces;
-using meldanix.helpers.internalinterfaces;
 
 namespace meldanix.models.scriptlet.loader
 {

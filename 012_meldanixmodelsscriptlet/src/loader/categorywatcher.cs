@@ -11,7 +11,7 @@ namespace meldanix.models.scriptlet.loader
         private Category category_;
         private FileSystemWatcher watcher_;
         private OnCompleteDelegate onChange_;
-        DateTime dateTime_;
+        System.DateTime dateTime_;
 
         private object mutex_ = new object();
         private System.Timers.Timer timer_ = null;
@@ -54,7 +54,7 @@ namespace meldanix.models.scriptlet.loader
             {
                 lock (mutex_)
                 {
-                    dateTime_ = DateTime.Now;
+                    dateTime_ = System.DateTime.Now;
 
                     if (timer_ == null)
                     {
@@ -74,11 +74,11 @@ namespace meldanix.models.scriptlet.loader
 
         private void CheckTime(object s, ElapsedEventArgs a)
         {
-            DateTime currTime;
+            System.DateTime currTime;
             lock (mutex_)
             {
                 timer_ = null;
-                currTime = DateTime.Now;
+                currTime = System.DateTime.Now;
                 if (currTime - dateTime_ > TimeSpan.FromSeconds(2))
                 {
                     if (onChange_ != null)
