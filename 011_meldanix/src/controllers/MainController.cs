@@ -62,6 +62,9 @@ using DiskScannerCSharp;
 
 namespace meldanix.controllers
 {
+    using Profiler = meldanix.models.profiler.Profiler;
+    using MessageBox = System.Windows.Forms.MessageBox;
+    using DateTime = System.DateTime;
     public partial class MainController : IDisposable, MainControllerInterface
     {
         // do not throw any execeptions beyond inititialization of LOG directory etc. , as exception loggers needs LOG   
@@ -715,11 +718,11 @@ namespace meldanix.controllers
             LOG.Debug(Localization.Language_ReloadingBB());
             try
             {
-                ScriptletLoader.UnloadCategory(Category.PreLaunch);
+                ScriptletLoader.UnloadCategory(Category.Message);
 
-                ScriptletLoader.UnloadCategory(Category.Testing);
+                ScriptletLoader.UnloadCategory(Category.Information);
 
-                ScriptletLoader.UnloadCategory(Category.Ops);
+                ScriptletLoader.UnloadCategory(Category.Offer);
                
             }
             catch (IOException e)
@@ -733,13 +736,13 @@ namespace meldanix.controllers
             LOG.Debug(Localization.Language_ReloadingBB());
             try
             {
-                ScriptletLoader.UnloadCategory(Category.PreLaunch);
+                ScriptletLoader.UnloadCategory(Category.Message);
                
-                ScriptletLoader.UnloadCategory(Category.Testing);
+                ScriptletLoader.UnloadCategory(Category.Information);
                 
-                ScriptletLoader.UnloadCategory(Category.Ops);
+                ScriptletLoader.UnloadCategory(Category.Offer);
 
-                ScriptletLoader.UnloadCategory(Category.LinkPanelActions);
+                ScriptletLoader.UnloadCategory(Category.Solution);
                
             }
             catch (IOException e)
@@ -777,15 +780,15 @@ namespace meldanix.controllers
         }
 
         /// <summary>
-        /// If the Ops category has already finished loading, the handler runs synchronously on the
+        /// If the Offer category has already finished loading, the handler runs synchronously on the
         /// caller's thread. Otherwise it is registered under source and called later with the
         /// loaded list.
         /// </summary>
         public void RegisterAllOffersLoadedEvent(String source, AllOffersFinishedLoadingEvent evt)
         {
-            if (this.ScriptletLoader.IsCategoryComplete(Category.Ops))
+            if (this.ScriptletLoader.IsCategoryComplete(Category.Offer))
             {
-                evt(this.ScriptletLoader.GetLoadedCategory(Category.Ops));
+                evt(this.ScriptletLoader.GetLoadedCategory(Category.Offer));
             }
             else
             {
@@ -808,7 +811,7 @@ namespace meldanix.controllers
 
         private void StartLoadingOffers()
         {
-            this.ScriptletLoader.LoadCategory(Category.Ops, delegate (List<ViewableScriptlet> all)
+            this.ScriptletLoader.LoadCategory(Category.Offer, delegate (List<ViewableScriptlet> all)
             {
                 this.onAllOffersLoadingComplete_.Call(all);
             });
@@ -2023,7 +2026,7 @@ namespace meldanix.controllers
             }
 
             if (bgScan != null
-                && backgroundScanChoice == BackgroundStartupDialog.BackgroundStartupChoice.OK)
+                && backgroundScanChoice == BackgroundStartupDialog.BackgroundStartupChoice.Continue)
             {
                 runThisOnStartup = bgScan.Argument;
                 // A background scan runs with the main window minimized.
@@ -2031,7 +2034,7 @@ namespace meldanix.controllers
             }
 
             if (pathToScriptPath != null
-                && backgroundScanChoice == BackgroundStartupDialog.BackgroundStartupChoice.OK)
+                && backgroundScanChoice == BackgroundStartupDialog.BackgroundStartupChoice.Continue)
             {
                 runThisOnStartup = pathToScriptPath.Argument;
             }

@@ -1,25 +1,20 @@
 using System;
 
 using meldanix;
-using meldanix.util;
 using meldanix.helpers.externalinterfaces;
 using meldanix.controllers.actions.utility;
 using meldanix.controllers.actions.systemmodification;
-using meldanix.controllers.actions.sandbox;
 using meldanix.apps.testapp;
 using meldanix.controllers.actions.pagenav;
-using meldanix.controllers.actions.diagnostic.corecomp;
 using meldanix.models;
 using meldanix.models.externaltools;
-using meldanix.controllers.actions.diagnostic;
 using meldanix.controllers.actions.testing;
 using meldanix.models.script;
 using asapi;
-using feedback.http.client;
-using meldanix.models.feedback;
 
 namespace meldanix.controllers.actions
 {
+    using meldanix.models.scriptlet;
   /// <summary>
   /// Generic Factory for creating actions.
   /// </summary>
@@ -128,7 +123,7 @@ namespace meldanix.controllers.actions
       // picks RESET or DONT_RESET.
       bool onlyPCIDevicesValue = false;
       return new EnumerateHardwareAction(showSplash, onlyPCIDevicesValue, 
-                                                           shouldReset ? ScriptletReset.RESET : ScriptletReset.DONT_RESET);
+                                                           shouldReset ? ScriptletReset.Yes : ScriptletReset.No);
     }
 
     public IAction CreateNetworkSharingCenter()

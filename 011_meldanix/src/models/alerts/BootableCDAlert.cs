@@ -3,9 +3,7 @@ using System.Text;
 using meldanix.helpers.externalinterfaces;
 using asapi;
 using meldanix.models.properties;
-using meldanix.diskutilityapp;
 
-using meldanix.models.scriptlet.SUHelpers;
 
 
 namespace meldanix.models.alerts
@@ -47,7 +45,7 @@ namespace meldanix.models.alerts
         public AlertCategory AlertCategory
         {
             // Maintenance, so the comparer orders it by its viewed flag.
-            get { return AlertCategory.Maintenance; }
+            get { return AlertCategory.INFORMATIVE_ALERT; }
         }
 
         public bool Viewed

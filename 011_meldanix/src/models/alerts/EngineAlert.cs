@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using meldanix.models.config;
 using meldanix.helpers.externalinterfaces;
 using asapi;
 using meldanix.models.properties;
@@ -54,14 +53,14 @@ namespace meldanix.models.alerts
 		}
 		public AlertCategory AlertCategory { 
             get {
-                // Any engine type other than CRITICAL falls back to Important.
+                // Any engine type other than CRITICAL falls back to a system alert.
                 if (this.alert.type().operatorEquals(AlertType.CRITICAL()))
                 {
-                    return AlertCategory.Critical;
+                    return AlertCategory.CRITICAL_ALERT;
                 }
                 else
                 {
-                    return AlertCategory.Important;
+                    return AlertCategory.SYSTEM_ALERT;
                 }
             }
         }

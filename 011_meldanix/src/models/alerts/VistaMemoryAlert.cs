@@ -4,11 +4,11 @@ using System.Text;
 using meldanix.helpers.externalinterfaces;
 using asapi;
 using meldanix.models.properties;
-using meldanix.diskutilityapp;
 using log4net;
 
 namespace meldanix.models.alerts
 {
+    using DateTime = System.DateTime;
     /// <summary>
     /// Memory-diagnostic alert, shown only on Vista-family systems.
     /// </summary>
@@ -61,7 +61,7 @@ namespace meldanix.models.alerts
 
         public AlertCategory AlertCategory
         {
-            get { return AlertCategory.Important; }
+            get { return AlertCategory.SYSTEM_ALERT; }
         }
 
         public asapi.Alert Alert

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 
 using meldanix.helpers.externalinterfaces;
-using meldanix.util;
+using asapi;
 using meldanix.models.properties;
 
 using System.Security.Permissions;
@@ -14,6 +14,7 @@ using meldanix.apps.diskutilityapp;
 
 namespace meldanix.models.alerts
 {
+    using DateTime = System.DateTime;
     /// <summary>
     /// Disk health warning alert limited to Windows Vista; each instance wraps a single disk
     /// diagnostic event.
@@ -59,7 +60,7 @@ namespace meldanix.models.alerts
 
 		public AlertCategory AlertCategory
         {
-            get { return AlertCategory.DiskUtilityAlert; }
+            get { return AlertCategory.SYSTEM_ALERT; }
         }
 
         public asapi.Alert Alert

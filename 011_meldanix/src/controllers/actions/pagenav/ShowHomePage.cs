@@ -1,4 +1,5 @@
 using System.Text;
+using meldanix.apps.diskutilityapp;
 using meldanix.helpers.externalinterfaces;
 using meldanix.views.pages.home;
 using asapi;
@@ -46,7 +47,7 @@ namespace meldanix.controllers.actions.pagenav {
 			if (shouldResetRebootStatus_)
 			{
 				ApplicationStatus.Instance.ClearRebootState();
-				MainController.Instance.ScriptletLoader.ReloadCategory(meldanix.models.scriptlet.Category.Maintenance, scriptlets => { });
+				MainController.Instance.ScriptletLoader.ReloadCategory(meldanix.models.scriptlet.Category.HealthActionItem, scriptlets => { });
 			}
 
 	        // History is cleared on every run, before any page is chosen, so every route, sandbox

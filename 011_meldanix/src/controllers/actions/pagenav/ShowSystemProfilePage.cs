@@ -1,9 +1,9 @@
+using meldanix.apps.diskutilityapp;
 using System.Text;
 using log4net;
 using asapi;
 using meldanix.apps;
 using meldanix.controllers;
-using meldanix.core;
 
 using meldanix.helpers.externalinterfaces;
 using meldanix.views.pages.profiler;
@@ -12,6 +12,7 @@ using meldanix.models.properties;
 
 namespace meldanix.controllers.actions.pagenav
 {
+    using Profiler = meldanix.models.profiler.Profiler;
     /// <summary>
     /// Action that opens the system profile page. The action is cached, and each run builds a fresh
     /// profiler.

@@ -1,11 +1,9 @@
 using meldanix.controllers;
-using meldanix.core;
 using meldanix.helpers.externalinterfaces;
 using meldanix.models.properties;
 using meldanix.models.scriptlet.views;
 using meldanix.views.custom.controls.carecenter;
 using meldanix.views.pages.viewablescriptlets;
-using meldanix.views.pages.systemmonitor;
 
 namespace meldanix.controllers.actions.pagenav
 {

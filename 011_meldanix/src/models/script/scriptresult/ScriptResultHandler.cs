@@ -2,11 +2,10 @@ using System;
 
 using asapi;
 
-using meldanix.models.script.terminationinfo;
-using meldanix.models.test.failures;
 
 namespace meldanix.models.script.scriptresult
 {
+    using DateTime = System.DateTime;
     #region interface
     /// <summary>
     /// Interface that decouples the low level work and the representation

@@ -7,13 +7,12 @@ using log4net;
 
 using asapi;
 using meldanix.models.script.scriptresult;
-using meldanix.apps.systemutility.pcdr.common;
 using meldanix.apps.diskutilityapp;
-using meldanix.models.application;
 using meldanix.models.properties;
 
 namespace meldanix.models.script.scriptresult
 {
+    using DateTime = System.DateTime;
     /// <summary>
     /// Fires off events for a MultiPassTestRun so the calling UI can iterate over the results.
     /// </summary>

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using asapi;
-using MELDANIXAppInterfaces;
 using meldanix.controllers;
-using meldanix.controllers.script;
 using meldanix.models.device;
 using meldanix.models.properties;
 using meldanix.models.script;
@@ -18,6 +16,7 @@ using log4net;
 
 namespace meldanix.views.custom.formatters
 {
+    using DateTime = System.DateTime;
     #region ScriptResultHtml class ...
     /// <summary>
     /// Class for creating a formatted HTML String from a Script object.

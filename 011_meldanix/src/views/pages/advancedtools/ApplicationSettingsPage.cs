@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using log4net;
 
 using meldanix.apps.diskutilityapp;
-using meldanix.models.net;
 using meldanix.models.properties;
 using meldanix.views.custom.controls;
 
@@ -118,7 +117,7 @@ namespace meldanix.views.pages.advancedtools
         void ChildSavableUpdated(object sender, SavableUpdateEventArgs e)
         {
             // The button follows whichever pane reported last.
-            this.saveButton.Enabled = e.Savable;
+            this.saveButton.Enabled = e.IsSavable;
         }
 
         /// <summary>

@@ -2,9 +2,9 @@
  * This class is used to control the presentation of the system information.
  */
 namespace meldanix.views.pages.sysinfo {
+    using DateTime = System.DateTime;
 	using log4net;
 	using meldanix.models.properties;
-	using meldanix.models.sysinfo.page.bean.format;
 	using meldanix.views.pages.sysinfo.treeview;
 	using meldanix.views.pages.sysinfo.webbrowsercontent;
 	using meldanix.views.custom.controls;

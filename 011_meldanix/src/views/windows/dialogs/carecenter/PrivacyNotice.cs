@@ -9,10 +9,8 @@ using System.Drawing;
 using meldanix.controllers.actions.utility;
 using meldanix.controllers;
 using meldanix.views.custom.utilities.DialogStyle;
-using meldanix.models.helpers;
 using meldanix.views.custom.utilities;
 using meldanix.views.custom.controls;
-using meldanix.views.custom.utilities.extensions.Color_;
 
 namespace meldanix.views.windows.dialogs.carecenter
 {
@@ -182,6 +180,28 @@ namespace meldanix.views.windows.dialogs.carecenter
                 this.dragOffset = new Point(e.X, e.Y);
             }
 
+        }
+
+        /// <summary>
+        /// While the left button is down since a mouse down, the form follows the mouse.
+        /// </summary>
+        private void drag_MouseMove(Object sender, MouseEventArgs e)
+        {
+            if (!this.dragOffset.HasValue || e.Button != MouseButtons.Left)
+            {
+                return;
+            }
+            this.Left += e.X - this.dragOffset.Value.X;
+            this.Top += e.Y - this.dragOffset.Value.Y;
+        }
+
+        /// <summary>
+        /// Fills the panel with the dialog's colour in the same rounded shape as the window's region.
+        /// </summary>
+        private void doubleBufferedTableLayoutPanel1_Paint(object sender, PaintEventArgs e)
+        {
+            e.Graphics.FillPath(new SolidBrush(AppSetting.DLG_PRIVACY_POLICY_BACK_COLOR.ColorValue),
+                GraphicsUtility.RoundACorner(ClientRectangle, curveRadius, curveType));
         }
 
         /// <summary>

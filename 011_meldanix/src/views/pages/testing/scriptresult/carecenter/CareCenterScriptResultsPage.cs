@@ -11,7 +11,6 @@ using meldanix.views.pages.testing.scriptrunning;
 
 using meldanix.models.properties;
 using meldanix.models.script;
-using meldanix.models.control;
 
 using asapi;
 using meldanix.controllers;
@@ -355,7 +354,7 @@ namespace meldanix.views.pages.testing.scriptresult.carecenter
         /// </summary>
         private void testResultLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            DetailedHTMLTestLogForm form = new DetailedHTMLTestLogForm(script, device);
+            DetailedTestLogForm form = new DetailedTestLogForm(script, device);
             form.ShowDialog();
         }
 
