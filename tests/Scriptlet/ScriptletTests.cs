@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using meldanix.helpers.externalinterfaces;
 using meldanix.models.scriptlet;
 using meldanix.models.scriptlet.external;
@@ -29,31 +30,36 @@ namespace meldanix.tests.Scriptlet
             Write("templates/DynamicCodeRunnerScriptlet.xml", "<scriptlet name='DynamicCodeRunner'/>");
             MainControllerStorage.Set(this);
             AlertsCacheStorage.Set(this);
+            var runner = (DynamicCodeRunner)DynamicCodeRunnerStorage.Get;
+            for (int i = 0; i < 100 && runner.GetCodeRunnerScriptlet() == null; i++) System.Threading.Thread.Sleep(50);
         }
 
         // The runner's engine thread keeps the process alive until it is stopped.
-        public void Dispose() => DynamicCodeRunnerStorage.Get.Dispose();
+        public void Dispose()
+        {
+            DynamicCodeRunnerStorage.Get.Dispose();
+            Directory.Delete(Root, true);
+        }
 
         public void Write(string path, string xml)
         {
+            if (path.EndsWith("/")) { Directory.Delete(Path.Combine(Root, "scriptlets", path), true); return; }
             string full = Path.Combine(Root, "scriptlets", path);
             Directory.CreateDirectory(Path.GetDirectoryName(full));
             File.WriteAllText(full, xml);
         }
 
-        // Plays the script engine: hands each queued script to answer and reports its result,
-        // until count scripts of a scriptlet have been answered.
-        public void RunScripts(Func<string, string> answer, int count)
+        // Plays the script engine for one scriptlet: hands each of its queued scripts to answer
+        // and reports the result, until count of them have been answered.
+        public void RunScripts(string scriptlet, Func<string, string> answer, int count)
         {
             var runner = (DynamicCodeRunner)DynamicCodeRunnerStorage.Get;
-            for (int i = 0; i < 100 && runner.GetCodeRunnerScriptlet() == null; i++) System.Threading.Thread.Sleep(50);
             while (count > 0)
             {
                 ComResultData task = runner.GetNextTaskData();
-                if (!task.JScript.Contains("meldanix.scriptlet")) continue;
+                if (!task.JScript.Contains("meldanix.scriptlet = '" + scriptlet + "'")) continue;
                 count--;
-                string result = answer(task.JScript);
-                if (result != null) runner.SetResult(task.Id, result);
+                runner.SetResult(task.Id, answer(task.JScript));
             }
         }
 
@@ -99,6 +105,87 @@ namespace meldanix.tests.Scriptlet
             Assert.Equal("40", disk.Value("size"));
             Assert.Equal("Information", disk.Value("scriptlet-category"));
             Assert.NotNull(loader.GetLoadedScriptlet("information_net_dns"));
+        }
+    
+        const string List = "<scriptlet-list version='{0}' schema-version='1.0.0'>{1}</scriptlet-list>";
+
+        void WriteMessages(params string[] nameAndContent)
+        {
+            if (Directory.Exists(Path.Combine(folder.Root, "scriptlets", "messages"))) folder.Write("messages/", null);
+            for (int i = 0; i < nameAndContent.Length; i += 2)
+                folder.Write("messages/" + nameAndContent[i], nameAndContent[i + 1]);
+        }
+
+        [Fact]
+        public void MessagesComeFromTheHighestCacheFile()
+        {
+            WriteMessages(
+                "cache_9.xml", string.Format(List, 9, "<scriptlet name='old'/>"),
+                "cache_10.xml", string.Format(List, 10, "<scriptlet name='new'/>"),
+                "cache_11.txt", string.Format(List, 11, "<scriptlet name='other'/>"));
+
+            loader.LoadCategory(Category.Message, list => { });
+
+            Assert.NotNull(loader.GetLoadedScriptlet("new"));
+            Assert.Null(loader.GetLoadedScriptlet("old"));
+            Assert.Null(loader.GetLoadedScriptlet("other"));
+        }
+
+        [Fact]
+        public void MalformedScriptletIsSkipped()
+        {
+            WriteMessages("cache_1.xml", string.Format(List, 1,
+                "<scriptlet><title>no name</title></scriptlet><scriptlet name='good'/>" +
+                "<scriptlet name='twice'><check name='a'/><check name='a'/></scriptlet>"));
+
+            loader.LoadCategory(Category.Message, list => { });
+
+            Assert.NotNull(loader.GetLoadedScriptlet("good"));
+            Assert.Null(loader.GetLoadedScriptlet("twice"));
+        }
+
+        [Fact]
+        public void TroubleshooterTreeIsLoadedWithItsNodes()
+        {
+            folder.Write("solutions/troubleshooters/net.troubleshooter",
+                "<troubleshooter name='net'><start-node name='start'/>" +
+                "<node name='start' solution='cable'><destination name='no' destination='router'/>" +
+                "<destination name='yes' destination='done'/></node>" +
+                "<node name='router' solution='reset_router'/><node name='done' solution='solved'/></troubleshooter>");
+            bool loaded = false;
+
+            loader.LoadCategory(Category.Troubleshooter, list => loaded = true);
+
+            Assert.True(loaded);
+            var tree = loader.GetLoadedTroubleshooter("net");
+            Assert.Equal("start", tree.StartNode);
+            Assert.Equal("router", tree.GetDestinationNode("start", "no"));
+            Assert.Equal("reset_router", tree.GetNodeSolution(tree.GetDestinationNode("start", "no")));
+            Assert.Equal(new[] { "done", "router", "start" }, tree.Destinations.OrderBy(n => n));
+        }
+
+        [Fact]
+        public void FailedCheckIsIgnoredAndEnabledThroughTheDataStore()
+        {
+            folder.Write("health_action_items/ignore.xml",
+                "<scriptlet name='ignore'><check name='disk'><return-type>status</return-type>" +
+                "<code>return diskIsFine();</code></check></scriptlet>");
+            loader.LoadCategory(Category.HealthActionItem, list => { });
+            // The trigger fires, then the check reports a failure.
+            folder.RunScripts("ignore", js => js.Contains("diskIsFine") ? "false" : "true", 2);
+            var scriptlet = loader.GetLoadedScriptlet("ignore");
+            var result = folder.CheckResults.Single(r => r.Name == "disk");
+            Assert.Equal(CheckResultStatus.Failed, scriptlet.getCheckResult("disk", true));
+            Assert.Equal(ActionItemStatusCode.Failed, result.StatusCode);
+
+            scriptlet.ScriptletController.IgnoreAllOpenIssues();
+            Assert.True(result.IsIgnored);
+            Assert.Equal(CheckResultStatus.Indeterminate, scriptlet.getCheckResult("disk", true));
+            Assert.Equal(1, scriptlet.GetIgnoredFailedCheckResultCount());
+
+            scriptlet.ScriptletController.EnableAllIssues();
+            Assert.False(result.IsIgnored);
+            Assert.Equal(CheckResultStatus.Failed, scriptlet.getCheckResult("disk", true));
         }
     }
 }

@@ -32,7 +32,7 @@ namespace meldanix.models.scriptlet.troubleshooter
         {
           hasBeenLoaded_ = true;
           onComplete_ = onComplete;
-          LoadDirectory("scriptlets\\solutions\\troubleshooters");
+          LoadDirectory(".\\scriptlets\\solutions\\troubleshooters");
         }
         else if (onComplete != null)
           onComplete();
