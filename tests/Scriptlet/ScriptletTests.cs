@@ -49,17 +49,18 @@ namespace meldanix.tests.Scriptlet
             File.WriteAllText(full, xml);
         }
 
-        // Plays the script engine for one scriptlet: hands each of its queued scripts to answer
-        // and reports the result, until count of them have been answered.
-        public void RunScripts(string scriptlet, Func<string, string> answer, int count)
+        // Plays the script engine: hands each queued script to answer and reports its result,
+        // until count scripts have been answered (answer gives null for scripts it leaves alone).
+        public void RunScripts(int count, Func<string, string> answer)
         {
             var runner = (DynamicCodeRunner)DynamicCodeRunnerStorage.Get;
             while (count > 0)
             {
                 ComResultData task = runner.GetNextTaskData();
-                if (!task.JScript.Contains("meldanix.scriptlet = '" + scriptlet + "'")) continue;
+                string result = answer(task.JScript);
+                if (result == null) continue;
                 count--;
-                runner.SetResult(task.Id, answer(task.JScript));
+                runner.SetResult(task.Id, result);
             }
         }
 
@@ -172,7 +173,7 @@ namespace meldanix.tests.Scriptlet
                 "<code>return diskIsFine();</code></check></scriptlet>");
             loader.LoadCategory(Category.HealthActionItem, list => { });
             // The trigger fires, then the check reports a failure.
-            folder.RunScripts("ignore", js => js.Contains("diskIsFine") ? "false" : "true", 2);
+            folder.RunScripts(2, js => !js.Contains("'ignore'") ? null : js.Contains("diskIsFine") ? "false" : "true");
             var scriptlet = loader.GetLoadedScriptlet("ignore");
             var result = folder.CheckResults.Single(r => r.Name == "disk");
             Assert.Equal(CheckResultStatus.Failed, scriptlet.getCheckResult("disk", true));
