@@ -10,12 +10,17 @@ using meldanix.models.scriptlet.views;
 using meldanix.models.scriptlet.troubleshooter;
 using meldanix.models.scriptlet.actions;
 
-namespace meldanix.models.scriptlet.views.solution
+namespace meldanix.models.scriptlet.views
 {
     /// <summary>
     /// Solution pages: keeps the Solution region's navigation history in the shared state and
     /// provides back button handling.
     /// </summary>
+    public class solution
+    {
+        public solution()
+        {}
+
         [ClassInterface(ClassInterfaceType.AutoDual),
         ComVisible(true)]
         public class JscriptObject 
@@ -224,4 +229,5 @@ namespace meldanix.models.scriptlet.views.solution
                 }
             }
         }
+    }
 }
