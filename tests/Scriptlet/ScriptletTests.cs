@@ -22,6 +22,7 @@ namespace meldanix.tests.Scriptlet
     {
         public readonly string Root = Path.Combine(Path.GetTempPath(), "scriptlets-" + Guid.NewGuid().ToString("N"));
         public readonly List<CheckResultInterface> CheckResults = new List<CheckResultInterface>();
+        readonly string startFolder = Environment.CurrentDirectory;
 
         public ScriptletFolder()
         {
@@ -38,6 +39,7 @@ namespace meldanix.tests.Scriptlet
         public void Dispose()
         {
             DynamicCodeRunnerStorage.Get.Dispose();
+            Environment.CurrentDirectory = startFolder;
             Directory.Delete(Root, true);
         }
 
