@@ -45,7 +45,6 @@ namespace meldanix.tests.Scriptlet
 
         public void Write(string path, string xml)
         {
-            if (path.EndsWith("/")) { Directory.Delete(Path.Combine(Root, "scriptlets", path), true); return; }
             string full = Path.Combine(Root, "scriptlets", path);
             Directory.CreateDirectory(Path.GetDirectoryName(full));
             File.WriteAllText(full, xml);
@@ -114,7 +113,8 @@ namespace meldanix.tests.Scriptlet
 
         void WriteMessages(params string[] nameAndContent)
         {
-            if (Directory.Exists(Path.Combine(folder.Root, "scriptlets", "messages"))) folder.Write("messages/", null);
+            string messages = Path.Combine(folder.Root, "scriptlets", "messages");
+            if (Directory.Exists(messages)) Directory.Delete(messages, true);
             for (int i = 0; i < nameAndContent.Length; i += 2)
                 folder.Write("messages/" + nameAndContent[i], nameAndContent[i + 1]);
         }
