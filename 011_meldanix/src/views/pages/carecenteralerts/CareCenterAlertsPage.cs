@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using meldanix.apps;
+using meldanix.apps.diskutilityapp;
 using meldanix.controllers;
 
 using meldanix.helpers.externalinterfaces;
@@ -131,20 +132,44 @@ namespace meldanix.views.pages.carecenteralerts
                 RegisterAndRunScriptletRunCompleteDelegate(DisplayAlerts);
         }
 
+        /// <summary>
+        /// Shows the scriptlets of the given status and counts them. One whose failed checks are
+        /// all ignored is left out unless every alert is shown; onlyIgnoredAlerts tells whether
+        /// all found so far were such.
+        /// </summary>
+        private void DisplayAlertsByStatus(List<ViewableScriptlet> scripts, ActionItemStatusCode status,
+                                           ref int count, ref bool onlyIgnoredAlerts)
+        {
+            foreach (ViewableScriptlet script in scripts) {
+                if (script.Scriptlet.Status != status) {
+                    continue;
+                }
+                int failed = script.Scriptlet.GetTotalFailedCheckResultCount();
+                if (!showAllAlerts && failed > 0 && script.Scriptlet.GetIgnoredFailedCheckResultCount() == failed) {
+                    onlyIgnoredAlerts = count == 0;
+                    RemoveScriptlet(script.Name);
+                    continue;
+                }
+                DisplayScriptlet(script);
+                ++count;
+                onlyIgnoredAlerts = false;
+            }
+        }
+
         private void DisplayAlerts()
         {
             var alertsLoader = MainController.Instance.ScriptletLoader;
             // Zero after all passes means the empty notice is shown.
             var count = 0;
             var onlyIgnoredAlerts = false;
-            var alerts = alertsLoader.GetLoadedCategory(Category.Recommendation);
+            var alerts = alertsLoader.GetLoadedCategory(Category.HealthActionItem);
 
             // Display all required action alerts first
             DisplayAlertsByStatus(alerts, ActionItemStatusCode.ActionRequired,
                                   ref count, ref onlyIgnoredAlerts);
 
             // Within each status, recommendations are listed before alerts.
-            var info = alertsLoader.GetLoadedCategory(Category.Alert);
+            var info = alertsLoader.GetLoadedCategory(Category.Information);
 
             DisplayAlertsByStatus(info, ActionItemStatusCode.ActionRequired,
                                   ref count, ref onlyIgnoredAlerts);

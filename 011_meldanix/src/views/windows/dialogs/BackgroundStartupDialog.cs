@@ -15,7 +15,8 @@ namespace meldanix.views.windows.dialogs {
 			Continue,
 			Delay,
 			Settings,
-			Cancel
+			Cancel,
+			None
 		};
 		 /// <summary>
 		 /// The countdown never sets this, so it keeps its default, the first member Continue, and
@@ -42,8 +43,8 @@ namespace meldanix.views.windows.dialogs {
 			this.keepOpen = true;
 
 			InitializeComponent();
-			this.Text = Localization.GetString(bs.cdw()).Replace(bs.cdx(), Localization.GetString(bs.cdy()));
-			this.countdownText = Localization.GetString(bs.cdz());
+			this.Text = Localization.GetString((string)bs.cdw()).Replace((string)bs.cdx(), Localization.GetString((string)bs.cdy()));
+			this.countdownText = Localization.GetString((string)bs.cdz());
 			this.seconds = 30;
 			
 			
@@ -55,9 +56,9 @@ namespace meldanix.views.windows.dialogs {
 			}
 			
 			this.countdownLabel.Text = string.Format(this.countdownText, seconds);
-			this.delayButton.Text = Localization.GetString(bs.cea());
-			this.settingsButton.Text = Localization.GetString(bs.ceb());
-			this.cancelButton.Text = Localization.GetString(bs.cec());
+			this.delayButton.Text = Localization.GetString((string)bs.cea());
+			this.settingsButton.Text = Localization.GetString((string)bs.ceb());
+			this.cancelButton.Text = Localization.GetString((string)bs.cec());
 			this.t.Interval = 1000;
 			this.t.Tick += new EventHandler(t_Tick);
 			HackSetup();
@@ -135,6 +136,19 @@ namespace meldanix.views.windows.dialogs {
 		/// Only the buttons call this; a timeout leaves the file in place. Any failure, such as an
 		/// empty path, is logged at debug level and ignored so the choice still goes through.
 		/// </summary>
+		/// <summary>
+		/// Leaves the dialog's message at the background monitor's custom message location while
+		/// the dialog is up; HackTeardown removes it once the user chooses.
+		/// </summary>
+		private void HackSetup() {
+			try {
+				string hackFilename = Environment.ExpandEnvironmentVariables(AppSetting.BACKGROUNDMON_CUSTOM_MESSAGE_LOCATION.StringValue);
+				File.WriteAllText(hackFilename, this.Text);
+			} catch(Exception ex) {
+				LOG.Debug(bs.bep() + ex.Message);
+			}
+		}
+
 		private void HackTeardown() {
 			try {
 				string hackFilename = AppSetting.BACKGROUNDMON_CUSTOM_MESSAGE_LOCATION.StringValue;
