@@ -448,10 +448,25 @@ EXPORT void* CSharp_TestStateUpcast(TestState* s) { return static_cast<ApiWrappe
 
 static const std::map<std::string, std::string> resultNames = {
     {"PASS", "Passed"}, {"FAIL", "Failed"}, {"USERABORTED", "User Aborted"}, {"TESTNOTSTARTED", "Not Started"},
-    {"TESTINGINPROGRESS", "In Progress"}, {"NOMEDIA", "No Media"}};
+    {"TESTINGINPROGRESS", "In Progress"}, {"NOMEDIA", "No Media"}, {"WARN", "Warning"},
+    {"INDETERMINATE", "Indeterminate"}};
 static TestResult* result(const std::string& code) { return new TestResult{code}; }
 EXPORT void* CSharp_TestResult_PASS() { return result("PASS"); }
 EXPORT void* CSharp_TestResult_FAIL() { return result("FAIL"); }
+EXPORT void* CSharp_TestResult_WARN() { return result("WARN"); }
+EXPORT void* CSharp_TestResult_INDETERMINATE() { return result("INDETERMINATE"); }
+EXPORT void* CSharp_TestResult_TESTINGINPROGRESS() { return result("TESTINGINPROGRESS"); }
+
+// --- The engine's diagnostic log of scriptlet results: category, scriptlet key, result.
+struct ScriptletCategory { std::string name; };
+static std::vector<std::string> diagLog;
+static std::mutex diagLogLock;
+EXPORT void* CSharp_ScriptletCategory_getConstantByString(const char16_t* s) { return new ScriptletCategory{u8(s)}; }
+EXPORT void CSharp_delete_ScriptletCategory(ScriptletCategory* c) { delete c; }
+EXPORT void CSharp_DiagLog_handleScriptlet(ScriptletCategory* c, const char16_t* key, TestResult* r) {
+    std::lock_guard<std::mutex> hold(diagLogLock);
+    diagLog.push_back((c ? c->name : std::string()) + " " + u8(key) + " " + (r ? r->code : std::string()));
+}
 EXPORT void* CSharp_TestResult_toString(TestResult* r) { return str(r->code); }
 EXPORT void* CSharp_TestResult_localizedName(TestResult* r) { return str(resultNames.at(r->code)); }
 EXPORT void CSharp_delete_TestResult(TestResult* r) { delete r; }

@@ -168,6 +168,22 @@ namespace meldanix.tests.Scriptlet
         }
 
         [Fact]
+        public void ScriptletsAreHandedOnByPriority()
+        {
+            folder.Write("security_action_items/low.xml", "<scriptlet name='low'><priority>return 1;</priority></scriptlet>");
+            folder.Write("security_action_items/none.xml", "<scriptlet name='none'/>");
+            folder.Write("security_action_items/high.xml", "<scriptlet name='high'><priority>return 5;</priority></scriptlet>");
+            loader.LoadCategory(Category.SecurityActionItem, list => { });
+            // Each fires its trigger and passes its status; two of them then report a priority.
+            folder.RunScripts(8, js =>
+                !js.Contains("'low'") && !js.Contains("'none'") && !js.Contains("'high'") ? null :
+                js.Contains("return 1;") ? "1" : js.Contains("return 5;") ? "5" : js.Contains("return true;") ? "true" : "Passed");
+            List<ViewableScriptlet> shown = null;
+            loader.LoadCategory(Category.SecurityActionItem, list => shown = list);
+            Assert.Equal(new[] { "high", "low", "none" }, shown.Select(v => v.Name));
+        }
+
+        [Fact]
         public void FailedCheckIsIgnoredAndEnabledThroughTheDataStore()
         {
             folder.Write("health_action_items/ignore.xml",
