@@ -10,7 +10,7 @@ using meldanix.models.scriptlet.views;
 using meldanix.models.scriptlet.troubleshooter;
 using meldanix.models.scriptlet.actions;
 
-namespace meldanix.models.scriptlet
+namespace meldanix.models.scriptlet.views
 {
     /// <summary>
     /// Solution pages: keeps the Solution region's navigation history in the shared state and
