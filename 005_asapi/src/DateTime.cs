@@ -61,6 +61,30 @@ public class DateTime : IDisposable {
     return ret;
   }
 
+  public int YearUnZeroBased {
+    get {
+      int ret = asapicsharpPINVOKE.DateTime_YearUnZeroBased_get(swigCPtr);
+      if (asapicsharpPINVOKE.SWIGPendingException.Pending) throw asapicsharpPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    }
+  }
+
+  public int MonthUnZeroBased {
+    get {
+      int ret = asapicsharpPINVOKE.DateTime_MonthUnZeroBased_get(swigCPtr);
+      if (asapicsharpPINVOKE.SWIGPendingException.Pending) throw asapicsharpPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    }
+  }
+
+  public int DayUnZeroBased {
+    get {
+      int ret = asapicsharpPINVOKE.DateTime_DayUnZeroBased_get(swigCPtr);
+      if (asapicsharpPINVOKE.SWIGPendingException.Pending) throw asapicsharpPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    }
+  }
+
   public DateTime(DateTime other) : this(asapicsharpPINVOKE.new_DateTime__SWIG_2(DateTime.getCPtr(other)), true) {
     if (asapicsharpPINVOKE.SWIGPendingException.Pending) throw asapicsharpPINVOKE.SWIGPendingException.Retrieve();
   }

@@ -244,6 +244,12 @@ class asapicsharpPINVOKE {
   public static extern IntPtr DataType_stringValue(HandleRef a0);
   [DllImport("asapicsharp", EntryPoint="CSharp_DataType_toString")]
   public static extern IntPtr DataType_toString(HandleRef a0);
+  [DllImport("asapicsharp", EntryPoint="CSharp_DateTime_YearUnZeroBased_get")]
+  public static extern int DateTime_YearUnZeroBased_get(HandleRef a0);
+  [DllImport("asapicsharp", EntryPoint="CSharp_DateTime_MonthUnZeroBased_get")]
+  public static extern int DateTime_MonthUnZeroBased_get(HandleRef a0);
+  [DllImport("asapicsharp", EntryPoint="CSharp_DateTime_DayUnZeroBased_get")]
+  public static extern int DateTime_DayUnZeroBased_get(HandleRef a0);
   [DllImport("asapicsharp", EntryPoint="CSharp_DateTime_getUnixTimeStamp")]
   public static extern int DateTime_getUnixTimeStamp(HandleRef a0);
   [DllImport("asapicsharp", EntryPoint="CSharp_DateTime_operatorEquals")]

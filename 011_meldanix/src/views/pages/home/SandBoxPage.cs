@@ -160,6 +160,10 @@ namespace meldanix.views.pages.home
         {
         }
 
+        void gimmie()
+        {
+        }
+
         /// <summary>
         /// Lists the loaded solutions by name in the solution viewer.
         /// </summary>

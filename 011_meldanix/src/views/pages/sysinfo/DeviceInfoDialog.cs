@@ -151,7 +151,7 @@ namespace meldanix.views.pages.sysinfo
                 dialog.AddExtension = true;
                 dialog.DefaultExt = Const.HTML_EXT;
 
-                dialog.Filter = Utilities.FileDialogFilterExtensions.GetTextAndHtmlExtensionsFilter();
+                dialog.Filter = meldanix.helpers.Utilities.FileDialogFilterExtensions.GetTextAndHtmlExtensionsFilter();
 
                 dialog.FileName =
                     ((deviceInfoLevelTab.SelectedTab == detailedTabPage) ? Localization.GetString("Detailed") : Localization.GetString("Summary"))
