@@ -34,6 +34,18 @@ public class ProfilerDiffLogList : IDisposable {
     }
   }
 
+  public uint size() {
+    uint ret = asapicsharpPINVOKE.ProfilerDiffLogList_size(swigCPtr);
+    if (asapicsharpPINVOKE.SWIGPendingException.Pending) throw asapicsharpPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public ProfilerDiffLog get(uint index) {
+    ProfilerDiffLog ret = new ProfilerDiffLog(asapicsharpPINVOKE.ProfilerDiffLogList_get(swigCPtr, index), true);
+    if (asapicsharpPINVOKE.SWIGPendingException.Pending) throw asapicsharpPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
 }
 
 }

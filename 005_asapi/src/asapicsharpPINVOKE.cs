@@ -3118,6 +3118,10 @@ class asapicsharpPINVOKE {
   public static extern void delete_Profiler(HandleRef a0);
   [DllImport("asapicsharp", EntryPoint="CSharp_delete_ProfilerDiffLog")]
   public static extern void delete_ProfilerDiffLog(HandleRef a0);
+  [DllImport("asapicsharp", EntryPoint="CSharp_ProfilerDiffLogList_get")]
+  public static extern IntPtr ProfilerDiffLogList_get(HandleRef a0, uint a1);
+  [DllImport("asapicsharp", EntryPoint="CSharp_ProfilerDiffLogList_size")]
+  public static extern uint ProfilerDiffLogList_size(HandleRef a0);
   [DllImport("asapicsharp", EntryPoint="CSharp_delete_ProfilerDiffLogList")]
   public static extern void delete_ProfilerDiffLogList(HandleRef a0);
   [DllImport("asapicsharp", EntryPoint="CSharp_delete_Prompting")]

@@ -42,6 +42,19 @@ namespace meldanix.views.pages.advancedtools
             }
         }
 
+        public void UpdateLogs(asapi.EventDataStore eventDataStore, asapi.DateTime startingDate, asapi.DateTime endDate, ScanReportTimelineState state, Dictionary<string, int> daysConvertor)
+        {
+            HistoryLogsInView.ForEachDay(daysConvertor, (day, from, to) =>
+            {
+                AlertLogList alerts = eventDataStore.alerts(from, to, AlertType.CRITICAL());
+                for (uint i = 0; i < alerts.size(); i++)
+                {
+                    alertLogs[day].Add(alerts.get(i));
+                    HistoryLogsInView.MarkDay(state, ScanReportTimeline.Category.CriticalEvents, day, ScanReportTimeline.DayState.Critical);
+                }
+            });
+        }
+
         public string AddDataToHtmlHandler(AllCategoriesHTMLHandler htmlHandler, int dayZeroBased, bool expanded)
         {
             string xml = htmlHandler.AddAlertsResultLogs(alertLogs[dayZeroBased], categoryHeader, expanded);

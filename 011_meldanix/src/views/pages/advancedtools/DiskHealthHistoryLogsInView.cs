@@ -90,6 +90,29 @@ namespace meldanix.views.pages.advancedtools
             }
         }
 
+        public void UpdateLogs(asapi.EventDataStore eventDataStore, asapi.DateTime startingDate, asapi.DateTime endDate, ScanReportTimelineState state, Dictionary<string, int> daysConvertor)
+        {
+            HistoryLogsInView.ForEachDay(daysConvertor, (day, from, to) =>
+            {
+                ScriptLogList logs = scriptName == null ? eventDataStore.scriptResults(from, to, appRunType) : eventDataStore.scriptResults(from, to, appRunType, scriptName);
+                for (uint i = 0; i < logs.size(); i++)
+                {
+                    ScriptLog log = logs.get(i);
+                    if (log.name() != scriptNameToExclude)
+                    {
+                        scriptLogs[day].Add(log);
+                        HistoryLogsInView.MarkDay(state, timelineCategory, day, HistoryLogsInView.DayStateOf(log.result()));
+                    }
+                }
+                ProfilerDiffLogList diffs = profilerFilter == null ? eventDataStore.profilerDiffs(from, to) : eventDataStore.profilerDiffs(from, to, profilerFilter);
+                for (uint i = 0; i < diffs.size(); i++)
+                {
+                    profilerDiffLogs[day].Add(diffs.get(i));
+                    HistoryLogsInView.MarkDay(state, timelineCategory, day, ScanReportTimeline.DayState.Information);
+                }
+            });
+        }
+
         public string AddDataToHtmlHandler(AllCategoriesHTMLHandler htmlHandler, int dayZeroBased, bool expanded)
         {
             // The same dayZeroBased selects both lists, so it must be 0 to 29 for each. The

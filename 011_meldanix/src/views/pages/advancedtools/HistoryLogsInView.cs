@@ -8,6 +8,9 @@ using meldanix.models.sysinfo;
 using meldanix.models.sysinfo.custom;
 using meldanix.views.custom.controls.carecenter;
 using meldanix.views.custom.controls;
+using meldanix.views.htmltemplate;
+using meldanix.views.pages.historyreports;
+using meldanix.models.datetime;
 
 namespace meldanix.views.pages.advancedtools
 {
@@ -59,6 +62,81 @@ namespace meldanix.views.pages.advancedtools
         public void Clear()
         {
             ClearCategoryLogs();
+        }
+
+        /// <summary>
+        /// The report of one day: every shown category's section, the picked category's (or, for
+        /// All, every) section expanded. div receives the picked category's section. The page is
+        /// laid out to the browser's width less 52, at most 790.
+        /// </summary>
+        public string GetHTML(List<ScanReportTimeline.Category> categories, ScanReportTimeline.Category picked, int dayZeroBased, System.Drawing.Size size, ref string div)
+        {
+            AllCategoriesHTMLHandler htmlHandler = new AllCategoriesHTMLHandler(new Context("width", new Integer(System.Math.Min(size.Width - 52, 790))));
+            int day = System.Math.Max(0, System.Math.Min(dayZeroBased, 29));
+            foreach (ScanReportTimeline.Category category in categories)
+            {
+                string section = categoryLogsInView[category].AddDataToHtmlHandler(htmlHandler, day, picked == category || picked == ScanReportTimeline.Category.All);
+                if (picked == category)
+                {
+                    div = section;
+                }
+            }
+            return htmlHandler.HTML();
+        }
+
+        /// <summary>
+        /// Reads the logs of the days of the month into every category, marking the days' states.
+        /// A month that can hold no logs is left empty.
+        /// </summary>
+        public void UpdateLogs(asapi.EventDataStore eventDataStore, asapi.DateTime startingDate, asapi.DateTime endDate, ScanReportTimelineState state, Dictionary<string, int> daysConvertor)
+        {
+            ClearCategoryLogs();
+            if (state.HasLogs == MonthState.HAS_LOGS.NO)
+            {
+                return;
+            }
+            foreach (ICategoryHistoryLogsInView categoryLogs in categoryLogsInView.Values)
+            {
+                categoryLogs.UpdateLogs(eventDataStore, startingDate, endDate, state, daysConvertor);
+            }
+        }
+
+        /// <summary>
+        /// Calls read for each day of daysConvertor (long date to day index) with the day's index,
+        /// its start and the next day's start. Days past the thirtieth share the last slot.
+        /// </summary>
+        internal static void ForEachDay(Dictionary<string, int> daysConvertor, System.Action<int, asapi.DateTime, asapi.DateTime> read)
+        {
+            foreach (KeyValuePair<string, int> day in daysConvertor)
+            {
+                System.DateTime start = System.DateTime.Parse(day.Key);
+                read(System.Math.Min(day.Value, 29), DateTimeUtility.ToAsapiDateTime(start), DateTimeUtility.ToAsapiDateTime(start.AddDays(1)));
+            }
+        }
+
+        /// <summary>
+        /// Raises a day's state in a category to dayState; the graver state (the later in
+        /// DayState) stays.
+        /// </summary>
+        internal static void MarkDay(ScanReportTimelineState state, ScanReportTimeline.Category category, int day, ScanReportTimeline.DayState dayState)
+        {
+            if (state.State[category][day] < dayState)
+            {
+                state.State[category][day] = dayState;
+            }
+        }
+
+        /// <summary>
+        /// A passed run is healthy, an aborted one interrupted, a skipped one ignored, a failed one
+        /// critical; any other result is of medium weight.
+        /// </summary>
+        internal static ScanReportTimeline.DayState DayStateOf(TestResult result)
+        {
+            if (result.operatorEquals(TestResult.PASS())) return ScanReportTimeline.DayState.Healthy;
+            if (result.operatorEquals(TestResult.FAIL())) return ScanReportTimeline.DayState.Critical;
+            if (result.operatorEquals(TestResult.USERABORTED())) return ScanReportTimeline.DayState.TestInterrupted;
+            if (result.operatorEquals(TestResult.SKIPPED())) return ScanReportTimeline.DayState.TestIgnored;
+            return ScanReportTimeline.DayState.Medium;
         }
 
         /// <summary>

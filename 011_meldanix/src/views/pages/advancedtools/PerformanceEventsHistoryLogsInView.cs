@@ -59,6 +59,26 @@ namespace meldanix.views.pages.advancedtools
             }
         }
 
+        public void UpdateLogs(asapi.EventDataStore eventDataStore, asapi.DateTime startingDate, asapi.DateTime endDate, ScanReportTimelineState state, Dictionary<string, int> daysConvertor)
+        {
+            // The performance alerts are those of the system's start-up time.
+            HistoryLogsInView.ForEachDay(daysConvertor, (day, from, to) =>
+            {
+                AlertLogList alerts = eventDataStore.alerts(from, to, AlertType.OS_STARTUP_TIME());
+                for (uint i = 0; i < alerts.size(); i++)
+                {
+                    alertLogs[day].Add(alerts.get(i));
+                    HistoryLogsInView.MarkDay(state, timelineCategory, day, ScanReportTimeline.DayState.Medium);
+                }
+                ProfilerDiffLogList diffs = eventDataStore.profilerDiffs(from, to, profilerFilter);
+                for (uint i = 0; i < diffs.size(); i++)
+                {
+                    profilerDiffLogs[day].Add(diffs.get(i));
+                    HistoryLogsInView.MarkDay(state, timelineCategory, day, ScanReportTimeline.DayState.Information);
+                }
+            });
+        }
+
         public string AddDataToHtmlHandler(AllCategoriesHTMLHandler htmlHandler, int dayZeroBased, bool expanded)
         {
             // A dayZeroBased outside 0..29 throws IndexOutOfRangeException before the handler

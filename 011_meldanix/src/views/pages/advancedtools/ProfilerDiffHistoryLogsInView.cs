@@ -46,6 +46,19 @@ namespace meldanix.views.pages.advancedtools
             }
         }
 
+        public void UpdateLogs(asapi.EventDataStore eventDataStore, asapi.DateTime startingDate, asapi.DateTime endDate, ScanReportTimelineState state, Dictionary<string, int> daysConvertor)
+        {
+            HistoryLogsInView.ForEachDay(daysConvertor, (day, from, to) =>
+            {
+                ProfilerDiffLogList diffs = eventDataStore.profilerDiffs(from, to, profilerFilter);
+                for (uint i = 0; i < diffs.size(); i++)
+                {
+                    profilerDiffLogs[day].Add(diffs.get(i));
+                    HistoryLogsInView.MarkDay(state, timelineCategory, day, ScanReportTimeline.DayState.Information);
+                }
+            });
+        }
+
         public string AddDataToHtmlHandler(AllCategoriesHTMLHandler htmlHandler, int dayZeroBased, bool expanded)
         {
             string xml = htmlHandler.AddProfilerDiffLogs(profilerDiffLogs[dayZeroBased], categoryHeader, expanded);

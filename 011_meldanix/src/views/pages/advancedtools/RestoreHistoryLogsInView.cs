@@ -40,6 +40,12 @@ namespace meldanix.views.pages.advancedtools
             }
         }
 
+        public void UpdateLogs(asapi.EventDataStore eventDataStore, asapi.DateTime startingDate, asapi.DateTime endDate, ScanReportTimelineState state, Dictionary<string, int> daysConvertor)
+        {
+            // Restore entries come from the restore packages' log, not from the event store, and no
+            // file names where that log is: the days stay empty.
+        }
+
         /// <summary>
         /// Day must be 0 to 29. The handler is called even when collapsed, and null is returned in
         /// that case.

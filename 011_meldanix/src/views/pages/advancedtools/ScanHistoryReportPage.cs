@@ -325,6 +325,10 @@ namespace meldanix.views.pages.advancedtools
                                                            MonthState.HAS_LOGS.NO : MonthState.HAS_LOGS.YES;
             }
             state = new ScanReportTimelineState(dateTime, hasLogs);
+            // The timeline shows the month's days, and the month's logs are read into them.
+            this.scanReportTimeline.SwitchMonthsUpdateNumberLabels(dateTime);
+            System.DateTime monthStart = new System.DateTime(dateTime.Year, dateTime.Month, 1);
+            historyLogsInView.UpdateLogs(eventDataStore, DateTimeUtility.ToAsapiDateTime(monthStart), DateTimeUtility.ToAsapiDateTime(monthStart.AddMonths(1)), state, this.scanReportTimeline.DatetoNumberLabels);
             this.scanReportTimeline.CurrentMonthState = state;
         }
 

@@ -44,6 +44,19 @@ namespace meldanix.views.pages.advancedtools
             }
         }
 
+        public void UpdateLogs(asapi.EventDataStore eventDataStore, asapi.DateTime startingDate, asapi.DateTime endDate, ScanReportTimelineState state, Dictionary<string, int> daysConvertor)
+        {
+            HistoryLogsInView.ForEachDay(daysConvertor, (day, from, to) =>
+            {
+                ScriptletLogList logs = eventDataStore.scriptletResults(from, to, scriptletCategory);
+                for (uint i = 0; i < logs.size(); i++)
+                {
+                    scriptletLogs[day].Add(logs.get(i));
+                    HistoryLogsInView.MarkDay(state, timelineCategory, day, HistoryLogsInView.DayStateOf(logs.get(i).result()));
+                }
+            });
+        }
+
         /// <summary>
         /// dayZeroBased indexes a thirty-slot array, so it must lie in 0..29. Any other value
         /// throws IndexOutOfRangeException before the handler runs.

@@ -37,6 +37,16 @@ namespace meldanix.views.custom.controls.carecenter
 		}
 
 		/// <summary>
+		/// The state of a shown month: every day clear, and whether the month can hold logs.
+		/// </summary>
+		public ScanReportTimelineState(System.DateTime month, MonthState.HAS_LOGS hasLogs) : this()
+		{
+			HasLogs = hasLogs;
+		}
+
+		public MonthState.HAS_LOGS HasLogs = MonthState.HAS_LOGS.YES;
+
+		/// <summary>
 		/// Returns a new array on each call, so categories never share day slots.
 		/// </summary>
 		private ScanReportTimeline.DayState[] GetClearDayStates()
