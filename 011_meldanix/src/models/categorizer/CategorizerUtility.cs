@@ -22,14 +22,29 @@ namespace meldanix.models.categorizer
             return handler.ICategoryNodes;
         }
 
+        /// <summary>
+        /// The top-level category of the link panel's tree that holds the device; null if none.
+        /// </summary>
         public static asapi.CategoryNode GetTopLevelCategoryForDevice(asapi.Device d)
         {
-            return d.getBelongingTopLevelNode();
+            return FindBelongingTopLevelNode(new BelongingTopLevelNodeHandler(
+                null, node => node.device() != null && node.device().guid() == d.guid()));
         }
 
+        /// <summary>
+        /// The top-level category of the link panel's tree that is or holds the category (same
+        /// key); null if none.
+        /// </summary>
         public static asapi.CategoryNode GetTopLevelCategoryForCategory(asapi.CategoryNode cn)
         {
-            return cn.getBelongingTopLevelNode();
+            return FindBelongingTopLevelNode(new BelongingTopLevelNodeHandler(
+                node => node.key() == cn.key(), null));
+        }
+
+        private static asapi.CategoryNode FindBelongingTopLevelNode(BelongingTopLevelNodeHandler handler)
+        {
+            MainController.Instance.LinkPanelCategorizer.root().iterate(handler);
+            return handler.Found;
         }
 
         /// <summary>
@@ -64,6 +79,49 @@ namespace meldanix.models.categorizer
                 return false;
             }
             return true;
+        }
+
+        /// <summary>
+        /// Walks the tree keeping the top-level category it is in; the first node that matches
+        /// fixes Found to that category.
+        /// </summary>
+        private class BelongingTopLevelNodeHandler : ICategoryHandler
+        {
+            private readonly Predicate<asapi.CategoryNode> categoryMatches;
+            private readonly Predicate<asapi.DeviceNode> deviceMatches;
+            private asapi.CategoryNode topLevel;
+            private int level = 0;
+
+            public asapi.CategoryNode Found;
+
+            public BelongingTopLevelNodeHandler(Predicate<asapi.CategoryNode> categoryMatches, Predicate<asapi.DeviceNode> deviceMatches)
+            {
+                this.categoryMatches = categoryMatches;
+                this.deviceMatches = deviceMatches;
+            }
+
+            public override bool handleCategory(asapi.CategoryNode c)
+            {
+                level++;
+                if (level == 1)
+                    topLevel = c;
+                if (Found == null && categoryMatches != null && categoryMatches(c))
+                    Found = topLevel;
+                return true;
+            }
+
+            public override bool handleCategoryExit(asapi.CategoryNode c)
+            {
+                level--;
+                return true;
+            }
+
+            public override bool handleDevice(asapi.DeviceNode d)
+            {
+                if (Found == null && level > 0 && deviceMatches != null && deviceMatches(d))
+                    Found = topLevel;
+                return true;
+            }
         }
 
         /// <summary>

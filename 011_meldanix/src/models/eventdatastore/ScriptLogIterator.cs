@@ -54,9 +54,9 @@ namespace meldanix.models.eventdatastore
 		/// </summary>
 		public void iterate()
 		{
-			// The call order is HandleScriptLog, then for each test run HandleTestRunLog followed by
-			// that run's events, each closed by its End call; Finished comes last. A handler can
-			// therefore tie each event to the test run it was last given.
+			// The call order is HandleScriptLog, then HandleTestRunLog for each test run, each
+			// closed by its End call; Finished comes last. The engine's test-run log holds no
+			// event logs, so HandleTestRunEventLog is not called.
 			foreach (ScriptLog log in scriptLogs)
 			{
 				handler.HandleScriptLog(log.name(), GetDateString(log.timeStamp()), log.result());
@@ -65,12 +65,6 @@ namespace meldanix.models.eventdatastore
 				{
 					TestRunLog testLog = log.testRunLogAtIndex(i);
 					handler.HandleTestRunLog(testLog.testName(), testLog.deviceName(), GetDateString(testLog.timeStamp()), testLog.result());
-					for (uint j = 0; j < testLog.testRunEventLogCount(); j++)
-					{
-						TestRunEventLog eventLog = testLog.testRunEventLogAtIndex(j);
-						handler.HandleTestRunEventLog(eventLog.type(), eventLog.message(), GetDateString(eventLog.timeStamp()), eventLog.eventCode(), eventLog.customerEventCode());
-						handler.EndTestRunEventLog();
-					}
 					handler.EndTestRunLog();
 				}
 				handler.EndScriptLog();
