@@ -196,6 +196,17 @@ public class TestResult : IDisposable {
     return ret;
   }
 
+  /// <summary>
+  /// The result of a pass of the script read from its artifacts summary; null when the summary
+  /// has a problem.
+  /// </summary>
+  public static TestResult testResultFromArtifactsSummary(Script script, uint pass) {
+    IntPtr cPtr = asapicsharpPINVOKE.TestResult_testResultFromArtifactsSummary(Script.getCPtr(script), pass);
+    TestResult ret = (cPtr == IntPtr.Zero) ? null : new TestResult(cPtr, true);
+    if (asapicsharpPINVOKE.SWIGPendingException.Pending) throw asapicsharpPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
   public string stringValue() {
     string ret = meldanix.MeldanixStringHelper.newMeldanixStringHelper(asapicsharpPINVOKE.TestResult_stringValue(swigCPtr), true).ToString();
     if (asapicsharpPINVOKE.SWIGPendingException.Pending) throw asapicsharpPINVOKE.SWIGPendingException.Retrieve();

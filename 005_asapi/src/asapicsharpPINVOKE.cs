@@ -2376,6 +2376,8 @@ class asapicsharpPINVOKE {
   public static extern int TestResult_enumValue(HandleRef a0);
   [DllImport("asapicsharp", EntryPoint="CSharp_TestResult_getConstantByIndex")]
   public static extern IntPtr TestResult_getConstantByIndex(uint a0);
+  [DllImport("asapicsharp", EntryPoint="CSharp_TestResult_testResultFromArtifactsSummary")]
+  public static extern IntPtr TestResult_testResultFromArtifactsSummary(HandleRef a0, uint a1);
   [DllImport("asapicsharp", EntryPoint="CSharp_TestResult_getConstantByString")]
   public static extern IntPtr TestResult_getConstantByString([MarshalAs(UnmanagedType.LPWStr)] string a0);
   [DllImport("asapicsharp", EntryPoint="CSharp_TestResult_localizedName")]

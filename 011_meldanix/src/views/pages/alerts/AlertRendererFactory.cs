@@ -46,6 +46,9 @@ namespace meldanix.views.pages.alerts
 				EngineAlert engineAlert = alert as EngineAlert;
 				return new EngineAlertControl(engineAlert);
 			}
+#if VISTA_EVENT_ALERTS
+			// The Vista event alerts and their controls are left out of the build: their events
+			// are in no file, and nothing creates these alerts.
 			else if (alert is VistaMemoryAlert)
 			{
 				return new VistaMemoryAlertControl(alert as VistaMemoryAlert);
@@ -54,6 +57,7 @@ namespace meldanix.views.pages.alerts
 			{
 				return new VistaSMARTAlertControl(alert as VistaSMARTAlert);
 			}
+#endif
 
 			// Any alert kind not listed above still gets an entry, showing only its title.
 			return DefaultAlertRendererControl(alert);

@@ -33,7 +33,11 @@ namespace meldanix.views.pages.device.touch
         private System.ComponentModel.IContainer components;
         private StaticIconSliderControl devicesSliderControl;
         private GlossyButton showHideToolsButton;
+        // The category's tools box (ToolsForCategoryControl) is left out of the build: it is built
+        // on another product's tool host. The tools button still slides the cover.
+#if TOOLS_FOR_CATEGORY
         private ToolsForCategoryControl toolsForCategoryControl1;
+#endif
         private SmartLabel toolCoverPanel;
         private SmartLabel showHideToolsButtonCover;
         private SmartLabel titleLabel;
@@ -186,6 +190,7 @@ namespace meldanix.views.pages.device.touch
         {
 
 			// Build this on the fly so that the UI isn't laggy!
+#if TOOLS_FOR_CATEGORY
 			if (!this.toolsSet)
 			{
 				// Tools are built on the first click rather than in the constructor, and only
@@ -193,6 +198,7 @@ namespace meldanix.views.pages.device.touch
 				this.toolsForCategoryControl1.SetTools(this.category);
 				this.toolsSet = true;
 			}
+#endif
 
 			// Clicks while GROWING or SHRINKING match neither branch and are ignored, so a second
 			// animation can never start from a half-moved Top and leave the controls offset.
@@ -310,7 +316,9 @@ namespace meldanix.views.pages.device.touch
             this.showHideToolsButton = new meldanix.views.custom.controls.GlossyButton();
             this.devicesSliderControl = new meldanix.views.custom.controls.iconslider.StaticIconSliderControl();
             this.toolCoverPanel = new meldanix.views.custom.controls.SmartLabel();
+#if TOOLS_FOR_CATEGORY
             this.toolsForCategoryControl1 = new ToolsForCategoryControl();
+#endif
             this.SuspendLayout();
             // 
             // titleLabel
@@ -376,6 +384,7 @@ namespace meldanix.views.pages.device.touch
             this.toolCoverPanel.TabIndex = 6;
             this.toolCoverPanel.TitleStyle = false;
             this.toolCoverPanel.ToolTipText = "";
+#if TOOLS_FOR_CATEGORY
             // 
             // toolsForCategoryControl1
             // 
@@ -386,6 +395,7 @@ namespace meldanix.views.pages.device.touch
             this.toolsForCategoryControl1.Name = "toolsForCategoryControl1";
             this.toolsForCategoryControl1.Size = new System.Drawing.Size(797, 185);
             this.toolsForCategoryControl1.TabIndex = 5;
+#endif
             // 
             // TouchDevicePage
             // 
@@ -395,7 +405,9 @@ namespace meldanix.views.pages.device.touch
             this.Controls.Add(this.showHideToolsButton);
             this.Controls.Add(this.devicesSliderControl);
             this.Controls.Add(this.toolCoverPanel);
+#if TOOLS_FOR_CATEGORY
             this.Controls.Add(this.toolsForCategoryControl1);
+#endif
             this.DoubleBuffered = true;
             this.Name = "TouchDevicePage";
             this.Size = new System.Drawing.Size(800, 600);
