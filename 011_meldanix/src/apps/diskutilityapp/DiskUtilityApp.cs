@@ -20,14 +20,12 @@ using System.Diagnostics;
 using Logger = log4net.ILog;
 using meldanix.views.custom.controls;
 using meldanix.apps.diskutilityapp.TreeMap;
-using meldanix.views.custom.components;
 using meldanix.models.properties;
 using meldanix.views.custom.utilities;
 using meldanix.models.cleanup;
 using meldanix.views.windows.dialogs.cleanup;
 using System.Collections;
 using meldanix.helpers;
-using meldanix.views.wizards;
 using System.Linq;
 using meldanix.views.contextmenu;
 

@@ -249,7 +249,7 @@ namespace meldanix.views.pages.devicepage {
                 // Is this the link we are selecting?
                 if(selection == null &&
                    kvp.Value is DeviceCapability &&
-                   (kvp.Value as DeviceCapability).operatorEquals(UDevTool.GetDeviceCapability())) {
+                   (kvp.Value as DeviceCapability).operatorEquals(SelectedDeviceCapability())) {
 
                     // Hold back this link
                     selection = kvp;
@@ -305,6 +305,15 @@ namespace meldanix.views.pages.devicepage {
         /// <summary>The top-level category of the link panel's tree with this key, or null.</summary>
         private static CategoryNode FindCategory(string key) {
             return CategorizerUtility.GetListOfTopLevelNodes().OfType<CategoryNode>().FirstOrDefault(c => c.key() == key);
+        }
+
+        /// <summary>
+        /// The device type the program was started for, with the help-and-support option; INVALID
+        /// when it was not given.
+        /// </summary>
+        private static DeviceCapability SelectedDeviceCapability() {
+            var option = MainController.Instance.CommandLineManager.GetGivenOptionFromString(meldanix.apps.diskutilityapp.disutil.hasCommandLine);
+            return option == null ? DeviceCapability.INVALID() : new DeviceCapability(option.Argument);
         }
 
         private static int fo(KeyValuePair<string, object> x, KeyValuePair<string, object> y) { return x.Key.CompareTo(y.Key); }
