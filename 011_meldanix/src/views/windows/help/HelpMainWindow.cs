@@ -227,7 +227,7 @@ namespace meldanix.views.windows.help
             AddCategoryImages(categoryNode);
             helpTreeNode.ImageKey = categoryNode.key();
             helpTreeNode.SelectedImageKey = categoryNode.key();
-            foreach (Module module in meldanix.models.categorizer.CategorizerUtility.GetListOfModulesPerCategory(categoryNode))
+            foreach (Module module in Enumerable.Range(0, (int)categoryNode.ModuleCount()).Select(i => categoryNode.ModuleAtIndex((uint)i)))
             {
                 helpTreeNode.Nodes.Add(GetModuleCategoryNode(module));
             }
