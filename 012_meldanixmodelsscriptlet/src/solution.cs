@@ -175,6 +175,14 @@ namespace meldanix.models.scriptlet.views
             }
 
             /// <summary>
+            /// Starts a fresh history at the script, as above, on a page with no name.
+            /// </summary>
+            public View(ViewableScriptlet script, string args, string templateName)
+            : this(script, "", templateName, args)
+            {
+            }
+
+            /// <summary>
             /// Resumes from the existing history top; throws when that scriptlet is no longer
             /// loaded.
             /// </summary>
