@@ -647,7 +647,7 @@ namespace meldanix.controllers
 
         public void RestoreFocusToMainWindow()
         {
-            mainWindow.Select();
+            mainWindow.AsForm().Select();
         }
 
         /// <summary>
@@ -1882,6 +1882,7 @@ namespace meldanix.controllers
         private void CreateUI()
         {
             //Window 1, load the main graphical interface. . .
+            CreateMainWindow();
             ResetViews();
 
             // Set the window visible first time it opens
