@@ -12,7 +12,10 @@ namespace meldanix.models.alerts
         /// </summary>
         [Flags]
         public enum ScripletCategoryType { None = 0, Health = 1, Security = 2, All = 3 };
-        public enum ScriptletCategoryColor { red, yellow, green, gray }
+        /// <summary>
+        /// noinfo: no result reported yet (healthcolor only).
+        /// </summary>
+        public enum ScriptletCategoryColor { red, yellow, green, gray, noinfo }
         public delegate void OnScripletChange(ScriptletCategoryColor color);
         #endregion Enums & Delegates
 
@@ -111,6 +114,14 @@ namespace meldanix.models.alerts
                 UpdateAll(overAll);
             }
 
+        }
+
+        /// <summary>
+        /// The colour of the health results, noinfo while none is reported.
+        /// </summary>
+        public ScriptletCategoryColor healthcolor
+        {
+            get { return dictHealth.Count == 0 ? ScriptletCategoryColor.noinfo : GetColor(dictHealth); }
         }
 
         Dictionary<string, ScriptletCategoryResult> dictHealth = new Dictionary<string, ScriptletCategoryResult>();

@@ -39,6 +39,18 @@ namespace meldanix.models.datetime
             return d.ToString();
         }
 
+        /// <summary>The first moment of the current month, in local time.</summary>
+        public static DateTime StartDateTimeOfCurrentMonth()
+        {
+            return new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
+        }
+
+        /// <summary>The last moment (one tick before the next month) of the current month.</summary>
+        public static DateTime EndDateTimeOfCurrentMonth()
+        {
+            return StartDateTimeOfCurrentMonth().AddMonths(1).AddTicks(-1);
+        }
+
         /// <summary>
         /// Converts System.DateTime to asapi.DateTime object.
         /// </summary>

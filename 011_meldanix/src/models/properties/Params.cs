@@ -8,6 +8,9 @@ namespace meldanix.models.properties
     /// </summary>
     internal class Params : Dictionary<String, String>
     {
+        /// <summary>The parameter of a localized string that stands for a description.</summary>
+        public const String PARAM_DESCRIPTION = "%description";
+
         public Params()
         {
         }

@@ -88,7 +88,7 @@ namespace meldanix.views.pages.testing.scriptresult
 			exitLinkImage.Image = ImageManager.GetImage32(ApplicationUIComponent.RESULT_PAGE_EXIT_ICON.ImageKey);
 
 			// Hide "previous page" link when there is no previous page to return to.
-			if (MainController.Instance.CommandLineManager.HasGivenOption(CommandLineManager.HARDWARE_SELECTION_OPTION))
+			if (MainController.Instance.CommandLineManager.HasGivenOption(Localization.CMD_DEVICE))
 			{
 				previousPageLink.Visible = previousPageLinkImage.Visible = false;
 			}
