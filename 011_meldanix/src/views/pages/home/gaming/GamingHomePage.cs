@@ -76,7 +76,7 @@ namespace meldanix.views.pages.home.gaming
 			sectionTable.ColumnCount = 3;
 
 			sectionTable.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
-			Image sectionImage = bs.dsz(imageName, 16, 16);
+			Image sectionImage = meldanix.models.properties.ImageManager.GetImage16(imageName);
 
 			PictureBox sectionImagePict = new PictureBox();
 			sectionImagePict.Image = sectionImage;

@@ -55,7 +55,7 @@ namespace meldanix.views.windows.dialogs.carecenter
 			sliceNameHeader.Text				= bs.Name();
 			sliceColor.Text						= bs.Color();
 			okButton.Text						= bs.OK();
-			cancelButton.Text					= bs.Cancel();
+			cancelButton.Text					= bs.Cancel;
 			this.colorButton.Image				= ImageManager.GetImage16(bs.ColorChoose());
 			#endregion
 		}
