@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
+using System.Linq;
 using
 System.Windows.Forms;
 using asapi;
@@ -12,6 +13,7 @@ using meldanix.controllers.actions.testing;
 using meldanix.controllers.actions.utility;
 using meldanix.helpers.externalinterfaces;
 using meldanix.models.alerts;
+using meldanix.models.categorizer;
 using meldanix.models.externaltools;
 using meldanix.models.properties;
 using meldanix.models.script;
@@ -97,12 +99,12 @@ namespace meldanix.views.panels
 		{
 			// Categories are added before the UI elements, so they always appear first in the
 			// top-down flow.
-			var categoryNodes = MainController.Instance.AppSettings.PanelSettings.LinkPanelCategoryNodes;
+			var categoryNodes = CategorizerUtility.GetListOfTopLevelNodes().OfType<CategoryNode>();
 			foreach (var categoryNode in categoryNodes)
 			{
 				AddCategoryNode(categoryNode, useImages);
 			}
-			var uiElementNodes = MainController.Instance.AppSettings.PanelSettings.LinkPanelUIElementNodes;
+			var uiElementNodes = CategorizerUtility.GetListOfTopLevelNodes().OfType<UIElementNode>();
 			foreach (var uiElementNode in uiElementNodes)
 			{
 				AddUIElementNode(uiElementNode, useImages);

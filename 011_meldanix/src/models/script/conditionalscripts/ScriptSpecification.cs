@@ -22,6 +22,30 @@ namespace meldanix.models.script.conditionalscripts
         public List<IScriptSpecificationElement> Children = new List<IScriptSpecificationElement>();
 
         /// <summary>
+        /// True when a script of the specification, in any of its groups, has tests for the
+        /// devices found.
+        /// </summary>
+        public bool HasEnumeratedTests
+        {
+            get { return HasTests(Children); }
+        }
+
+        private static bool HasTests(List<IScriptSpecificationElement> elements)
+        {
+            foreach (IScriptSpecificationElement element in elements)
+            {
+                ScriptContainer container = element as ScriptContainer;
+                ScriptGroup group = element as ScriptGroup;
+                if ((container != null && container.Script != null && container.Script.testRunSpecCount() > 0)
+                    || (group != null && HasTests(group.Children)))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
         /// A copy with its own list of children, so a caller's changes leave this one as it is.
         /// </summary>
         public ScriptSpecification Clone()
