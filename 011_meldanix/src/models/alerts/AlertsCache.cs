@@ -94,6 +94,8 @@ namespace meldanix.models.alerts
         public void RegisterCheckResult(CheckResultInterface newResult)
         {
             // The cast throws InvalidCastException for any implementation other than CheckResult.
+            // The result is filed under the category of the scriptlet it checks.
+            ((CheckResult)newResult).ScriptletLocation = DiscoverScriptletLocation(((CheckResult)newResult).Scriptlet);
             checkResults.Add((CheckResult)newResult);
 
             // notify listeners
@@ -101,6 +103,12 @@ namespace meldanix.models.alerts
             {
                 OnAlertsChanged();
             }
+        }
+
+        /// <summary>The check results registered, in order.</summary>
+        public List<CheckResult> CheckResults
+        {
+            get { return checkResults; }
         }
 
         /*

@@ -68,7 +68,7 @@ namespace meldanix.views.panels.carecenter
         void UpdateLabelColors()
         {
             int checkResultIssueCount = 0;
-            foreach (CheckResult cr in MainController.Instance.ScriptletLoader.CheckResults)
+            foreach (CheckResult cr in meldanix.models.alerts.AlertsCache.Instance.CheckResults)
             {
                 if (cr.ScriptletLocation == Category.HealthActionItem)
                 {
@@ -78,7 +78,7 @@ namespace meldanix.views.panels.carecenter
             systemHealthProblems = checkResultIssueCount;
 
             checkResultIssueCount = 0;
-            foreach (CheckResult cr in MainController.Instance.ScriptletLoader.CheckResults)
+            foreach (CheckResult cr in meldanix.models.alerts.AlertsCache.Instance.CheckResults)
             {
                 if (cr.ScriptletLocation == Category.SecurityActionItem)
                 {
