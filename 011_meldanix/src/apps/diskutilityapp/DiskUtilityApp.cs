@@ -1276,7 +1276,7 @@ namespace meldanix.apps.diskutilityapp
                 LinearGradientBrush buttonColor;
 
                 buttonColor = new LinearGradientBrush(e.Bounds, Color.White, 
-                    Color.FromArgb(AppSetting.LV_ITEM_BACK_COLOR.Red, AppSetting.LV_ITEM_BACK_COLOR.Green, AppSetting.LV_ITEM_BACK_COLOR.Blue),
+                    Color.FromArgb(AppSetting.LV_ITEM_BACK_COLOR.R, AppSetting.LV_ITEM_BACK_COLOR.G, AppSetting.LV_ITEM_BACK_COLOR.B),
                     linGradMode);
 
                 // The gradient is painted first and the text drawn on top. Unselected items use

@@ -14,6 +14,10 @@ namespace meldanix.apps.diskutilityapp
         // Accessors that callers use and no other part of bs holds: the same shape, over an
         // empty range (offset 0, count 0).
         internal static string dss() { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); }
+        internal static string wb() { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); }
+        internal static string uc() { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); }
+        internal static string tc() { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); }
+        internal static string sb() { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); }
         internal static string aaa() { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); }
         internal static string aab() { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); }
         internal static string aac() { return ((Encoding) kw).GetString((byte[]) kv, 0, 0); }

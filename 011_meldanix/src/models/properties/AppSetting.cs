@@ -290,6 +290,10 @@ namespace meldanix.models.properties
 		public static AppSetting		SEND_FEEDBACK_URL { get { return new AppSetting(bs.rs()); } }
 		public static AppSetting		SUPPORT_URL { get { return new AppSetting(bs.rr()); } }
 		public static AppSetting		SYSINFO_SHOW_FEEDBACK_ON_HEADER { get { return new AppSetting(bs.rq()); } }
+		public static AppSetting		SOLUTIONS_PAGE_HTML { get { return new AppSetting(bs.wb()); } }
+		public static String			CARECENTER_REGISTRY_PATH { get { return new AppSetting(bs.uc()).StringValue; } }
+		public static String			DIAGNOSE_TOOL_EXECUTABLE { get { return new AppSetting(bs.tc()).StringValue; } }
+		public static Color				LV_ITEM_BACK_COLOR { get { return new AppSetting(bs.sb()).ColorValue; } }
 		
 		/// <summary>
 		/// Unlike the other settings, a missing key yields an empty string here instead of an

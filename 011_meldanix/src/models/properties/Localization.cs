@@ -395,6 +395,22 @@ namespace meldanix.models.properties
             Init();
         }
 
+        /// <summary>
+        /// Sets the texts of the localizer's control's children again in the current language,
+        /// where a text is a key of the resource; other texts stay. Their own children follow
+        /// only when recursive is true.
+        /// </summary>
+        public static void SetObjectLanguage(Localizer localizer, bool recursive)
+        {
+            foreach (System.Windows.Forms.Control control in localizer.Target.Controls)
+            {
+                if (StringExists(control.Text))
+                    control.Text = GetString(control.Text);
+                if (recursive)
+                    SetObjectLanguage(new Localizer(control), true);
+            }
+        }
+
         public static string GetLanguage()
         {
             AsapiLocale loc = asapicsharp.locale();

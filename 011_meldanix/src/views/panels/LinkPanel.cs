@@ -507,7 +507,7 @@ namespace meldanix.views.panels
 				// launch recommended solutions page
 				MainController.Instance.ActionManager.Execute(
 					new ShowSolutionsLinkPage(
-						AppSetting.SOLUTIONS_PAGE_HTML.TransformedHtml));
+						AppSetting.SOLUTIONS_PAGE_HTML.StringValue));
 			}
 			else if (commandName == Properties.FlyoutActionsGroup.kAlerts)
 			{

@@ -382,8 +382,9 @@ namespace meldanix.views.pages.home
 #endif
         private void reloadButton_Click(object sender, EventArgs e)
         {
-            LogPage logPage = (LogPage)MainController.Instance.MainView.UC_Log;
-            logPage.ForceReload(sender, e);
+            // The log view is the error report form, which reads the log files again each time it
+            // is built.
+            MainController.Instance.ActionManager.Execute(new meldanix.controllers.actions.utility.ShowErrorReportForm());
         }
     }
 }

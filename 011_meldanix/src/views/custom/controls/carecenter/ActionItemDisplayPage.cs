@@ -51,14 +51,14 @@ namespace meldanix.views.custom.controls.carecenter
                 MainController.Instance.EnableNavigation(true);
             });
             
-            requirements_.Add(ScriptletLoader.RANDOMIZER);
-            requirements_.Add(Category.SCRIPTLET_CONTENT);
+            requirements_.Add(ScriptletId.OFFERS);
+            requirements_.Add(ScriptletId.OFFERS);
 
             // requirements_ must exist before these loads start, because their callback uses it
             // and may run before this constructor returns. Both loads share that callback, so
-            // SCRIPTLET_CONTENT is completed once per load.
+            // OFFERS is added and completed once per load.
             loader.LoadCategory(category, OnActionItemLoadComplete);
-            loader.LoadCategory(Category.NONE, OnActionItemLoadComplete);
+            loader.LoadCategory(Category.Offer, OnActionItemLoadComplete);
         }
 
         public ActionItemDisplayPage(Category category, DisplayStyle preferredStyle)
@@ -104,7 +104,7 @@ namespace meldanix.views.custom.controls.carecenter
         }
 
         /// <summary>
-        /// An empty list still completes SCRIPTLET_CONTENT.
+        /// An empty list still completes OFFERS.
         /// </summary>
         private void OnActionItemLoadComplete(List<ViewableScriptlet> scripts)
         {
@@ -113,7 +113,7 @@ namespace meldanix.views.custom.controls.carecenter
                 // Every loaded item is shown as an offer, whatever preferredStyle was passed.
                 script.Scriptlet.Style = DisplayStyle.Offer;
             }
-            requirements_.Complete(Category.SCRIPTLET_CONTENT);
+            requirements_.Complete(ScriptletId.OFFERS);
         }
     }
     #endregion
