@@ -9,6 +9,7 @@ using meldanix.models.alerts;
 using meldanix.models.properties;
 using meldanix.models.properties.commandline;
 using meldanix.models.scriptlet;
+using meldanix.models.taskscheduler;
 using Xunit;
 
 namespace meldanix.tests.MeldanixStart
@@ -136,6 +137,34 @@ namespace meldanix.tests.MeldanixStart
             finally
             {
                 Environment.CurrentDirectory = startFolder;
+            }
+        }
+
+        // Scheduled-task configure and teardown: the task that ConfigureScheduledTasks creates
+        // when it is missing and TearDownScheduledTasks deletes, through MeldanixTask.
+        [Fact]
+        public void ScheduledTaskIsCreatedOnceFoundByNameAndDeleted()
+        {
+            Environment.SetEnvironmentVariable("TASKS_DIR", Path.Combine(root, "Tasks"));
+            try
+            {
+                using (var task = new MeldanixTask("Nightly", "/usr/bin/meldanix", "-scan", root))
+                {
+                    Assert.False(task.Exists());
+                    Assert.True(task.CreateNew(System.DateTime.Now.AddHours(1), MeldanixTask.TaskFrequency.Daily, MeldanixTask.TaskFeatures.None));
+                    Assert.False(task.CreateNew(System.DateTime.Now, MeldanixTask.TaskFrequency.Daily, MeldanixTask.TaskFeatures.None));
+                }
+                using (MeldanixTask found = MeldanixTask.GetTaskFromName("Nightly"))
+                {
+                    Assert.Equal("-scan", found.Arguments);
+                    Assert.True(found.NextRun > System.DateTime.Now);
+                    Assert.True(found.Delete());
+                    Assert.False(found.Exists());
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TASKS_DIR", null);
             }
         }
 
