@@ -37,11 +37,11 @@ namespace meldanix.controllers
 
             PingLoggingServer();
 
-            Category[] categories = { Category.Message, Category.Information };
-            numberOfScripletCategoriesRemaining_ = AppSetting.LOAD_SCRIPTLETS_ENABLED.BoolValue ? categories.Length : 0;
+            Category[] categories = AppSetting.LOAD_SCRIPTLETS_ENABLED.BoolValue ? new Category[] { Category.Message, Category.Information } : new Category[0];
+            numberOfScripletCategoriesRemaining_ = categories.Length;
             scriptletLoadingStarted_ = true;
             RegisterAllScriptletLoadingComplete(Localization.StringID_ControllerSetBackgroundTasksSource, StartBackgroundTasks);
-            for (int i = 0; i < numberOfScripletCategoriesRemaining_; i++)
+            for (int i = 0; i < categories.Length; i++)
             {
                 ScriptletLoader.LoadCategory(categories[i], OnScriptletLoadComplete);
             }
