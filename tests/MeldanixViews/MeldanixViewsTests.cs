@@ -1,0 +1,114 @@
+using System;
+using System.Drawing;
+using Xunit;
+
+namespace meldanix.tests.MeldanixViews
+{
+    // Views of 011 that run without the hidden string table, shown in a window under Xvfb and
+    // filled with the test's own data, as the disk utility fills them after a scan. The test
+    // project holds no System.Windows.Forms reference, so the controls are reached as dynamic.
+    public class MeldanixViewsTests
+    {
+        static Type Forms(string name)
+        {
+            return Type.GetType("System.Windows.Forms." + name + ", System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089", true);
+        }
+
+        static object Enum(string type, string value) { return System.Enum.Parse(Forms(type), value); }
+
+        static dynamic New(Type type, params object[] args) { return Activator.CreateInstance(type, args); }
+
+        static dynamic ShowForm(dynamic control, Size size)
+        {
+            dynamic form = New(Forms("Form"));
+            form.ClientSize = size;
+            control.Dock = (dynamic)Enum("DockStyle", "Fill");
+            form.Controls.Add(control);
+            form.Show();
+            return form;
+        }
+
+        static void DoEvents() { Forms("Application").GetMethod("DoEvents").Invoke(null, null); }
+
+        // Disk utility pie: one slice a value, its angle in proportion to the value, drawn in
+        // its colour from InitialAngle (clockwise from the x axis).
+        [Fact]
+        public void PieChartDrawsOneSliceAValueInProportionAndColour()
+        {
+            dynamic pie = New(typeof(meldanix.controllers.MainController).Assembly.GetType("System.Drawing.PieChart.PieChartControl"));
+            dynamic form = ShowForm(pie, new Size(200, 200));
+            try
+            {
+                pie.Values = new decimal[] { 1, 3 };
+                pie.Colors = new[] { Color.Red, Color.Blue };
+                pie.InitialAngle = 0f;
+                DoEvents();
+
+                float[][] angles = pie.SliceAngles();
+                Assert.Equal(90f, angles[0][1], 3);
+                Assert.Equal(270f, angles[1][1], 3);
+                int width = pie.DBPanel.Width, height = pie.DBPanel.Height;
+                using (var bitmap = new Bitmap(width, height))
+                {
+                    pie.DBPanel.DrawToBitmap(bitmap, new Rectangle(0, 0, width, height));
+                    int cx = width / 2, cy = height / 2;
+                    Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(cx + 30, cy + 30).ToArgb());
+                    Assert.Equal(Color.Blue.ToArgb(), bitmap.GetPixel(cx - 30, cy - 30).ToArgb());
+                    Assert.Equal(Color.Blue.ToArgb(), bitmap.GetPixel(cx - 30, cy + 30).ToArgb());
+                }
+                Assert.Equal(0, (int)pie.SliceAt(new Point(width / 2 + 30, height / 2 + 30)));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        // Disk utility file list: its ListViewColumnSorter orders the rows by the clicked
+        // column, sizes such as "1.5 MB" by their byte value, a second click reversing the order.
+        [Fact]
+        public void FileListSortsSizesByByteValueAndTextAlphabetically()
+        {
+            dynamic list = New(Forms("ListView"));
+            list.View = (dynamic)Enum("View", "Details");
+            list.Columns.Add("File");
+            list.Columns.Add("Size");
+            dynamic sorter = new ListViewColumnSorter();
+            list.ListViewItemSorter = sorter;
+            dynamic form = ShowForm(list, new Size(300, 200));
+            try
+            {
+                foreach (var row in new[] { new[] { "b.iso", "1.5 MB" }, new[] { "c.txt", "900 B" }, new[] { "a.doc", "2 KB" } })
+                    list.Items.Add(New(Forms("ListViewItem"), new object[] { row }));
+
+                sorter.SortColumn = 1;
+                sorter.Order = (dynamic)Enum("SortOrder", "Ascending");
+                sorter.sortSettings = ListViewColumnSorter.COLUMN_SORT_SIZE_INC;
+                list.Sort();
+                Assert.Equal(new[] { "c.txt", "a.doc", "b.iso" }, Names(list));
+
+                sorter.Order = (dynamic)Enum("SortOrder", "Descending");
+                sorter.sortSettings = ListViewColumnSorter.COLUMN_SORT_SIZE_DEC;
+                list.Sort();
+                Assert.Equal(new[] { "b.iso", "a.doc", "c.txt" }, Names(list));
+
+                sorter.SortColumn = 0;
+                sorter.Order = (dynamic)Enum("SortOrder", "Ascending");
+                sorter.sortSettings = ListViewColumnSorter.COLUMN_SORT_NONE;
+                list.Sort();
+                Assert.Equal(new[] { "a.doc", "b.iso", "c.txt" }, Names(list));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        static string[] Names(dynamic list)
+        {
+            var names = new string[(int)list.Items.Count];
+            for (int i = 0; i < names.Length; i++) names[i] = list.Items[i].Text;
+            return names;
+        }
+    }
+}
