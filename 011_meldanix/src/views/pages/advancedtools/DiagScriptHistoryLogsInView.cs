@@ -73,19 +73,7 @@ namespace meldanix.views.pages.advancedtools
 
         public void UpdateLogs(asapi.EventDataStore eventDataStore, asapi.DateTime startingDate, asapi.DateTime endDate, ScanReportTimelineState state, Dictionary<string, int> daysConvertor)
         {
-            HistoryLogsInView.ForEachDay(daysConvertor, (day, from, to) =>
-            {
-                ScriptLogList logs = scriptName == null ? eventDataStore.scriptResults(from, to, appRunType) : eventDataStore.scriptResults(from, to, appRunType, scriptName);
-                for (uint i = 0; i < logs.size(); i++)
-                {
-                    ScriptLog log = logs.get(i);
-                    if (log.name() != scriptNameToExclude)
-                    {
-                        scriptLogs[day].Add(log);
-                        HistoryLogsInView.MarkDay(state, timelineCategory, day, HistoryLogsInView.DayStateOf(log.result()));
-                    }
-                }
-            });
+            HistoryLogsInView.ReadScriptLogs(eventDataStore, appRunType, scriptName, scriptNameToExclude, scriptLogs, state, timelineCategory, daysConvertor);
         }
 
         public string AddDataToHtmlHandler(AllCategoriesHTMLHandler htmlHandler, int dayZeroBased, bool expanded)

@@ -92,18 +92,9 @@ namespace meldanix.views.pages.advancedtools
 
         public void UpdateLogs(asapi.EventDataStore eventDataStore, asapi.DateTime startingDate, asapi.DateTime endDate, ScanReportTimelineState state, Dictionary<string, int> daysConvertor)
         {
+            HistoryLogsInView.ReadScriptLogs(eventDataStore, appRunType, scriptName, scriptNameToExclude, scriptLogs, state, timelineCategory, daysConvertor);
             HistoryLogsInView.ForEachDay(daysConvertor, (day, from, to) =>
             {
-                ScriptLogList logs = scriptName == null ? eventDataStore.scriptResults(from, to, appRunType) : eventDataStore.scriptResults(from, to, appRunType, scriptName);
-                for (uint i = 0; i < logs.size(); i++)
-                {
-                    ScriptLog log = logs.get(i);
-                    if (log.name() != scriptNameToExclude)
-                    {
-                        scriptLogs[day].Add(log);
-                        HistoryLogsInView.MarkDay(state, timelineCategory, day, HistoryLogsInView.DayStateOf(log.result()));
-                    }
-                }
                 ProfilerDiffLogList diffs = profilerFilter == null ? eventDataStore.profilerDiffs(from, to) : eventDataStore.profilerDiffs(from, to, profilerFilter);
                 for (uint i = 0; i < diffs.size(); i++)
                 {

@@ -115,6 +115,28 @@ namespace meldanix.views.pages.advancedtools
         }
 
         /// <summary>
+        /// Files each day's script runs (of scriptName, or of all scripts when it is null; never
+        /// scriptNameToExclude) under that day, and marks the day by their results.
+        /// </summary>
+        internal static void ReadScriptLogs(asapi.EventDataStore eventDataStore, ApplicationRunType appRunType, string scriptName, string scriptNameToExclude,
+            List<ScriptLog>[] scriptLogs, ScanReportTimelineState state, ScanReportTimeline.Category timelineCategory, Dictionary<string, int> daysConvertor)
+        {
+            HistoryLogsInView.ForEachDay(daysConvertor, (day, from, to) =>
+            {
+                ScriptLogList logs = scriptName == null ? eventDataStore.scriptResults(from, to, appRunType) : eventDataStore.scriptResults(from, to, appRunType, scriptName);
+                for (uint i = 0; i < logs.size(); i++)
+                {
+                    ScriptLog log = logs.get(i);
+                    if (log.name() != scriptNameToExclude)
+                    {
+                        scriptLogs[day].Add(log);
+                        HistoryLogsInView.MarkDay(state, timelineCategory, day, HistoryLogsInView.DayStateOf(log.result()));
+                    }
+                }
+            });
+        }
+
+        /// <summary>
         /// Raises a day's state in a category to dayState; the graver state (the later in
         /// DayState) stays.
         /// </summary>
