@@ -1882,8 +1882,10 @@ namespace meldanix.controllers
         private void CreateUI()
         {
             //Window 1, load the main graphical interface. . .
-            CreateMainWindow();
             ResetViews();
+            // Created after ResetViews, which returns while there is no window: the views read the
+            // link panel categorizer, so they are built once the enumeration has refreshed it.
+            CreateMainWindow();
 
             // Set the window visible first time it opens
             ((Form)(mainWindow)).WindowState = FormWindowState.Maximized;

@@ -201,6 +201,8 @@ namespace meldanix.models.engine
 
             SetCustomizations();
 
+            machineEnumeratedState = EnumerationState.ENUMERATED_STATE;
+
             if (onChange != null)
             {
                 // Listeners receive the state as it stands after the device lists are rebuilt.
