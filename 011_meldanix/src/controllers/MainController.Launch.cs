@@ -26,10 +26,10 @@ namespace meldanix.controllers
         }
 
         /// <summary>
-        /// Runs on the main window's first Load: the mini system information launch (which ends the
-        /// process), the launch ping, the scriptlets (the background tasks start once all of them
-        /// are loaded), the offers, a start-up script from the command line, and the settings page
-        /// when the background start-up dialog asked for it.
+        /// Runs once the main window's message loop starts: the mini system information launch
+        /// (which ends the process), the launch ping, the scriptlets (the background tasks start once
+        /// all of them are loaded), the offers, a start-up script from the command line, and the
+        /// settings page when the background start-up dialog asked for it.
         /// </summary>
         private void PostUILaunchProcesses()
         {

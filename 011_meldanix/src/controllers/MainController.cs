@@ -1975,12 +1975,9 @@ namespace meldanix.controllers
 
         private void LaunchUI()
         {
-            // Attached before Application.Run, so PostUILaunchProcesses runs when the form first
-            // loads.
-            mainWindow.Load += delegate (object sender, EventArgs e)
-            {
-                PostUILaunchProcesses();
-            };
+            // The form loaded when CreateUI made it visible, so PostUILaunchProcesses is queued to
+            // run once Application.Run pumps the form's messages.
+            mainWindow.AsForm().BeginInvoke(new MethodInvoker(PostUILaunchProcesses));
 
             // initialize simulator window and launch UI
             if (CommandLineManager.HasGivenOption(Localization.COMMAND_SIMULATOR))
