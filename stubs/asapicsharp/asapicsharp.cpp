@@ -34,6 +34,8 @@ EXPORT void SWIGRegisterExceptionCallbacks_asapicsharp(ExceptionCallback applica
 
 static MeldanixString* str(const std::string& s) { return meldanix_string(s); }
 static std::string u8(const char16_t* w) { return utf8_of(w); }
+// A path from the C# code, with Windows backslashes as separators.
+static std::string path(const char16_t* w) { std::string p = u8(w); std::replace(p.begin(), p.end(), '\\', '/'); return p; }
 
 // --- Director objects: the C# observers hand over one function pointer per overridden method.
 typedef void (*Cb1)(void*);
@@ -285,11 +287,11 @@ EXPORT void CSharp_AuthenticationObserver_director_connect(AuthenticationObserve
     o->cb[0] = a; o->cb[1] = b; o->cb[2] = c;
 }
 
-EXPORT Bool CSharp_changeCurrentDirectory(const char16_t* dir) { return chdir(u8(dir).c_str()) == 0; }
+EXPORT Bool CSharp_changeCurrentDirectory(const char16_t* dir) { return chdir(path(dir).c_str()) == 0; }
 EXPORT void CSharp_setSeparateProcess(Bool b) { separateProcess = b; }
 EXPORT void CSharp_enableLogging__SWIG_1(Bool on) { loggingOn = on; }
-EXPORT void CSharp_openConnection__SWIG_0(const char16_t* homePath, Bool) { openConnection(u8(homePath)); }
-EXPORT void CSharp_openConnection__SWIG_1(const char16_t* homePath) { openConnection(u8(homePath)); }
+EXPORT void CSharp_openConnection__SWIG_0(const char16_t* homePath, Bool) { openConnection(path(homePath)); }
+EXPORT void CSharp_openConnection__SWIG_1(const char16_t* homePath) { openConnection(path(homePath)); }
 EXPORT void CSharp_openConnection__SWIG_2() { openConnection(""); }
 EXPORT void CSharp_openConnectionAndEnumerate__SWIG_0(Capability* c, Bool, Bool, const char16_t*, Bool) { enumerate(c); }
 EXPORT void CSharp_openConnectionAndEnumerate__SWIG_1(Capability* c, Bool, Bool, const char16_t*) { enumerate(c); }
@@ -621,9 +623,9 @@ EXPORT void* CSharp_new_Script__SWIG_0() { return new Script(); }
 EXPORT void CSharp_delete_Script(Script* s) { delete s; }
 EXPORT void CSharp_Script_loadFromString(Script* s, const char16_t* xml) { load(s, u8(xml)); }
 EXPORT void CSharp_Script_loadFromFile(Script* s, const char16_t* file) {
-    std::ifstream f(u8(file));
+    std::ifstream f(path(file));
     if (!f) { applicationException(("Cannot read the script file " + u8(file)).c_str()); return; }
-    load(s, readFile(u8(file)));
+    load(s, readFile(path(file)));
 }
 EXPORT void CSharp_Script_append(Script* s, TestRunSpec* spec) { s->specs.push_back(new TestRunSpec(*spec)); }
 EXPORT void CSharp_Script_registerScriptObserver(Script* s, ScriptObserver* o) { s->scriptObservers.push_back(o); }
