@@ -23,10 +23,10 @@ namespace meldanix.apps.diskutilityapp
         public const long MASSIVE_MINIMUM_SPACE = 500L * 1024 * 1024 * 1024;
         public const long GIANT_MINIMUM_SPACE = 1024L * 1024 * 1024 * 1024;
 
-        public const string FILETYPE_DOCUMENT = "Document";
+        public const string FILETYPE_DOCUMENT = Local.DRIVESPACE_CAT_DOCS;
         public const string FILETYPE_MUSIC = "Music";
-        public const string FILETYPE_MOVIE = "Movie";
-        public const string FILETYPE_IMAGE = "Image";
+        public const string FILETYPE_MOVIE = Local.DRIVESPACE_CAT_VIDEO;
+        public const string FILETYPE_IMAGE = Local.DRIVESPACE_CAT_PICTURES;
         public const string FILETYPE_UNACCESSED = "Unaccessed";
         public const string FILETYPE_OTHERS = "Others";
     }

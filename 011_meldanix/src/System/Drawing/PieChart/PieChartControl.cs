@@ -19,7 +19,7 @@ namespace System.Drawing.PieChart
     /// share of the sum, coloured from Colors, pulled out from the centre by its Displacements
     /// entry (a fraction of the radius), named by Texts and explained by ToolTips under the mouse.
     /// InitialAngle turns the whole pie; zooming scales it. A click selects the slice under the
-    /// mouse, which is then drawn lighter.
+    /// mouse, which is then drawn lighter, and lists its category's files in the owner.
     /// </summary>
     public class PieChartControl : Panel
     {
@@ -31,7 +31,7 @@ namespace System.Drawing.PieChart
         public List<PiePlot> pieList = new List<PiePlot>();
 
         /// <summary>The owning window.</summary>
-        public Control myParent;
+        public meldanix.apps.diskutilityapp.DiskUtilityApp myParent;
 
         /// <summary>The owner's image manager for DBPanel; the pie does not use it.</summary>
         public object svman;
@@ -123,10 +123,12 @@ namespace System.Drawing.PieChart
             RefreshPie();
         }
 
-        /// <summary>Selects the slice under the mouse, or none.</summary>
+        /// <summary>Selects the slice under the mouse, or none; a slice's text is its category.</summary>
         public new void OnMouseClick(MouseEventArgs e)
         {
             selectedIndex = SliceAt(e.Location);
+            if (selectedIndex >= 0)
+                myParent.UpdateListView(texts[selectedIndex]);
             RefreshPie();
             base.OnMouseClick(e);
         }

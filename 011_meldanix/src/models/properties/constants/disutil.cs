@@ -5,7 +5,7 @@ namespace meldanix.apps.diskutilityapp
     /// </summary>
     static class disutil
     {
-        public const string hasCommandLine = "--has";
+        public const string hasCommandLine = meldanix.models.properties.Localization.CMD_DEVICE;
         public const string sysinfoCommandLine = "--sysinfo";
         public const string sbCommandLine = "--sandbox";
         public const string testWindowCommandLine = "--testwindow";
