@@ -10,6 +10,12 @@ namespace libPowerShell
         /// </summary>
         public const int ERROR_ALREADY_EXISTS = 183;     // Winerror
 
+        /// <summary>
+        /// The name of the mutex that marks a running audio troubleshooter; the main program (011)
+        /// checks for it at start.
+        /// </summary>
+        public const string TROUBLESHOOTER_MUTEX = @"PelviMex_Audio_Troubleshooter_MUTEX";
+
         [DllImport("kernel32.dll")]
         static extern IntPtr CreateMutex(IntPtr attributes, bool initialOwner, string name);
         
@@ -31,7 +37,7 @@ namespace libPowerShell
             try
             {
 
-                hMutex = CreateMutex(IntPtr.Zero, true, @"PelviMex_Audio_Troubleshooter_MUTEX");
+                hMutex = CreateMutex(IntPtr.Zero, true, TROUBLESHOOTER_MUTEX);
 
                 Int32 rc = GetLastError();
 

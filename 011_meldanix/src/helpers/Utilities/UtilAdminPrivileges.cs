@@ -16,11 +16,6 @@ namespace meldanix.helpers.Utilities
         private static readonly ILog LOG = LogManager.GetLogger(typeof(UtilAdminPrivileges));
 
         /// <summary>
-        /// The named mutex the audio troubleshooter (libPowerShell) holds while it runs.
-        /// </summary>
-        private const string TROUBLESHOOTER_MUTEX = @"PelviMex_Audio_Troubleshooter_MUTEX";
-
-        /// <summary>
         /// Without administrator rights, shows the pre-authentication string of messageKey and,
         /// when exit is set, ends the program.
         /// </summary>
@@ -45,7 +40,7 @@ namespace meldanix.helpers.Utilities
         public static void VerifyTroubleshooterNotRunning()
         {
             Mutex mutex;
-            if (Mutex.TryOpenExisting(TROUBLESHOOTER_MUTEX, out mutex))
+            if (Mutex.TryOpenExisting(libPowerShell.win32Wrapper.TROUBLESHOOTER_MUTEX, out mutex))
             {
                 mutex.Close();
                 LOG.Error("The troubleshooter is running: exiting.");
