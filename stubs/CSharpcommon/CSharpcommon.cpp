@@ -2,6 +2,7 @@
 // library can't be had. Only the entry points that runnable jobs reach have bodies; Mono binds an
 // entry point at its first call.
 #include "meldanixstring.h"
+#include "swigexceptions.h"
 #include <cstdint>
 #include <cstdlib>
 #include <ctime>
@@ -9,42 +10,7 @@
 #include <sys/time.h>
 #include <sys/utsname.h>
 
-#define EXPORT extern "C" __attribute__((visibility("default")))
-
-// --- SWIG pending-exception callbacks: the C# helper (CSharpcommonPINVOKE.SWIGExceptionHelper)
-// hands them over from its static constructor; native code calls one to leave a pending exception.
-typedef void (*ExceptionCallback)(const char* message);
-typedef void (*ArgumentExceptionCallback)(const char* message, const char* paramName);
-
-enum { ApplicationException, ArithmeticException, DivideByZeroException, IndexOutOfRangeException,
-       InvalidCastException, InvalidOperationException, IOException, NullReferenceException,
-       OutOfMemoryException, OverflowException, SystemException, ExceptionCount };
-enum { ArgumentException, ArgumentNullException, ArgumentOutOfRangeException, ArgumentCount };
-
-static ExceptionCallback exceptionCallbacks[ExceptionCount];
-static ArgumentExceptionCallback argumentCallbacks[ArgumentCount];
-
-EXPORT void SWIGRegisterExceptionCallbacks_CSharpcommon(
-    ExceptionCallback application, ExceptionCallback arithmetic, ExceptionCallback divideByZero,
-    ExceptionCallback indexOutOfRange, ExceptionCallback invalidCast, ExceptionCallback invalidOperation,
-    ExceptionCallback io, ExceptionCallback nullReference, ExceptionCallback outOfMemory,
-    ExceptionCallback overflow, ExceptionCallback system) {
-    ExceptionCallback all[ExceptionCount] = { application, arithmetic, divideByZero, indexOutOfRange,
-        invalidCast, invalidOperation, io, nullReference, outOfMemory, overflow, system };
-    for (int i = 0; i < ExceptionCount; ++i) exceptionCallbacks[i] = all[i];
-}
-
-EXPORT void SWIGRegisterExceptionArgumentCallbacks_CSharpcommon(
-    ArgumentExceptionCallback argument, ArgumentExceptionCallback argumentNull,
-    ArgumentExceptionCallback argumentOutOfRange) {
-    argumentCallbacks[ArgumentException] = argument;
-    argumentCallbacks[ArgumentNullException] = argumentNull;
-    argumentCallbacks[ArgumentOutOfRangeException] = argumentOutOfRange;
-}
-
-static void setPendingArgument(int code, const char* message, const char* paramName) {
-    if (argumentCallbacks[code]) argumentCallbacks[code](message, paramName);
-}
+SWIG_EXCEPTION_CALLBACKS(CSharpcommon)
 
 // --- MeldanixStringHelper: the native string object every stand-in returns (UTF-16 units).
 EXPORT void* CSharp_new_MeldanixStringHelper() {

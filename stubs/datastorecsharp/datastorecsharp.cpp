@@ -4,43 +4,13 @@
 // store object opens its own connection, so several handles can use one file at once. Only the
 // entry points that the program's jobs reach have bodies; Mono binds an entry point at its first call.
 #include "meldanixstring.h"
+#include "swigexceptions.h"
 #include <sqlite3.h>
 #include <cstdint>
 #include <string>
 #include <vector>
 
-#define EXPORT extern "C" __attribute__((visibility("default")))
-
-// --- SWIG pending-exception callbacks: the C# helper (datastorecsharpPINVOKE.SWIGExceptionHelper)
-// hands them over from its static constructor; native code calls one to leave a pending exception.
-typedef void (*ExceptionCallback)(const char* message);
-typedef void (*ArgumentExceptionCallback)(const char* message, const char* paramName);
-
-enum { ApplicationException, ArithmeticException, DivideByZeroException, IndexOutOfRangeException,
-       InvalidCastException, InvalidOperationException, IOException, NullReferenceException,
-       OutOfMemoryException, OverflowException, SystemException, ExceptionCount };
-enum { ArgumentException, ArgumentNullException, ArgumentOutOfRangeException, ArgumentCount };
-
-static ExceptionCallback exceptionCallbacks[ExceptionCount];
-static ArgumentExceptionCallback argumentCallbacks[ArgumentCount];
-
-EXPORT void SWIGRegisterExceptionCallbacks_datastorecsharp(
-    ExceptionCallback application, ExceptionCallback arithmetic, ExceptionCallback divideByZero,
-    ExceptionCallback indexOutOfRange, ExceptionCallback invalidCast, ExceptionCallback invalidOperation,
-    ExceptionCallback io, ExceptionCallback nullReference, ExceptionCallback outOfMemory,
-    ExceptionCallback overflow, ExceptionCallback system) {
-    ExceptionCallback all[ExceptionCount] = { application, arithmetic, divideByZero, indexOutOfRange,
-        invalidCast, invalidOperation, io, nullReference, outOfMemory, overflow, system };
-    for (int i = 0; i < ExceptionCount; ++i) exceptionCallbacks[i] = all[i];
-}
-
-EXPORT void SWIGRegisterExceptionArgumentCallbacks_datastorecsharp(
-    ArgumentExceptionCallback argument, ArgumentExceptionCallback argumentNull,
-    ArgumentExceptionCallback argumentOutOfRange) {
-    argumentCallbacks[ArgumentException] = argument;
-    argumentCallbacks[ArgumentNullException] = argumentNull;
-    argumentCallbacks[ArgumentOutOfRangeException] = argumentOutOfRange;
-}
+SWIG_EXCEPTION_CALLBACKS(datastorecsharp)
 
 // The store's errors (IdDoesntExistException, CannotAccessClosedDatabaseException, an SQLite
 // failure). Like a SWIG wrapper, an entry point whose C# side checks for a pending exception hands
@@ -215,7 +185,7 @@ EXPORT DataStoreMetaData* CSharp_ScriptletMetaDataUpcast(ScriptletMetaData* m) {
 
 EXPORT ScriptletMetaData* CSharp_new_ScriptletMetaData__SWIG_3(ScriptletDataType* type, const char16_t* data, const char16_t* id) {
     if (!type) {
-        if (argumentCallbacks[ArgumentNullException]) argumentCallbacks[ArgumentNullException]("ScriptletDataType const & type is null", "type");
+        setPendingArgument(ArgumentNullException, "ScriptletDataType const & type is null", "type");
         return nullptr;
     }
     ScriptletMetaData* m = new ScriptletMetaData();
@@ -253,7 +223,7 @@ EXPORT void CSharp_delete_ScriptletDataStore(ScriptletDataStore* s) { delete s; 
 
 EXPORT void CSharp_ScriptletDataStore_appendOrUpdate(ScriptletDataStore* s, ScriptletMetaData* m) {
     if (!m) {
-        if (argumentCallbacks[ArgumentNullException]) argumentCallbacks[ArgumentNullException]("ScriptletMetaData const & data is null", "data");
+        setPendingArgument(ArgumentNullException, "ScriptletMetaData const & data is null", "data");
         return;
     }
     checked(0, [&] {
