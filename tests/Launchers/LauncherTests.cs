@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using System.Reflection;
 using Microsoft.Win32;
 using Xunit;
@@ -65,11 +64,7 @@ namespace meldanix.tests.Launchers
         static string CounterKeyPath()
         {
             var asm = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "launchFeedback.exe"));
-            MethodInfo main = asm.GetType("launchFeedback.FeedbackLauncher").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
-            byte[] il = main.GetMethodBody().GetILAsByteArray();
-            return Enumerable.Range(0, il.Length - 4).Where(i => il[i] == 0x72 && il[i + 4] == 0x70)
-                .Select(i => main.Module.ResolveString(BitConverter.ToInt32(il, i + 1)))
-                .First(s => s.StartsWith("SOFTWARE", StringComparison.Ordinal));
+            return KeyPaths.NamedIn(asm.GetType("launchFeedback.FeedbackLauncher").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static));
         }
 
         [Fact]

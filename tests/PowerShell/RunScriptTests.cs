@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Reflection;
 using libPowerShell;
 using Microsoft.Win32;
@@ -22,14 +21,7 @@ namespace meldanix.tests.PowerShell
         // with SOFTWARE); the test writes it with that same string, so Mono maps both alike.
         static string InstallKeyPath()
         {
-            return typeof(MELVATOPowerShell).GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly)
-                .SelectMany(m =>
-                {
-                    byte[] il = m.GetMethodBody().GetILAsByteArray();
-                    return Enumerable.Range(0, il.Length - 4).Where(i => il[i] == 0x72 && il[i + 4] == 0x70)
-                        .Select(i => m.Module.ResolveString(BitConverter.ToInt32(il, i + 1)));
-                })
-                .First(s => s.StartsWith("SOFTWARE", StringComparison.Ordinal));
+            return KeyPaths.NamedIn(typeof(MELVATOPowerShell).GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly));
         }
 
         [Fact]
