@@ -625,7 +625,9 @@ EXPORT void CSharp_Script_loadFromString(Script* s, const char16_t* xml) { load(
 EXPORT void CSharp_Script_loadFromFile(Script* s, const char16_t* file) {
     std::ifstream f(path(file));
     if (!f) { applicationException(("Cannot read the script file " + u8(file)).c_str()); return; }
-    load(s, readFile(path(file)));
+    std::stringstream text;
+    text << f.rdbuf();
+    load(s, text.str());
 }
 EXPORT void CSharp_Script_append(Script* s, TestRunSpec* spec) { s->specs.push_back(new TestRunSpec(*spec)); }
 EXPORT void CSharp_Script_registerScriptObserver(Script* s, ScriptObserver* o) { s->scriptObservers.push_back(o); }
