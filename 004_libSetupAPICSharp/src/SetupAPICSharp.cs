@@ -64,7 +64,7 @@ namespace libSetupAPICSharp
                 IntPtr.Zero,
                 ref enumerator,
                 0,
-                DIGCF_PRESENT | DIGCF_DEVICEINTERFACE);
+                DIGCF_PRESENT | DIGCF_ALLCLASSES | DIGCF_DEVICEINTERFACE);
 
             // Failure is signalled by INVALID_HANDLE_VALUE (-1), not by a zero handle.
             if (deviceInfoSet != new IntPtr(INVALID_HANDLE_VALUE))
