@@ -100,7 +100,7 @@ public class ScriptObserver : IDisposable {
   }
 
   public virtual void handleScriptStart(Script script) {
-    if (GetType() != typeof(ScriptObserver))
+    if (GetType() == typeof(ScriptObserver))
       asapicsharpPINVOKE.ScriptObserver_handleScriptStart(swigCPtr, Script.getCPtr(script));
     else
       asapicsharpPINVOKE.ScriptObserver_handleScriptStartSwigExplicitScriptObserver(swigCPtr, Script.getCPtr(script));
@@ -110,7 +110,7 @@ public class ScriptObserver : IDisposable {
   }
 
   public virtual void handlePassStart(Script script) {
-    if (GetType() != typeof(ScriptObserver))
+    if (GetType() == typeof(ScriptObserver))
       asapicsharpPINVOKE.ScriptObserver_handlePassStart(swigCPtr, Script.getCPtr(script));
     else
       asapicsharpPINVOKE.ScriptObserver_handlePassStartSwigExplicitScriptObserver(swigCPtr, Script.getCPtr(script));
@@ -118,7 +118,7 @@ public class ScriptObserver : IDisposable {
   }
 
   public virtual void handlePassFinished(Script script) {
-    if (GetType() != typeof(ScriptObserver))
+    if (GetType() == typeof(ScriptObserver))
       asapicsharpPINVOKE.ScriptObserver_handlePassFinished(swigCPtr, Script.getCPtr(script));
     else
       asapicsharpPINVOKE.ScriptObserver_handlePassFinishedSwigExplicitScriptObserver(swigCPtr, Script.getCPtr(script));
@@ -126,7 +126,7 @@ public class ScriptObserver : IDisposable {
   }
 
   public virtual void handleScriptAborting(Script script) {
-    if (GetType() != typeof(ScriptObserver))
+    if (GetType() == typeof(ScriptObserver))
       asapicsharpPINVOKE.ScriptObserver_handleScriptAborting(swigCPtr, Script.getCPtr(script));
     else
       asapicsharpPINVOKE.ScriptObserver_handleScriptAbortingSwigExplicitScriptObserver(swigCPtr, Script.getCPtr(script));
@@ -134,7 +134,7 @@ public class ScriptObserver : IDisposable {
   }
 
   public virtual void handleScriptAborted(Script script) {
-    if (GetType() != typeof(ScriptObserver))
+    if (GetType() == typeof(ScriptObserver))
       asapicsharpPINVOKE.ScriptObserver_handleScriptAborted(swigCPtr, Script.getCPtr(script));
     else
       asapicsharpPINVOKE.ScriptObserver_handleScriptAbortedSwigExplicitScriptObserver(swigCPtr, Script.getCPtr(script));
@@ -142,7 +142,7 @@ public class ScriptObserver : IDisposable {
   }
 
   public virtual void handleScriptMaxTimeExceeded(Script script) {
-    if (GetType() != typeof(ScriptObserver))
+    if (GetType() == typeof(ScriptObserver))
       asapicsharpPINVOKE.ScriptObserver_handleScriptMaxTimeExceeded(swigCPtr, Script.getCPtr(script));
     else
       asapicsharpPINVOKE.ScriptObserver_handleScriptMaxTimeExceededSwigExplicitScriptObserver(swigCPtr, Script.getCPtr(script));
@@ -150,7 +150,7 @@ public class ScriptObserver : IDisposable {
   }
 
   public virtual void handleScriptFinished(Script script) {
-    if (GetType() != typeof(ScriptObserver))
+    if (GetType() == typeof(ScriptObserver))
       asapicsharpPINVOKE.ScriptObserver_handleScriptFinished(swigCPtr, Script.getCPtr(script));
     else
       asapicsharpPINVOKE.ScriptObserver_handleScriptFinishedSwigExplicitScriptObserver(swigCPtr, Script.getCPtr(script));
@@ -158,7 +158,7 @@ public class ScriptObserver : IDisposable {
   }
 
   public virtual void handleScriptEvent(Script script) {
-    if (GetType() != typeof(ScriptObserver))
+    if (GetType() == typeof(ScriptObserver))
       asapicsharpPINVOKE.ScriptObserver_handleScriptEvent(swigCPtr, Script.getCPtr(script));
     else
       asapicsharpPINVOKE.ScriptObserver_handleScriptEventSwigExplicitScriptObserver(swigCPtr, Script.getCPtr(script));
@@ -166,7 +166,7 @@ public class ScriptObserver : IDisposable {
   }
 
   public virtual void handleTestProgressMessage(Script script) {
-    if (GetType() != typeof(ScriptObserver))
+    if (GetType() == typeof(ScriptObserver))
       asapicsharpPINVOKE.ScriptObserver_handleTestProgressMessage(swigCPtr, Script.getCPtr(script));
     else
       asapicsharpPINVOKE.ScriptObserver_handleTestProgressMessageSwigExplicitScriptObserver(swigCPtr, Script.getCPtr(script));
@@ -174,7 +174,7 @@ public class ScriptObserver : IDisposable {
   }
 
   public virtual void handleEngineShutDown(Script script) {
-    if (GetType() != typeof(ScriptObserver))
+    if (GetType() == typeof(ScriptObserver))
       asapicsharpPINVOKE.ScriptObserver_handleEngineShutDown(swigCPtr, Script.getCPtr(script));
     else
       asapicsharpPINVOKE.ScriptObserver_handleEngineShutDownSwigExplicitScriptObserver(swigCPtr, Script.getCPtr(script));
@@ -182,7 +182,7 @@ public class ScriptObserver : IDisposable {
   }
 
   public virtual void handleScriptFinalSummary(Script script) {
-    if (GetType() != typeof(ScriptObserver))
+    if (GetType() == typeof(ScriptObserver))
       asapicsharpPINVOKE.ScriptObserver_handleScriptFinalSummary(swigCPtr, Script.getCPtr(script));
     else
       asapicsharpPINVOKE.ScriptObserver_handleScriptFinalSummarySwigExplicitScriptObserver(swigCPtr, Script.getCPtr(script));
@@ -194,7 +194,7 @@ public class ScriptObserver : IDisposable {
   /// the marshaller maps null.
   /// </summary>
   public virtual void handleMissingItemForTestRun(Script script, string itemDescription) {
-    if (GetType() != typeof(ScriptObserver))
+    if (GetType() == typeof(ScriptObserver))
       asapicsharpPINVOKE.ScriptObserver_handleMissingItemForTestRun(swigCPtr, Script.getCPtr(script), itemDescription);
     else
       asapicsharpPINVOKE.ScriptObserver_handleMissingItemForTestRunSwigExplicitScriptObserver(swigCPtr, Script.getCPtr(script), itemDescription);
@@ -202,7 +202,7 @@ public class ScriptObserver : IDisposable {
   }
 
   public virtual void handleScriptCompleted(Script script) {
-    if (GetType() != typeof(ScriptObserver))
+    if (GetType() == typeof(ScriptObserver))
       asapicsharpPINVOKE.ScriptObserver_handleScriptCompleted(swigCPtr, Script.getCPtr(script));
     else
       asapicsharpPINVOKE.ScriptObserver_handleScriptCompletedSwigExplicitScriptObserver(swigCPtr, Script.getCPtr(script));
