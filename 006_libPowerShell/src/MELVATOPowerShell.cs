@@ -191,12 +191,12 @@ namespace libPowerShell
             
             if (moduleName.Length > 0)
             {
-                script.loadFromString("<script><testset><Test key=" + testName + " module=" + moduleName + "/></testset></script>");
+                script.loadFromString("<script><testset><Test key=\"" + testName + "\" module=\"" + moduleName + "\"/></testset></script>");
             }
 
             else
             {
-                script.loadFromString("<script><testset><Test key=" + testName + "/></testset></script>");
+                script.loadFromString("<script><testset><Test key=\"" + testName + "\"/></testset></script>");
             }
             
             m_testName = testName;
@@ -323,13 +323,13 @@ namespace libPowerShell
 
         /// <summary>
         /// Reads ProgRoot under HKLM and returns an empty string when the key is absent. The key is
-        /// opened writable, which needs write access to HKLM.
+        /// opened read-only.
         /// </summary>
         public string getPelviMexInstallationDirectory()
         {
             string installDir = "";
             RegistryKey key = Registry.LocalMachine;
-            key = key.OpenSubKey(@"SOFTWARE\\PelviMex\\PelviMex for Windows", true);
+            key = key.OpenSubKey(@"SOFTWARE\\PelviMex\\PelviMex for Windows", false);
 
             if (key != null)
             {
