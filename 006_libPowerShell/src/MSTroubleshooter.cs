@@ -116,7 +116,7 @@ namespace libPowerShell
                 }
             }
           
-            return true;
+            return false;
           
         }
         
