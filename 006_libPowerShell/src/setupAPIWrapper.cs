@@ -14,7 +14,7 @@ namespace libPowerShell
 		    public int cbSize = 0;
 		    public Guid ClassGuid = Guid.Empty;
 		    public int DevInst = 0;
-            public ulong Reserved = 0;
+            public UIntPtr Reserved = UIntPtr.Zero;
 	    }
 
 	    [DllImport("newdev.dll")]
