@@ -16,7 +16,7 @@ namespace libPowerShell
         /// </summary>
         public const string TROUBLESHOOTER_MUTEX = @"PelviMex_Audio_Troubleshooter_MUTEX";
 
-        [DllImport("kernel32.dll")]
+        [DllImport("kernel32.dll", SetLastError = true)]
         static extern IntPtr CreateMutex(IntPtr attributes, bool initialOwner, string name);
         
         [DllImport("kernel32.dll")]
@@ -39,7 +39,7 @@ namespace libPowerShell
 
                 hMutex = CreateMutex(IntPtr.Zero, true, TROUBLESHOOTER_MUTEX);
 
-                Int32 rc = GetLastError();
+                Int32 rc = Marshal.GetLastWin32Error();
 
                 if (rc == ERROR_ALREADY_EXISTS)
                 {
