@@ -169,6 +169,7 @@ namespace TSSettingApp
                 // a null value throws NullReferenceException.
                 arrVersionString = value.Split(';');
                 this.firmwareVersion = Convert.ToInt32(arrVersionString[2]);
+                this.hardwareIdentity = value;
 
             }
         }
@@ -560,9 +561,8 @@ namespace TSSettingApp
             try
             {
                 RegistryKey hklm = Microsoft.Win32.Registry.LocalMachine;
-                // The key is opened with write access, so a caller without that right gets an
-                // exception, which becomes null below.
-                hklm = hklm.OpenSubKey(@"SOFTWARE\\PC-Doctor\\PC-Doctor for Windows", true);
+                // The key is opened read-only, so a caller without write access can still read it.
+                hklm = hklm.OpenSubKey(@"SOFTWARE\\PC-Doctor\\PC-Doctor for Windows", false);
                 if (hklm != null)
                 {
                     // A missing ProgRoot value makes ToString throw on null, and the catch turns
@@ -748,12 +748,13 @@ namespace TSSettingApp
                         return;
                     }
                 }
+                base.WndProc(ref m);
             }
             else if (m.Msg == WM_QUERYENDSESSION)
             {
                 // The lParam must equal one flag exactly, so a combined value such as both flags
-                // set matches neither case and the message ends here without reaching the base
-                // class. On 64-bit, the int cast throws if the value does not fit in 32 bits.
+                // set matches neither case and the message goes to the base class. On 64-bit,
+                // the int cast throws if the value does not fit in 32 bits.
                 switch ((int)m.LParam)
                 {
                     case ENDSESSION_CLOSEAPP:
@@ -779,6 +780,13 @@ namespace TSSettingApp
                     case ENDSESSION_LOGOFF:
                         {
                             Application.ExitThread();
+
+                            break;
+                        }
+
+                    default:
+                        {
+                            base.WndProc(ref m);
 
                             break;
                         }
