@@ -425,9 +425,9 @@ namespace libAudioVistaCSharp
 
             try
             {
-                // Unlike isEnabled, this index is into allDeviceCollection, which also includes
-                // NotPresent devices.
-                MMDevice mmdev = allDeviceCollection[index];
+                // Like isEnabled, this index is into endPoints, which holds only Active and
+                // Disabled devices.
+                MMDevice mmdev = endPoints[index];
                 // The default is queried fresh and compared by friendly name with a
                 // case-sensitive, culture-aware comparison. Two devices with the same name would
                 // both report true.
@@ -459,10 +459,9 @@ namespace libAudioVistaCSharp
         {
             try
             {
-                // From here on, the property getters index allDeviceCollection, which includes
-                // NotPresent devices. They return an empty string on any failure, including a call
-                // made before enumerateOutputDevices.
-                MMDevice mmdev = allDeviceCollection[index];
+                // From here on, the property getters index endPoints too. They return an empty
+                // string on any failure, including a call made before enumerateOutputDevices.
+                MMDevice mmdev = endPoints[index];
                 return mmdev.Association.ToString();
             }
             catch (Exception exception)
@@ -484,7 +483,7 @@ namespace libAudioVistaCSharp
         {
             try
             {
-                MMDevice mmdev = allDeviceCollection[index];
+                MMDevice mmdev = endPoints[index];
                 return mmdev.ControlPanelPageProvider.ToString();
             }
             catch (Exception exception)
@@ -505,7 +504,7 @@ namespace libAudioVistaCSharp
         {
             try
             {
-                MMDevice mmdev = allDeviceCollection[index];
+                MMDevice mmdev = endPoints[index];
                 return mmdev.DeviceFormat.ToString();
             }
             catch (Exception exception)
@@ -526,7 +525,7 @@ namespace libAudioVistaCSharp
         {
             try
             {
-                MMDevice mmdev = allDeviceCollection[index];
+                MMDevice mmdev = endPoints[index];
                 return mmdev.FormFactor.ToString();
             }
             catch (Exception exception)
@@ -547,7 +546,7 @@ namespace libAudioVistaCSharp
         {
             try
             {
-                MMDevice mmdev = allDeviceCollection[index];
+                MMDevice mmdev = endPoints[index];
                 return mmdev.FullRangeSpeakers.ToString();
             }
             catch (Exception exception)
@@ -568,7 +567,7 @@ namespace libAudioVistaCSharp
         {
             try
             {
-                MMDevice mmdev = allDeviceCollection[index];
+                MMDevice mmdev = endPoints[index];
                 return mmdev.GUID.ToString();
             }
             catch (Exception exception)
@@ -587,7 +586,7 @@ namespace libAudioVistaCSharp
         {
             try
             {
-                MMDevice mmdev = allDeviceCollection[index];
+                MMDevice mmdev = endPoints[index];
                 return mmdev.PhysicalSpeakers.ToString();
             }
             catch (Exception exception)
@@ -606,7 +605,7 @@ namespace libAudioVistaCSharp
         {
             try
             {
-                MMDevice mmdev = allDeviceCollection[index];
+                MMDevice mmdev = endPoints[index];
                 return mmdev.SysFx.ToString();
             }
             catch (Exception exception)
