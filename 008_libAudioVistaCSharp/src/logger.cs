@@ -37,12 +37,15 @@ namespace libAudioVistaCSharp
             string installDirectory = "";
             RegistryKey pckey;
             pckey = Registry.LocalMachine;
-            // The key is opened writable, so callers without write access to HKLM throw here.
-            // WriteToLog then writes no entry.
-            pckey = pckey.OpenSubKey(@"SOFTWARE\\PC-Doctor\\PC-Doctor for Windows", true);
+            // The key is opened read-only, so callers without write access to HKLM can still read
+            // it, and closed after the read.
+            pckey = pckey.OpenSubKey(@"SOFTWARE\\PC-Doctor\\PC-Doctor for Windows", false);
             if (pckey != null)
             {
-                installDirectory = pckey.GetValue("ProgRoot").ToString();
+                using (pckey)
+                {
+                    installDirectory = pckey.GetValue("ProgRoot").ToString();
+                }
             }
             return installDirectory;
         }
