@@ -713,7 +713,8 @@ namespace meldanix.apps.diskutilityapp
         /// <param name="e">New information for <see cref="EventArgs"/>.</param>
         private void btnRescan_Click(Object sender, EventArgs e)
         {
-            DriveInfo drive = (this.driveComboBox.SelectedItem as DriveInfoWrapper).wDrive;
+            DriveInfoWrapper selected = this.driveComboBox.SelectedItem as DriveInfoWrapper;
+            DriveInfo drive = selected == null ? null : selected.wDrive;
 
             if (drive == null)
             {
