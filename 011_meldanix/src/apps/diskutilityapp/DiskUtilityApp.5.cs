@@ -50,7 +50,7 @@ namespace meldanix.apps.diskutilityapp
     {
         private void listViewFiles_MouseDown(object sender, MouseEventArgs e)
         {
-            ListViewItem item = listViewFiles.GetItemAt(0, 0);
+            ListViewItem item = listViewFiles.GetItemAt(e.X, e.Y);
 
             if (null != item)
             {
