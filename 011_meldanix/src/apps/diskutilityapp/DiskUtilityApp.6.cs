@@ -102,9 +102,9 @@ namespace meldanix.apps.diskutilityapp
 
 				pieChartControl1.svman = new ServerToClientImageManager(pieChartControl1.DBPanel);
 
-				// This replaces the Maximum of 360 set in InitializeComponent, so the slider's
-				// range is no longer limited to degrees of rotation.
-				rotationTrackBar.Maximum = int.MaxValue;
+				// This keeps the Maximum of 360 set in InitializeComponent, so the slider's
+				// range stays limited to degrees of rotation.
+				rotationTrackBar.Maximum = 360;
 				rotationTrackBar.Scroll += rotationTrackBar_Scroll;
 				#endregion statistics
 
