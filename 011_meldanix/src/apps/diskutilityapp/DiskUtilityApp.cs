@@ -346,17 +346,11 @@ namespace meldanix.apps.diskutilityapp
         {
             // Get device info and check if it is a valid device
             DriveInfo [] drives = DriveInfo.GetDrives();
-            foreach (DriveInfo device in drives)
+            foreach (DriveInfoWrapper listed in driveInfoList.Values.ToList())
             {
-                if (IsValidDrive(device) == true)
-                {
-                    if (driveInfoList.ContainsKey(device.Name))
-                    {
-                        // If the Device Path is equal to the Volume Name we know this drive has been removed from the system. So lets remove it.
-                        if (device.Name == device.Name)
-                            RemoveDrive(device);
-                    }
-                }
+                // A listed drive that is no longer present and valid has been removed from the system. So lets remove it.
+                if (!drives.Any(d => d.Name == listed.wDrive.Name && IsValidDrive(d)))
+                    RemoveDrive(listed.wDrive);
             }
         }
 
@@ -423,9 +417,9 @@ namespace meldanix.apps.diskutilityapp
         //when start button is clicked, start scanning
         private void startButton_Click(object sender, System.EventArgs e)
         {
-            // An idle or never-created list worker starts a scan. Otherwise the click stops the
+            // When no scan is running the click starts one. Otherwise the click stops the
             // running scan.
-            if (worker == null || worker.IsBusy == false)
+            if (isScanInProgress() == false)
             {
                 if (driveComboBox.SelectedIndex > -1)
                 {
@@ -722,7 +716,7 @@ namespace meldanix.apps.diskutilityapp
         {
             if (worker != null)
             {
-                if (progressTimer.Enabled == true)
+                if (progressTimer.Enabled == true || worker.IsBusy)
                 {
                     if (worker.IsBusy)
                     {
@@ -775,7 +769,7 @@ namespace meldanix.apps.diskutilityapp
             String category = (String)e.Argument;
 
             long fileCount = 0;
-            this.Cursor = Cursors.WaitCursor;
+            Invoke((MethodInvoker)delegate { this.Cursor = Cursors.WaitCursor; });
 
             // Only the requested category gets a nonzero code (1 to 6). An unrecognised category
             // leaves all six at 0.
@@ -816,8 +810,8 @@ namespace meldanix.apps.diskutilityapp
                 // Check if the process should be stopped.
                 if (worker.CancellationPending && e != null)
                 {
-                    e.Cancel = false;
-                    listViewFiles.Items.Clear();
+                    e.Cancel = true;
+                    Invoke((MethodInvoker)delegate { listViewFiles.Items.Clear(); });
                     return;
                 }
                 file = val;
@@ -891,7 +885,12 @@ namespace meldanix.apps.diskutilityapp
             // thread. Nothing is posted when no rows matched.
             if (data.Count > 0 && e != null)
             {
-                Invoke(updateFileRow, new object[] { data.ToArray() });
+                ListViewItem[] rows = data.ToArray();
+                Invoke((MethodInvoker)delegate
+                {
+                    if (!worker.CancellationPending)
+                        updateFileRow(rows);
+                });
             }
         }
 
@@ -1051,7 +1050,8 @@ namespace meldanix.apps.diskutilityapp
         private void drive_Changed(object sender, EventArgs e)
         {
             // set drive linked to tool context menu
-            this.toolsMenu.DriveInfo = ((DriveInfoWrapper)this.driveComboBox.SelectedItem).wDrive;
+            if (this.driveComboBox.SelectedItem != null)
+                this.toolsMenu.DriveInfo = ((DriveInfoWrapper)this.driveComboBox.SelectedItem).wDrive;
 
             // Enable start button.
             this.startButton.Enabled = this.driveComboBox.Items.Count > 0;
@@ -1234,10 +1234,13 @@ namespace meldanix.apps.diskutilityapp
             // Replaces the fixed en-US format with the current culture's format. Everything below
             // then redraws with it.
             DiskUtilityApp.nfi = CultureInfo.CurrentCulture.NumberFormat;
-            UpdateProgressBar(this.DriveScanner.Cache);
-            UpdateSummary(this.DriveScanner.Cache);
-            UpdateTreemap(this.DriveScanner.Cache);
-            UpdateOnScanStop();
+            if (this.DriveScanner != null)
+            {
+                UpdateProgressBar(this.DriveScanner.Cache);
+                UpdateSummary(this.DriveScanner.Cache);
+                UpdateTreemap(this.DriveScanner.Cache);
+                UpdateOnScanStop();
+            }
             // Column 3 is the size column. It is mapped to the sorter's size settings so sizes
             // sort by byte value, then the list is re-sorted.
             if (lvwColumnSorter.SortColumn == 3)
@@ -1355,7 +1358,8 @@ namespace meldanix.apps.diskutilityapp
                 return;
             }
             // Needs a scanner; DriveScanner is only set once a scan has started.
-            updateSummary(this.DriveScanner.Cache);
+            if (this.DriveScanner != null)
+                updateSummary(this.DriveScanner.Cache);
         }
 
         private void tab_deselected(object sender, TabControlCancelEventArgs e)
