@@ -215,7 +215,7 @@ namespace meldanix.apps.diskutilityapp
                 cache.Add(driveInfo.RootDirectory.FullName, detail);
                 detail.treefilesize = (long)data.m_FileSize;
                 detail.treefilecount = (int)data.m_FileCount;
-                detail.treedirectorycount = GetActualDirectory((long)data.m_FileCount);
+                detail.treedirectorycount = GetActualDirectory((long)data.m_Directory.m_totalDirectoriesUnderMe);
 
                 ProcessDirectoryFiles(data.m_Directory, data.GetDriveLetter());
             }
@@ -224,6 +224,7 @@ namespace meldanix.apps.diskutilityapp
 
         private void ProcessDirectoryFiles(libDiskScanner.FolderData directory, string parent)
         {
+            string key = parent.TrimEnd('\\') + @"\" + directory.GetDirectoryName();
             // ReaderWriterLock writer locks are reentrant on one thread, so the call from
             // ProcessTopDirectory acquires again here; each acquire has its own release.
             cacheLock.AcquireWriterLock(-1);
@@ -244,16 +245,16 @@ namespace meldanix.apps.diskutilityapp
                     string fileName = parent + subDir.GetDirectoryName() + "\\" + "dummy";
                     meldanix.utils.UtilsMisc.setValue(cache, fileName, subDir);
                 }
-                cache[parent + @"\" + directory.GetDirectoryName()] = detail;
+                cache[key] = detail;
             }
             finally { cacheLock.ReleaseWriterLock(); }
 
             libDiskScanner.FileAttributeArray arr = directory.m_fileArray;
             // Recurses depth-first after this folder's entry is written; stack depth grows with
             // folder nesting depth.
-            this.ProcessDirectory(arr, meldanix.utils.UtilsMisc.fileWithoutDrive(parent + directory.GetDirectoryName() + @"\"), cache[parent + @"\" + directory.GetDirectoryName()]);
+            this.ProcessDirectory(arr, meldanix.utils.UtilsMisc.fileWithoutDrive(parent + directory.GetDirectoryName() + @"\"), cache[key]);
             for (uint i = 0; i < directory.m_folderArray.Length(); i++)
-                this.ProcessDirectoryFiles(directory.m_folderArray.GetAt(i), parent + directory.GetDirectoryName() + @"\");
+                this.ProcessDirectoryFiles(directory.m_folderArray.GetAt(i), key + @"\");
         }
 
         private void ProcessDirectory(libDiskScanner.FileAttributeArray directory, string fullName, DirectoryDetail directoryDetail)
@@ -276,6 +277,8 @@ namespace meldanix.apps.diskutilityapp
 
                 DriveStatistics.count[fileExtCat] = GetOrCreate(DriveStatistics.count, fileExtCat) + 1;
                 DriveStatistics.size[fileExtCat] = GetOrCreate(DriveStatistics.size, fileExtCat) + (long)file.m_fileSize;
+                this.treefilecountByExtensionCategory[fileExtCat] = GetOrCreate(this.treefilecountByExtensionCategory, fileExtCat) + 1;
+                this.treefilesizeByExtensionCategory[fileExtCat] = GetOrCreate(this.treefilesizeByExtensionCategory, fileExtCat) + (long)file.m_fileSize;
 
                 // lastChanged is filled with the last-access time.
                 fileAttribute fileDetail = new fileAttribute(fullName + file.GetFileName(), (long)file.m_fileSize, GetSystemTime(file.m_ftLastAccess));
