@@ -152,7 +152,7 @@ namespace meldanix.apps.diskutilityapp.TreeMap
         /// <summary>Returns the filling color for this entry.</summary>
         public virtual Color Filling
         {
-            get { return DiskHelper.getColor(level, entity.FullName);  }
+            get { return DiskHelper.getColor(level, FullName);  }
         }
 
         /// <summary>Gets the level in the hierarchy that this entry belongs to.</summary>
