@@ -302,11 +302,11 @@ namespace meldanix.apps.diskutilityapp.TreeMap
             int centerX = focus.X;
             int centerY = focus.Y;
 
-            if (this.displayedNode != null && this.displayedNode.Parent != null)
+            if (this.displayedNode != null)
             {
                 if (delta > 0)
                 {
-                    // Both directions need the displayed node to have a parent. A positive delta
+                    // Only stepping out needs the displayed node to have a parent. A positive delta
                     // zooms into the node under the cursor, a negative delta steps out to the
                     // parent, and a delta of zero does nothing.
                     TreemapHolder effective = this.displayedNode.GetHighlighted((centerX - this.canvas.X - this.ClientSize.Width / 2 + this.center.X) / (float)this.canvas.Width,
@@ -331,7 +331,7 @@ namespace meldanix.apps.diskutilityapp.TreeMap
                         this.Refresh();
                     }
                 }
-                else if (delta < 0)
+                else if (delta < 0 && this.displayedNode.Parent != null)
                 {
                     this.displayedNode = this.displayedNode.Parent;
                     this.rendered = false;
