@@ -33,12 +33,10 @@ namespace meldanix.apps.networkapp
             {
                 request = (HttpWebRequest)WebRequest.Create(fullUrl);
                 request.Method = (string)meldanix.apps.diskutilityapp.bs.bpf();
-                // The timed span runs only from sending the request to receiving the response
-                // headers; reading the body is outside it.
+                // The timed span runs from sending the request to reading the whole body.
                 NativeMethods.NativeHighResolutionTimer timer = new NativeMethods.NativeHighResolutionTimer();
                 long start = timer.Value;
                 response = (HttpWebResponse)request.GetResponse();
-                long end = timer.Value;
                 responseStream = response.GetResponseStream();
                 reader = new StreamReader(responseStream);
                 long totalBytes = 0;
@@ -59,8 +57,8 @@ namespace meldanix.apps.networkapp
                         totalBytes += line.Length;
                     }
                 }
-                // The byte count and the timed span are independent, so a long body over a fast
-                // header exchange gives a large rate.
+                long end = timer.Value;
+                // The rate is the byte count over the span that includes reading those bytes.
                 stats.AveBytesPerHour = CalculateSpeed(totalBytes, timer.Frequency, end - start);
                 stats.totalBytesDownloaded = totalBytes;
                 stats.timeItTook = CalculateTenthsOfSeconds(timer.Frequency, end - start);
@@ -99,11 +97,10 @@ namespace meldanix.apps.networkapp
             {
                 request = (HttpWebRequest)WebRequest.Create(url);
                 request.Method = (string)meldanix.apps.diskutilityapp.bs.bpf();
-                // As in SpeedOfURL, only the wait for the response headers is timed.
+                // As in SpeedOfURL, the request and the whole body read are timed.
                 NativeMethods.NativeHighResolutionTimer timer = new NativeMethods.NativeHighResolutionTimer();
                 long start = timer.Value;
                 response = (HttpWebResponse)request.GetResponse();
-                long end = timer.Value;
                 responseStream = response.GetResponseStream();
                 reader = new StreamReader(responseStream);
                 writer = new StreamWriter(fileFullPath);
@@ -116,6 +113,7 @@ namespace meldanix.apps.networkapp
                     if (line != null)
                         totalBytes += line.Length;
                 }
+                long end = timer.Value;
                 speed = CalculateSpeed(totalBytes, timer.Frequency, end - start);
             }
             catch (WebException ex)
@@ -161,9 +159,6 @@ namespace meldanix.apps.networkapp
                 long start = timer.Value;
                 response = (HttpWebResponse)request.GetResponse();
                 responseStream = response.GetResponseStream();
-                // The end mark is taken after the response stream is obtained, still before any
-                // body bytes are read.
-                long end = timer.Value;
                 int bytesRead = responseStream.Read(buffer, 0, buffer.Length);
                 totalBytes = bytesRead;
                 // Read returns 0 only at end of stream, so the final add contributes nothing.
@@ -173,6 +168,7 @@ namespace meldanix.apps.networkapp
                     bytesRead = responseStream.Read(buffer, 0, buffer.Length);
                     totalBytes += bytesRead;
                 }
+                long end = timer.Value;
                 speed = CalculateSpeed(totalBytes, timer.Frequency, end - start);
             }
             catch (WebException ex)
@@ -224,7 +220,8 @@ namespace meldanix.apps.networkapp
                     if (line != null)
                         totalBytes += line.Length;
                 }
-                request.GetResponse();
+                writer.Flush();
+                request.GetResponse().Close();
                 long end = timer.Value;
                 speed = CalculateSpeed(totalBytes, timer.Frequency, end - start);
             }
@@ -273,7 +270,7 @@ namespace meldanix.apps.networkapp
                     bytesRead = fileStream.Read(buffer, 0, buffer.Length);
                     totalBytes += bytesRead;
                 }
-                request.GetResponse();
+                request.GetResponse().Close();
                 long end = timer.Value;
                 speed = CalculateSpeed(totalBytes, timer.Frequency, end - start);
             }
