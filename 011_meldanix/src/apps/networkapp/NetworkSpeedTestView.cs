@@ -185,6 +185,9 @@ namespace meldanix.apps.networkapp
 			if (!DataValid())
 				return;
 
+			if (String.IsNullOrEmpty(tbURL.Text) && m_urlControlValues.eValue == URLControlValues.EValue.None)
+				return;
+
 			btnGo.Enabled = false;
 			tbURL.Enabled = false;
 			tbIterations.Enabled = false;
