@@ -48,7 +48,7 @@ namespace meldanix.apps.networkapp
 
             if( subkey != null )
             {
-                defaultHomePage = subkey.GetValue((string)pcdstr.door()).ToString();
+                defaultHomePage = (subkey.GetValue((string)pcdstr.door()) ?? defaultHomePage).ToString();
             }
         }
 
@@ -81,7 +81,10 @@ namespace meldanix.apps.networkapp
                 // extra parameters after the type is rejected.
                 if (VerifyMimeType(Picture.ContentType))
                 {
-                    retBmp = new Bitmap(Picture.GetResponseStream());
+                    using (Bitmap streamBmp = new Bitmap(Picture.GetResponseStream()))
+                    {
+                        retBmp = new Bitmap(streamBmp);
+                    }
                 }
             }
             catch (Exception ex)
