@@ -403,9 +403,17 @@ namespace meldanix.controllers.actions.pagenav
 
             // Opens in append mode, so each run adds its system details and text result to the end
             // of the same history file.
-            StreamWriter stream = new StreamWriter(outputFile, true);
-            stream.Write(text);
-            stream.Close();
+            try
+            {
+                using (StreamWriter stream = new StreamWriter(outputFile, true))
+                {
+                    stream.Write(text);
+                }
+            }
+            catch (Exception e)
+            {
+                ShowScriptResultsPage.LOG.Error(AppConstant.ERROR_SAVING_RESULTS + outputFile, e);
+            }
         }
 
 		public bool CacheAction()
