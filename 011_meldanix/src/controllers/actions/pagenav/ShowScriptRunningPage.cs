@@ -343,8 +343,8 @@ namespace meldanix.controllers.actions.pagenav
 				}
 
 				// The tool path comes from the registry, falling back to the given default when
-				// the value name is absent.
-				string abortAppsFile = Registry.GetValue( (string) bs.beq(), "", bs.ber() ).ToString();
+				// the key or the value name is absent.
+				string abortAppsFile = ( Registry.GetValue( (string) bs.beq(), "", bs.ber() ) ?? bs.ber() ).ToString();
 				RunExternalToolAction runAbortApps = new RunExternalToolAction( abortAppsFile, (string) bs.bes() );
 				MainController.Instance.ActionManager.Execute( runAbortApps );
 
