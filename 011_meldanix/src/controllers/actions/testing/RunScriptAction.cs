@@ -71,7 +71,14 @@ namespace meldanix.controllers.actions.testing
 			ManagedMessageBox2Observer msgBox = new ManagedMessageBox2Observer(currentScript);
 			// run() blocks until the script ends, which is why this runs off the UI thread; the
 			// observer above shows the script's message boxes meanwhile.
-			currentScript.run();
+			try
+			{
+				currentScript.run();
+			}
+			catch (System.Exception ex)
+			{
+				LOG.Error("Script run failed", ex);
+			}
 
 			// Must come after run(): the observer has to stay registered for the whole run.
 			msgBox.UnregisterObserver();
