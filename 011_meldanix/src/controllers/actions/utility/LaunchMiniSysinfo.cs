@@ -142,9 +142,20 @@ namespace meldanix.controllers.actions.utility
                 
                 Process viewerProc = new Process();
                 viewerProc.StartInfo = processInfo;
-                viewerProc.Start();
+                Stopwatch waitTimer = Stopwatch.StartNew();
+                bool started = viewerProc.Start();
 
-                viewerProc.WaitForExit(5000);
+                if (started)
+                {
+                    viewerProc.WaitForExit(5000);
+                }
+
+                // A shell hand-off may start no process, or one that exits at once, so the rest of the 5 seconds is still waited.
+                int remaining = 5000 - (int)waitTimer.ElapsedMilliseconds;
+                if (remaining > 0)
+                {
+                    System.Threading.Thread.Sleep(remaining);
+                }
             }
         }
 
