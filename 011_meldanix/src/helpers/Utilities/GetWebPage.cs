@@ -20,9 +20,9 @@ namespace meldanix.helpers.Utilities
             HttpWebResponse httpWResp = (HttpWebResponse)httpWReq.GetResponse();
             Stream respStream = httpWResp.GetResponseStream();
 
-            string charset = httpWResp.ContentEncoding.Trim();
+            string charset = (httpWResp.ContentType ?? "").IndexOf("charset=", StringComparison.OrdinalIgnoreCase) < 0 ? "" : httpWResp.CharacterSet.Trim().Trim('"');
 
-            // An empty header falls back to UTF-8. A name Encoding.GetEncoding does not know makes
+            // A content type without a charset falls back to UTF-8. A name Encoding.GetEncoding does not know makes
             // it throw.
             if (charset.Length == 0)
                 charset = "utf-8";
@@ -64,7 +64,7 @@ namespace meldanix.helpers.Utilities
                 HttpWebResponse httpWResp = (HttpWebResponse)httpWReq.GetResponse();
                 Stream respStream = httpWResp.GetResponseStream();
 
-                string charset = httpWResp.ContentEncoding.Trim();
+                string charset = (httpWResp.ContentType ?? "").IndexOf("charset=", StringComparison.OrdinalIgnoreCase) < 0 ? "" : httpWResp.CharacterSet.Trim().Trim('"');
                 if (charset.Length == 0)
                     charset = "utf-8";
 
