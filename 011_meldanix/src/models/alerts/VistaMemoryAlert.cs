@@ -23,8 +23,8 @@ namespace meldanix.models.alerts
         }
 
         /// <summary>
-        /// This constructor leaves the event null, and Show reads the event through
-        /// TimeStampExpired.
+        /// This constructor leaves the event null, and TimeStampExpired then reports the alert
+        /// as expired, so Show is false.
         /// </summary>
         public VistaMemoryAlert()
         {
@@ -80,6 +80,8 @@ namespace meldanix.models.alerts
         {
             // The event fields become a DateTime with unspecified kind and are compared against
             // local DateTime.Now.
+            if (memoryDiagnosticEvent == null)
+                return true;
             DateTime eventDateTime = getDateTimeFromEventDateTime(memoryDiagnosticEvent.dateTime());
             if (DateTime.Now > eventDateTime)
                 return true;
