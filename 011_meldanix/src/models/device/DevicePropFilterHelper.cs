@@ -32,7 +32,7 @@ namespace meldanix.models.device
 
 		private static String dir = "includes\\library\\devices";
 		private static String includesFile = "includes\\library\\devices\\devices.inc";
-		private static SysinfoIncludesProvider includesProvider = new SysinfoIncludesProvider (dir + includesFile);
+		private static SysinfoIncludesProvider includesProvider = new SysinfoIncludesProvider (includesFile);
 
 		/// <summary>
 		/// Constructor - Locates and loads the filter configuration file shared by all instances.
@@ -180,7 +180,10 @@ namespace meldanix.models.device
 					XmlNode includeBlock = includesProvider.GetIncludeBlockById (node.Attributes [NamespaceAliases.meldanix_disk_utility_app.Policy.attName___idref].Value);
 
 					// Recursive search
-					parseConfFile (device, includeBlock);
+					if (parseConfFile (device, includeBlock))
+					{
+						return true;
+					}
 				}
 			}
 
@@ -294,7 +297,10 @@ namespace meldanix.models.device
 					XmlNode includeBlock = includesProvider.GetIncludeBlockById (node.Attributes [NamespaceAliases.meldanix_disk_utility_app.Policy.attName___idref].Value);
 
 					// Recursive search
-					parseConfFile (device, includeBlock);
+					if (parseConfFile (device, includeBlock))
+					{
+						return true;
+					}
 				}
 			}
 
