@@ -197,7 +197,10 @@ namespace meldanix.models.engine
             handleEngineMessageEvent(Localization.GetString(Resources.DETAIL_MSG_BUILDING_DEVICE_LIST));
             // BuildDeviceList appends, so it relies on the lists having been cleared at the start
             // of this method.
-            BuildDeviceList();
+            lock (mutex_)
+            {
+                BuildDeviceList();
+            }
 
             SetCustomizations();
 
@@ -284,8 +287,11 @@ namespace meldanix.models.engine
                 scriptletLoader.UnloadAllLoadedScriptlets();
             }
 
-            hardwareDevices.Clear();
-            sysInfoDeviceList.Clear();
+            lock (mutex_)
+            {
+                hardwareDevices.Clear();
+                sysInfoDeviceList.Clear();
+            }
         }
 
         /// <summary>
