@@ -71,6 +71,11 @@ namespace meldanix.models.externaltools
             {
                 string toolName = (string)bs.PowerRegistryTool;
                 xmlToolScripts extTool = FindExternalToolScript(toolName);
+                if (extTool == null)
+                {
+                    DisplaySearchError(toolName: toolName, os: OperatingSystem.getCurrentOperatingSystem());
+                    return null;
+                }
                 string path = (string)bs.PowerField;
                 return new RunExternalToolAction(command: extTool.Command, args: extTool.Argument + bs.Space + path);
             }
@@ -89,6 +94,11 @@ namespace meldanix.models.externaltools
                 }
                 string toolName = (string)bs.TVSUToolName;
                 xmlToolScripts extTool = FindExternalToolScript(toolName);
+                if (extTool == null)
+                {
+                    DisplaySearchError(toolName: toolName, os: OperatingSystem.getCurrentOperatingSystem());
+                    return null;
+                }
                 // The argument list comes from the registry value plus this option; the store
                 // Argument is not used.
                 s1 = s1 + bs.TVSUpdateOption;
@@ -114,9 +124,14 @@ namespace meldanix.models.externaltools
             {
                 string toolName = (string)bs.WIFIConTVSUToolName;
                 xmlToolScripts extTool = FindExternalToolScript(toolName);
+                if (extTool == null)
+                {
+                    DisplaySearchError(toolName: toolName, os: OperatingSystem.getCurrentOperatingSystem());
+                    return null;
+                }
                 // A missing value name yields an empty vendor, so the argument is
                 // bs.WIFITVSULaunchCmt alone.
-                string vendor = Registry.GetValue(bs.RegistryPathToSysInfo, bs.RegistryKeyToSysInfo, "").ToString();
+                string vendor = Convert.ToString(Registry.GetValue(bs.RegistryPathToSysInfo, bs.RegistryKeyToSysInfo, ""));
                 return new RunExternalToolAction(command: extTool.Command, args: bs.WIFITVSULaunchCmt + vendor);
             }
         }
@@ -127,6 +142,11 @@ namespace meldanix.models.externaltools
             {
                 string toolName = (string)bs.WDToolName;
                 xmlToolScripts extTool = FindExternalToolScript(toolName);
+                if (extTool == null)
+                {
+                    DisplaySearchError(toolName: toolName, os: OperatingSystem.getCurrentOperatingSystem());
+                    return null;
+                }
                 string launchOption = Registry.GetValue(bs.WDRegKey, bs.WDCmdOption, "").ToString();
                 string s3 = Registry.GetValue(bs.WDHlpKey, bs.WDHlpOption, "").ToString();
 
@@ -250,6 +270,11 @@ namespace meldanix.models.externaltools
                     if (extTool.Argument.Equals(bs.FLSearchPattern))
                     {
                         return new RunExternalToolAction(command: extTool.Command, args: extTool.Argument);
+                    }
+
+                    if (!Directory.Exists(extTool.Argument))
+                    {
+                        return null;
                     }
 
                     //search directories
