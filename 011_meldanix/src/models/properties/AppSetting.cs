@@ -324,7 +324,7 @@ namespace meldanix.models.properties
 		public static RegistryStorageSetting GetRegistrySettingStorage()
 		{
 			AppSetting registrySettingStorage = new AppSetting(bs.rm());
-			if (registrySettingStorage != null)
+			if (registrySettingStorage != null && registrySettingStorage.StringValue != null)
 			{
 				string loadOption = registrySettingStorage.StringValue.ToLower();
 				if (loadOption == bs.rn())
