@@ -151,9 +151,9 @@ namespace meldanix.models.properties
                     case CommandLineOption.ArgumentRequirements.ARGUMENT_REQUIRED:
                         // The next argument belongs to this option
                         if (++counter < args.Length) newOption.Argument = args[counter];
+                        else throw new CommandLineException("The option \"" + option + "\" requires an argument.");
                         // A required argument is taken even if it begins with '-'. If the option
-                        // is last, counter passes args.Length, Argument stays null and the loop
-                        // ends without an exception.
+                        // is last, a CommandLineException is thrown.
                         break;
                 }
                 // Move on to the next option
