@@ -190,7 +190,7 @@ namespace meldanix.models.properties
 
         try
         {
-          stream = File.OpenWrite(dataFileName_);
+          stream = File.Create(dataFileName_);
 
           SoapFormatter formatter = new SoapFormatter();
           formatter.Serialize(stream, storedValues_.Count);
