@@ -214,7 +214,7 @@ namespace meldanix.models.script {
 
             char[] InvalidFileNameChars = Path.GetInvalidFileNameChars();
             string invalidCharacters = new string(InvalidFileNameChars);
-            string pattern = AppConstants.CHAR_SLASH + invalidCharacters + AppConstants.CHAR_SLASH;
+            string pattern = "[" + Regex.Escape(invalidCharacters) + "]";
             baseString = Regex.Replace(baseString, pattern, AppConstants.CHAR_UNDERSCORE);
 
             return baseString;
