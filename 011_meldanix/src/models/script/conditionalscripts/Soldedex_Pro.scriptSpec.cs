@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Threading;
@@ -59,17 +60,18 @@ namespace meldanix.models.script.conditionalscripts
             {
                 // The new empty map is published before parsing starts, so the parser fills the
                 // same map that lookups later read.
+                this.thisParseState = parseState.Parsing;
                 this.specsMap = new Dictionary<string, ScriptSpecification>();
 
                 if (!PARSE_ON_NEW_THREAD)
                 {
-                    ParseXmlFile();
+                    ParseXmlFileAndFinish();
                 }
                 else
                 {
                     // The lock covers only starting the thread. The parser does not take the lock,
                     // so it can keep running while a lookup holds the lock and waits.
-                    ThreadStart threadStart = new ThreadStart(ParseXmlFile);
+                    ThreadStart threadStart = new ThreadStart(ParseXmlFileAndFinish);
                     Thread thisThread = new Thread(threadStart);
                     // Lowest priority keeps the XML load from competing with foreground work.
                     thisThread.Priority = ThreadPriority.Lowest;
@@ -86,11 +88,27 @@ namespace meldanix.models.script.conditionalscripts
         private parseState thisParseState;
 
         /// <summary>
+        /// Parses the xml file and marks parsing finished even when parsing fails.
+        /// </summary>
+        private void ParseXmlFileAndFinish()
+        {
+            try
+            {
+                ParseXmlFile();
+            }
+            catch (Exception ex)
+            {
+                LOG.Error(ex.Message, ex);
+                this.thisParseState = parseState.Parsed;
+            }
+        }
+
+        /// <summary>
         /// Method to parse cached scripts. Will read the xml file.
         /// </summary>
         void ParseXmlFile()
         {
-            // A reader that arrives before this thread has run still sees Not_Parsed and waits,
+            // A reader that arrives before this thread has run sees a state other than Parsed and waits,
             // because the wait loops only end on Parsed.
             this.thisParseState = parseState.Parsing;
 
@@ -105,8 +123,8 @@ namespace meldanix.models.script.conditionalscripts
 
             scriptdoc.Load(scriptSpecPath);
 
-            // The first child node is taken as the root element.
-            XmlNode root = scriptdoc.ChildNodes[0];
+            // The document element is taken as the root element.
+            XmlNode root = scriptdoc.DocumentElement;
             foreach (XmlNode childnode in root.ChildNodes)
             {
                 if (childnode.Name == Soldedex.PIX_USER_SCRIPTS)
@@ -188,7 +206,7 @@ namespace meldanix.models.script.conditionalscripts
 
                     // Dictionary.Add throws on a duplicate key or a null key. Each group therefore
                     // needs a unique capability or key attribute, or parsing stops here and the
-                    // state never reaches Parsed.
+                    // remaining groups are not loaded.
                     specsMap.Add(specToAdd.Key, specToAdd);
                 }
             }
