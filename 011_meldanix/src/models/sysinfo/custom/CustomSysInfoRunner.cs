@@ -211,7 +211,7 @@ namespace meldanix.models.sysinfo.custom
                     // Only properties that have no value yet are queried.
                     if (info.value_ == null)
                     {
-                        string value = func(name);
+                        info.value_ = func(name);
                     }
                 }
             }
