@@ -304,8 +304,10 @@ namespace meldanix.models.taskscheduler
                             else if (mtrigger.Months == EveryMonth())
                                 this.frequency = TaskFrequency.Monthly;
                             else
-                                this.frequency = TaskFrequency.LastDayMonthly;
+                                this.frequency = TaskFrequency.EveryThreeMonths;
                         }
+                        else
+                            this.frequency = TaskFrequency.PersistentRetry;
                         break;
                     case 3:
                         // All three triggers must be monthly, each with one of the three
@@ -697,7 +699,7 @@ namespace meldanix.models.taskscheduler
                     break;
                 case TaskFrequency.EveryThreeMonths:
                     MonthlyTrigger every3MonthTrigger = new MonthlyTrigger() as MonthlyTrigger;
-                    every3MonthTrigger.Months = Every3MonthsJanuary() | Every3MonthsFebruary() | Every3MonthsMarch();
+                    every3MonthTrigger.Months = Every3MonthsJanuary();
                     every3MonthTrigger.Days = new int[] { 1 };
                     every3MonthTrigger.BeginDate = nextRun;
                     t.Triggers.Clear();
@@ -723,12 +725,12 @@ namespace meldanix.models.taskscheduler
                     addTriggerResult = t.Triggers.Add(month28);
                     MonthlyTrigger month30 = new MonthlyTrigger() as MonthlyTrigger;
                     month30.Months = Months30Days();
-                    month30.Days = new int[] { 29 };
+                    month30.Days = new int[] { 30 };
                     month30.BeginDate = nextRun;
                     addTriggerResult = t.Triggers.Add(month30);
                     MonthlyTrigger month31 = new MonthlyTrigger() as MonthlyTrigger;
                     month31.Months = Months31Days();
-                    month31.Days = new int[] { 30 };
+                    month31.Days = new int[] { 31 };
                     month31.BeginDate = nextRun;
                     addTriggerResult = t.Triggers.Add(month31);
                     break;
@@ -775,7 +777,7 @@ namespace meldanix.models.taskscheduler
                 }
 
                 if ((features & TaskFeatures.RunOnAC) > 0)
-                    t.Flags &= ~TaskFlags.DontStartIfOnBatteries;
+                    t.Flags |= TaskFlags.DontStartIfOnBatteries;
             }
             else
             {
