@@ -95,9 +95,9 @@ namespace meldanix.views.custom.controls
             get { return windowPanel.Height == 0; }
             set
             {
-                // Compares against the stored flag, so setting the current value again does
-                // nothing.
-                if (isCollapsed != value)
+                // Compares against the body's real height, so setting the current value again
+                // does nothing.
+                if (IsCollapsed != value)
                 {
                     isCollapsed = value;
                     if (isCollapsed)
@@ -237,8 +237,8 @@ namespace meldanix.views.custom.controls
                 if (highlight != value)
                 {
                     highlight = value;
-                    // Only the stored header colours are swapped here; nothing in this setter
-                    // repaints the header.
+                    // The stored header colours are swapped here and then applied as in the
+                    // constructor.
                     if(highlight)
                     {
                         headerBackColor = AppSetting.COLOR_CPANEL_HEADER_BACKCOLOR_HIGHLIGHT.ColorValue;
@@ -249,6 +249,9 @@ namespace meldanix.views.custom.controls
                         headerBackColor = AppSetting.COLOR_CPANEL_HEADER_BACKCOLOR.ColorValue;
                         headerForeColor = AppSetting.COLOR_CPANEL_HEADER_FORECOLOR.ColorValue;
                     }
+                    windowPanel.BackColor = headerBackColor;
+                    titleLabel.ForeColor = headerForeColor;
+                    headerPanel.Invalidate();
                 }
             }
         }
