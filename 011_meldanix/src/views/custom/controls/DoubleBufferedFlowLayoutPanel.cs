@@ -56,7 +56,7 @@ namespace meldanix.views.custom.controls
         {
             try
             {
-                // Default scroll handling runs first, before the thumb-drag loop below.
+                // Default scroll handling runs first, before the thumb-drag handling below.
                 base.WndProc(ref m);
 
                 if (ThumbScroll == false)
@@ -66,13 +66,13 @@ namespace meldanix.views.custom.controls
 
                 // Mimic scrolling when user grabs the Thumbtrack rather than the Scrollbutton.
                 int wParam;
-                // The low word of wParam holds the scroll code, so only thumb-drag messages start
-                // the loop.
+                // The low word of wParam holds the scroll code, so only thumb-drag messages are
+                // handled.
                 if (((m.Msg == WM_HSCROLL) || (m.Msg == WM_VSCROLL)) &&
                     (((int)(long)m.WParam & 0xFFFF) == (int)NativeMethods.SB_THUMBTRACK))
                 {
-                    // Continue to send scroll messages as the scroll thumb moves.
-                    while (((int)(wParam = NativeMethods.SendMessage(m.HWnd, (uint)m.Msg, IntPtr.Zero, m.LParam)) & 0xFFFF) != NativeMethods.SB_ENDSCROLL)
+                    // Apply the thumb position carried by this scroll message.
+                    wParam = (int)(long)m.WParam;
                     {
                         // The high word is a 16-bit position, for example 0x00C80005 gives 200.
                         int position = ((wParam >> 16) & 0xFFFF); // Manually revert to the current position.
