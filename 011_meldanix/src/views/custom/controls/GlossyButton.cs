@@ -476,6 +476,8 @@ namespace meldanix.views.custom.controls {
 					lowerLightPath.Dispose();
 				}
 			}
+
+			pevent.Graphics.ResetClip();
 		}
 
 		/// <summary>
