@@ -43,6 +43,10 @@ namespace meldanix.views.custom.controls
             name = node.name();
             tipText = node.description();
             iconName = node.icon();
+            this.categoryName.Text = name;
+            this.categoryName.ToolTipText = tipText;
+            this.groupImage.ToolTipText = tipText;
+            this.groupImage.Image = ImageManager.GetImage64(iconName);
             parentNode = node;
             DrawLinks(node);
         }
