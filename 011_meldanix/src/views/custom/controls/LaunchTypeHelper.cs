@@ -31,6 +31,8 @@ namespace meldanix.views.custom.controls {
             string rawTestType = "";
             System.IO.FileInfo appFile = new System.IO.FileInfo( s );
             string fileExt = appFile.Extension;
+            if (fileExt.IndexOf( ' ' ) >= 0)
+                fileExt = System.IO.Path.GetExtension( s.Split( new char[] { ' ' } )[0] );
             // The extension match is case-sensitive, so ".EXE" or ".Bat" reach the default branch
             // and throw.
             switch (fileExt) {
