@@ -66,7 +66,12 @@ namespace meldanix.views.custom.controls
 		public DateTime CurrentMonth
 		{
 			get { return this.currentMonthDateTime; }
-			set { this.currentMonthDateTime = value; }
+			set
+			{
+				this.currentMonthDateTime = value;
+				this.setMonthLabel();
+				UpdateButtons();
+			}
 		}
 		
 		/// <summary>
