@@ -76,8 +76,8 @@ namespace meldanix.views.custom.controls
             InitHeader();
             InitBody();
             IntitLeftBar();
-            // Captured once, right after InitializeComponent sets Size to 300x150, so expanding
-            // restores 150; any height a host assigns after construction is not recorded here.
+            // Initial value only; Collapse records the current height before shrinking, so
+            // expanding restores the height the panel had when it was collapsed.
             m_OriginalHeight = this.Height;
         }
 
@@ -132,8 +132,10 @@ namespace meldanix.views.custom.controls
             {
                 // The flag is stored before resizing, so the getter returns the last value set,
                 // not a value measured from the current height.
+                bool wasCollapsed = m_bIsBodyCollapsed;
                 m_bIsBodyCollapsed = value;
-                Collapse(value);
+                if (wasCollapsed != value)
+                    Collapse(value);
             }
         }
         private void Collapse(bool value)
@@ -145,13 +147,13 @@ namespace meldanix.views.custom.controls
             {
                 // The local Height hides the control's Height property, so the assignment below
                 // needs "this.".
+                m_OriginalHeight = this.Height;
                 int Height = headerPanel.Height;
                 this.Height = Height;
             }
             else
             {
-                // This always sets Height to m_OriginalHeight, even when the body was never
-                // collapsed.
+                // This restores the height recorded when the body was collapsed.
                 this.Height = m_OriginalHeight;
             }
         }
