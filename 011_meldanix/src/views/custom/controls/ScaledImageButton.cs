@@ -52,7 +52,7 @@ namespace meldanix.views.custom.controls
             // The base OnPaint is never called, so the standard button face, text and focus cues
             // are not drawn. The image alone covers the control, stretched to the full Bounds
             // width and height.
-            pe.Graphics.DrawImage(this.Image, this.Bounds.X, this.Bounds.Y, this.Bounds.Width, this.Bounds.Height);
+            pe.Graphics.DrawImage(this.ScaledImage, 0, 0, this.Bounds.Width, this.Bounds.Height);
         }
         /// <summary>
         /// Owned components are released only when disposing is true. base.Dispose runs on both
