@@ -70,6 +70,10 @@ namespace meldanix.views.custom.controls
         void SmartDropDownList_SizeChanged(object sender, EventArgs e)
         {
             Init();
+            if (this.SelectedItem != null)
+            {
+                _statusLabel.Visible = false;
+            }
         }
 
 		/// <summary>
