@@ -285,6 +285,7 @@ namespace meldanix.views.custom.controls
                 if (this.autoSizeVertical == true)
                 {
                     int result = HillClimbRecursive(pcdutility.BITSET1);
+                    this.applyFontSize(result);
                     int height = (int)TextRenderer.MeasureText(this.Text, this.Font, new Size(availableWidth, availableHeight), 
                         System.Windows.Forms.TextFormatFlags.Left | System.Windows.Forms.TextFormatFlags.Top).Height;
                     height = Math.Max(height, this.Height);
@@ -293,6 +294,7 @@ namespace meldanix.views.custom.controls
                 else
                 {
                     int result = HillClimbRecursive(pcdutility.BITSET1);        
+                    this.applyFontSize(result);
                 }
             }
             if (this.postResizeParentLayout == true)
@@ -301,6 +303,13 @@ namespace meldanix.views.custom.controls
                 this.layoutTimer.Enabled = true;
             }
 	    }
+        private void applyFontSize(int result)
+        {
+            if (result <= 0) return;
+            float size = (float)result / 10f;
+            if (this.Font.Size != size)
+                base.Font = new Font(this.smartFont.Font.FontFamily, size, this.smartFont.Font.Style);
+        }
         private void PerformParentLayout(object sender, System.EventArgs e)
         {
             this.layoutTimer.Enabled = false;
