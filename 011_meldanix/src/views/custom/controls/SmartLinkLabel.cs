@@ -442,6 +442,7 @@ namespace meldanix.views.custom.controls
 
         protected override void OnParentEnabledChanged(EventArgs e)
         {
+            base.OnParentEnabledChanged(e);
             // Links are synced to the control's Enabled state only while PrettyEnabled is true. A
             // label turned off through PrettyEnabled keeps its links as they are when the parent's
             // Enabled changes.
