@@ -43,6 +43,9 @@ namespace meldanix.views.custom.controls
         private void OnPageActionExecuted(object source, PageActionExecutedEvtArgs args)
         {
             pagesTable.Controls.Clear();
+            pagesTable.ColumnStyles.Clear();
+            pagesTable.ColumnStyles.Add(new ColumnStyle());
+            pagesTable.ColumnCount = 1;
 
             // Add "Home" Label First
             SmartLabel menu = new SmartLabel();
