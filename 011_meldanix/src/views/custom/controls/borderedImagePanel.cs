@@ -295,7 +295,7 @@ namespace meldanix.views.custom.controls
                     for (int top = ClientRectangle.Y; top < ClientRectangle.Y + ClientRectangle.Height; top += M.Height)
                     {
                         // Draw M
-                        sourceRect = new Rectangle(0, 0, Math.Min(M.Width, ClientRectangle.Width - (left + M.Width)), Math.Min(M.Height, ClientRectangle.Height - (top + M.Height)));
+                        sourceRect = new Rectangle(0, 0, Math.Min(M.Width, ClientRectangle.Width - left), Math.Min(M.Height, ClientRectangle.Height - top));
                         destRect = new Rectangle(ClientRectangle.Left + westWidth + left, ClientRectangle.Top + northHeight + top, sourceRect.Width, sourceRect.Height);
                         g.DrawImage(M, destRect, sourceRect, GraphicsUnit.Pixel);
 
@@ -333,7 +333,7 @@ namespace meldanix.views.custom.controls
                 for (int left = ClientRectangle.X + westWidth; left < ClientRectangle.X + ClientRectangle.Width - eastWidth; left += N.Width)
                 {
                     // Draw N
-                    sourceRect = new Rectangle(0, 0, Math.Min(N.Width, ClientRectangle.Width - (left + N.Width)), N.Height);
+                    sourceRect = new Rectangle(0, 0, Math.Min(N.Width, ClientRectangle.Width - eastWidth - left), N.Height);
                     destRect = new Rectangle(ClientRectangle.Left + left, ClientRectangle.Top, sourceRect.Width, N.Height);
                     g.DrawImage(N, destRect, sourceRect, GraphicsUnit.Pixel);
                 }
@@ -383,7 +383,7 @@ namespace meldanix.views.custom.controls
                 for (int left = ClientRectangle.X + westWidth; left < ClientRectangle.X + ClientRectangle.Width - eastWidth; left += S.Width)
                 {
                     // Draw S
-                    sourceRect = new Rectangle(0, 0, Math.Min(S.Width, ClientRectangle.Width - (left + S.Width)), S.Height);
+                    sourceRect = new Rectangle(0, 0, Math.Min(S.Width, ClientRectangle.Width - eastWidth - left), S.Height);
                     destRect = new Rectangle(ClientRectangle.Left + left, ClientRectangle.Bottom - S.Height, sourceRect.Width, S.Height);
                     g.DrawImage(S, destRect, sourceRect, GraphicsUnit.Pixel);
                 }
@@ -442,11 +442,11 @@ namespace meldanix.views.custom.controls
                 }
 
                 // The W tiles run between the north and south gutters. Each is cut to the
-                // remaining height using the same one-tile subtraction as the middle.
+                // height remaining above the south gutter.
                 for (int top = ClientRectangle.Y + northHeight; top < ClientRectangle.Y + ClientRectangle.Height - southHeight; top += W.Height)
                 {
                     // Draw W
-                    sourceRect = new Rectangle(0, 0, W.Width, Math.Min(W.Height, ClientRectangle.Height - (top + W.Height) ));
+                    sourceRect = new Rectangle(0, 0, W.Width, Math.Min(W.Height, ClientRectangle.Height - southHeight - top));
                     destRect = new Rectangle(ClientRectangle.Left, ClientRectangle.Top + top, W.Width, sourceRect.Height);
                     g.DrawImage(W, destRect, sourceRect, GraphicsUnit.Pixel);
                 }
@@ -494,7 +494,7 @@ namespace meldanix.views.custom.controls
                 for (int top = ClientRectangle.Y + northHeight; top < ClientRectangle.Y + ClientRectangle.Height - southHeight; top += E.Height)
                 {
                     // Draw E
-                    sourceRect = new Rectangle(0, 0, E.Width, Math.Min(E.Height, ClientRectangle.Height - (top + E.Height)));
+                    sourceRect = new Rectangle(0, 0, E.Width, Math.Min(E.Height, ClientRectangle.Height - southHeight - top));
                     destRect = new Rectangle(ClientRectangle.Right - E.Width, ClientRectangle.Top + top, E.Width, sourceRect.Height);
                     g.DrawImage(E, destRect, sourceRect, GraphicsUnit.Pixel);
                 }
