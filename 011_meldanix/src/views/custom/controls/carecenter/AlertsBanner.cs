@@ -236,6 +236,22 @@ namespace meldanix.views.custom.controls.carecenter
             }
             else
             {
+                alertPageLink.Visible = false;
+                mainLabel.Cursor = Cursors.Default;
+                mainLabel.Click -= new EventHandler(alertBanner_Clicked);
+                messageLabel.Cursor = Cursors.Default;
+                messageLabel.Click -= new EventHandler(alertBanner_Clicked);
+                tickImage.Cursor = Cursors.Default;
+                tickImage.Click -= new EventHandler(alertBanner_Clicked);
+                alertCountLabel.Cursor = Cursors.Default;
+                alertCountLabel.Click -= new EventHandler(alertBanner_Clicked);
+                systemAlertsLabel.Cursor = Cursors.Default;
+                systemAlertsLabel.Click -= new EventHandler(alertBanner_Clicked);
+                this.Cursor = Cursors.Default;
+                this.Click -= new EventHandler(alertBanner_Clicked);
+                alertPageLink.Cursor = Cursors.Default;
+                alertPageLink.Click -= new EventHandler(alertBanner_Clicked);
+                alertPageLink.LinkClicked -= new LinkLabelLinkClickedEventHandler(alertBanner_Clicked);
                 mainLabel.Text = Localization.GetString((string)bs.akg());
                 messageLabel.Text = Localization.GetString((string)bs.akh());
                 try { tickImage.Image = ImageManager.GetImage32((string)bs.aki()); }
