@@ -186,6 +186,7 @@ namespace meldanix.views.custom.controls.carecenter
 			try
 			{
 				InitializeComponent();
+				InitImageStateMap();
 
 				Categories = new List<Category>() 
 				{
@@ -203,14 +204,25 @@ namespace meldanix.views.custom.controls.carecenter
 
 		private void InitializaTable()
 		{
+			if (this.table == null)
+			{
+				this.table = new DoubleBufferedTableLayoutPanel();
+			}
 			this.table.Controls.Clear();
+			this.table.RowStyles.Clear();
+			this.table.ColumnStyles.Clear();
+			this.table.RowCount = 0;
+			this.table.ColumnCount = 0;
 
 			this.table.Dock = System.Windows.Forms.DockStyle.Fill;
 
+			this.table.CellPaint -= table_CellPaint;
 			this.table.CellPaint += table_CellPaint;
 
+			this.table.MouseClick -= table_MouseClick;
 			this.table.MouseClick += table_MouseClick;
 
+			this.table.MouseMove -= table_MouseMove;
 			this.table.MouseMove += table_MouseMove;
 
 			this.Controls.Add(this.table);
@@ -342,7 +354,7 @@ namespace meldanix.views.custom.controls.carecenter
 						if (this.selectedDay < numDayColumns -1)
 						{
 							args = new ScanReportTimelineEventArgs();
-							args.DayZeroBased = this.selectedDay + 1;
+							args.DayZeroBased = Math.Max(this.selectedDay + 1, 0);
 							// Row 0 always maps to All, so keyboard moves always pick the whole
 							// day rather than a category.
 							args.Category = RowIndexToCategory(0);
@@ -610,7 +622,7 @@ namespace meldanix.views.custom.controls.carecenter
 			int i;
 
 			// add column headers (numbers and symbols)
-			for (i=2; i<=daysInMonth+1; i++)
+			for (i=2; i<=Math.Min(daysInMonth, numDayColumns)+1; i++)
 			{
 				SmartLabel daylabel = new SmartLabel();
 				daylabel.Text = Convert.ToString(i-1);
@@ -634,7 +646,7 @@ namespace meldanix.views.custom.controls.carecenter
 				daylabel.Click += new EventHandler(NumberLabel_Clicked);
 				tempMonth = tempMonth.AddDays(1);
 
-				this.table.Controls.Add(daylabel, i, 0);
+				this.table.Controls.Add(daylabel, i-1, 0);
 			}
 			// Fills the remaining header columns with empty labels.
 			for (i=numDayColumns+2; i<=this.table.ColumnCount; i++)
