@@ -416,6 +416,7 @@ namespace meldanix.views.custom.controls
 					// every paint while the control is disabled.
 					Image grayscale = MakeGrayscale((Bitmap)image);
 					g.DrawImage(grayscale,_widthDisplacement,_heightDisplacement,image.Width * (_stepPercentage/100), image.Height * (_stepPercentage/100));
+					grayscale.Dispose();
 				}
 				else
 					g.DrawImage( this.image, _widthDisplacement, _heightDisplacement, this.image.Width * ( _stepPercentage / 100f ), this.image.Height * ( _stepPercentage / 100f ) );
