@@ -425,12 +425,12 @@ namespace meldanix.views.custom.controls.iconslider
                     }
                     else
                     {
-                        offsetFactor = 1.0 - (Convert.ToDouble(this.slidingAnimationStep) / 100.0);
+                        offsetFactor = Convert.ToDouble(this.slidingAnimationStep) / 100.0;
                     }
                 }
 
                 // calculate final size
-                double scalingFactor = this.getScalingFactor(this.arcFactor, this.scaleFactor, iconIndex + ((this.slidingAnimationDirection == SlidingAnimationDirections.TO_RIGHT) ? -selectedFactor : selectedFactor));
+                double scalingFactor = this.getScalingFactor(this.arcFactor, this.scaleFactor, iconIndex + ((this.slidingAnimationDirection == SlidingAnimationDirections.TO_RIGHT) ? -offsetFactor : offsetFactor));
 
                 // get current x position
                 int xPosLeft = this.xPositions[i];
@@ -665,8 +665,8 @@ namespace meldanix.views.custom.controls.iconslider
         private void detectHover(Point p)
         {
             // Only X is tested; any height inside the control counts as over an arrow.
-            this.leftHover = p.X > 0 && p.X < this.leftArrowImageHover.Width;
-            this.rightHover = p.X > this.Width - this.rightArrowImageNormal.Width && p.X < this.Width;
+            this.leftHover = this.leftArrowImageHover != null && p.X > 0 && p.X < this.leftArrowImageHover.Width;
+            this.rightHover = this.rightArrowImageNormal != null && p.X > this.Width - this.rightArrowImageNormal.Width && p.X < this.Width;
             this.Invalidate();
         }
         #endregion
@@ -716,7 +716,7 @@ namespace meldanix.views.custom.controls.iconslider
                 else
                 {
                     // left arrow clicked ?
-                    if (e.X > 0 && e.X < this.leftArrowImageNormal.Width)
+                    if (this.leftArrowImageNormal != null && e.X > 0 && e.X < this.leftArrowImageNormal.Width)
                     {
                         // Hit test is strictly inside the arrow width. X = 0 is not part of the
                         // arrow.
@@ -729,7 +729,7 @@ namespace meldanix.views.custom.controls.iconslider
                         this.slidingAnimationStep = 0;
                         this.startAnimation();
                     }
-                    else if (e.X > this.Width - this.rightArrowImageNormal.Width && e.X < this.Width)
+                    else if (this.rightArrowImageNormal != null && e.X > this.Width - this.rightArrowImageNormal.Width && e.X < this.Width)
                     {
                         this.isRightArrowDown = true;
                         arrowDown = true;
