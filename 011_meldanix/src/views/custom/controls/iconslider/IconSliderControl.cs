@@ -223,6 +223,8 @@ namespace meldanix.views.custom.controls.iconslider
                 return;
             }
 
+            int leftArrowWidth = this.leftArrowImage == null ? 0 : this.leftArrowImage.Width;
+            int rightArrowWidth = this.rightArrowImage == null ? 0 : this.rightArrowImage.Width;
             int totalWidth = 0;
             for (int i = 0; i < this.slidingIcons.Count; i++) {
                 totalWidth += (int)(this.slidingIcons[i].Image.Width * ((this.selectedIconIndex == i) ? 1 : this.unselectedFactor));
@@ -267,7 +269,7 @@ namespace meldanix.views.custom.controls.iconslider
                     float factor = (float)(this.unselectedFactor + (this.selectedFactor - this.unselectedFactor) * (this.slidingAnimationStep / 100.0));
                     // Icons that would overlap the right arrow are not drawn. rightX still
                     // advances, so the icons beyond keep their spacing.
-                    if (rightX + this.slidingIcons[i].Image.Width * factor < (this.Width - this.rightArrowImage.Width))
+                    if (rightX + this.slidingIcons[i].Image.Width * factor < (this.Width - rightArrowWidth))
                     {
                         float y = (this.Height - this.slidingIcons[i].Image.Height * factor) / 2;
                         g.DrawImage(this.slidingIcons[i].Image, rightX, y, this.slidingIcons[i].Image.Width * factor, this.slidingIcons[i].Image.Height * factor);
@@ -276,7 +278,7 @@ namespace meldanix.views.custom.controls.iconslider
                 } 
                 else 
                 {
-                    if (rightX + this.slidingIcons[i].Image.Width * this.unselectedFactor < (this.Width - this.rightArrowImage.Width))
+                    if (rightX + this.slidingIcons[i].Image.Width * this.unselectedFactor < (this.Width - rightArrowWidth))
                     {
                         float y = (this.Height - this.slidingIcons[i].Image.Height * this.unselectedFactor) / 2;
                         g.DrawImage(this.slidingIcons[i].Image, rightX, y, this.slidingIcons[i].Image.Width * this.unselectedFactor, this.slidingIcons[i].Image.Height * this.unselectedFactor);
@@ -292,7 +294,7 @@ namespace meldanix.views.custom.controls.iconslider
                 if (i == (this.selectedIconIndex - 1) && this.slidingAnimationDirection == SlidingAnimationDirections.TO_LEFT)
                 {
                     float factor = (float)(this.unselectedFactor + (this.selectedFactor - this.unselectedFactor) * (this.slidingAnimationStep / 100.0));
-                    if (leftXX - this.slidingIcons[i].Image.Width * factor > this.leftArrowImage.Width)
+                    if (leftXX - this.slidingIcons[i].Image.Width * factor > leftArrowWidth)
                     {
                         float y = (this.Height - this.slidingIcons[i].Image.Height * factor) / 2;
                         g.DrawImage(this.slidingIcons[i].Image, leftXX - this.slidingIcons[i].Image.Width * factor, y, this.slidingIcons[i].Image.Width * factor, this.slidingIcons[i].Image.Height * factor);
@@ -301,7 +303,7 @@ namespace meldanix.views.custom.controls.iconslider
                 }
                 else
                 {
-                    if (leftXX - this.slidingIcons[i].Image.Width * this.unselectedFactor > this.leftArrowImage.Width)
+                    if (leftXX - this.slidingIcons[i].Image.Width * this.unselectedFactor > leftArrowWidth)
                     {
                         float y = (this.Height - this.slidingIcons[i].Image.Height * this.unselectedFactor) / 2;
                         g.DrawImage(this.slidingIcons[i].Image, leftXX - this.slidingIcons[i].Image.Width * this.unselectedFactor, y, this.slidingIcons[i].Image.Width * this.unselectedFactor, this.slidingIcons[i].Image.Height * this.unselectedFactor);
@@ -398,7 +400,7 @@ namespace meldanix.views.custom.controls.iconslider
                     {
                         // When the pointer is over the outer half of an arrow, even a small move
                         // starts a slide halfway through (step 50).
-                        if (iMouseMove < 0 && e.X < (this.leftArrowImage.Width / 2))
+                        if (iMouseMove < 0 && this.leftArrowImage != null && e.X < (this.leftArrowImage.Width / 2))
                         {
                             if (selectedIconIndex > 0)
                             {
@@ -411,7 +413,7 @@ namespace meldanix.views.custom.controls.iconslider
                                 this.animationTimer.Start();
                             }
                         }
-                        else if (iMouseMove > 0 && e.X > this.Width - this.rightArrowImage.Width / 2)
+                        else if (iMouseMove > 0 && this.rightArrowImage != null && e.X > this.Width - this.rightArrowImage.Width / 2)
                         {
                             if (selectedIconIndex < this.slidingIcons.Count - 2)
                             {
@@ -451,7 +453,7 @@ namespace meldanix.views.custom.controls.iconslider
             {
                 base.OnMouseDown(e);
             }
-            else if (e.X > 0 && e.X < this.leftArrowImage.Width)
+            else if (this.leftArrowImage != null && e.X > 0 && e.X < this.leftArrowImage.Width)
             {
                 // left arrow was clicked
                 if (this.selectedIconIndex > 0)
@@ -463,7 +465,7 @@ namespace meldanix.views.custom.controls.iconslider
                     this.animationTimer.Start();
                 }
             }
-            else if (e.X > this.Width - this.rightArrowImage.Width && e.X < this.Width)
+            else if (this.rightArrowImage != null && e.X > this.Width - this.rightArrowImage.Width && e.X < this.Width)
             {
                 // right arrow was clicked
                 if (selectedIconIndex < this.slidingIcons.Count - 1)
@@ -485,10 +487,10 @@ namespace meldanix.views.custom.controls.iconslider
                 this.timeOfLastCheck = DateTime.Now;
             }
 
-            // With no icons added, this indexing throws ArgumentOutOfRangeException.
-            SlidingIcon slidingIcon = this.slidingIcons[this.selectedIconIndex];
+            // With no icons added, there is no selected icon to hit.
+            SlidingIcon slidingIcon = this.slidingIcons.Count > 0 ? this.slidingIcons[this.selectedIconIndex] : null;
             // Integer halving happens before scaling. A 65 px icon at factor 1 gives 32.
-            int selectedIconHalfWidth = (int)(slidingIcon.Image.Width / 2 * this.selectedFactor);
+            int selectedIconHalfWidth = slidingIcon == null ? 0 : (int)(slidingIcon.Image.Width / 2 * this.selectedFactor);
             // Width - Width / 2 is the centre rounded up. A width of 201 gives 101, which matches
             // the selected icon's centring.
             if (e.X > this.Width - this.Width / 2 - selectedIconHalfWidth &&
