@@ -26,7 +26,7 @@ namespace meldanix.views.custom.controls.webbrowser
         {
             set
             {
-                WebBrowser wb = new WebBrowser();
+                WebBrowser wb = this.webBrowser;
                 wb.DocumentText = value;
                 wb.DocumentCompleted += delegate (object a, WebBrowserDocumentCompletedEventArgs b)
                 {
@@ -135,6 +135,7 @@ namespace meldanix.views.custom.controls.webbrowser
             this.SizeChanged += new EventHandler(this.FormSizeChanged);
 
             this.webBrowser.GotFocus += new EventHandler(this.ThisGotFocus);
+            this.webBrowser.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(this.webBrowser_DocumentCompleted);
         }
 
         /// <summary>
