@@ -90,8 +90,6 @@ namespace meldanix.views.custom.formatters
                 result.Append(AppController.BODY_OPEN_TAG);
                 result.Append(AppController.HEAD_CLOSE_TAG);
                 result.Append(Localization.GetString("TSID_Informational_Summary"));
-                result.Append(AppController.BODY_CLOSE_TAG);
-                result.Append(AppController.HTML_CLOSE_TAG);
                 result.Append(AppController.SCRIPT_RESULT_FILE_LINE_BREAK);
             }
 
