@@ -137,20 +137,19 @@ namespace meldanix.views.custom.utilities
 
             // 4. Calculate the location of the older display rect provided by the parent
             Rectangle parentOldDisplayRect = GetMagicDisplayRect(scrollableControl);
-            // GetMagicDisplayRect gives the scrolled offset as a positive number, so negating it
-            // turns it back into a display-rectangle origin.
-            displayRect.X = parentOldDisplayRect.X * -1;
-            displayRect.Y = parentOldDisplayRect.Y * -1;
+            // GetMagicDisplayRect gives the scrolled offset as a positive number, which is where
+            // the visible area starts within the content.
+            displayRect.X = parentOldDisplayRect.X;
+            displayRect.Y = parentOldDisplayRect.Y;
 
             // 5. Add the point
             displayRect.X += pClient.X;
-            // Example: scrolled 100 down and the child at client Y 250 gives -100 + 250 = 150, and
-            // the method returns Y = -150. With both margins zero the offset is 0, and the result
-            // is the child's client position negated.
+            // Example: scrolled 100 down and the child at client Y 250 gives 100 + 250 = 350, and
+            // the method returns Y = 350, the child's position within the content.
             displayRect.Y += pClient.Y;
 
             // 6. Return the new Auto scroll position
-            return new Point(displayRect.X * -1, displayRect.Y * -1);
+            return new Point(displayRect.X, displayRect.Y);
         }
 
         /// <summary>
@@ -173,18 +172,17 @@ namespace meldanix.views.custom.utilities
             Rectangle displayRect = new Rectangle();
 
             // Setup half of our magical formula
-            if (autoScrollMargin.Width > 0)
+            if (autoScrollMargin.Width >= 0)
             {
-                // A margin width of zero leaves X at 0, even when the content is scrolled
-                // sideways.
+                // X is the horizontal offset, or 0 when the horizontal scrollbar is hidden.
                 displayRect.X = scrollableControl.HorizontalScroll.Visible ? autoScrollPosition.X * -1 : 0;
                 displayRect.Y = 0;
             }
 
-            // When both margins are positive, this block runs last and sets X back to 0.
-            if (autoScrollMargin.Height > 0)
+            // This block runs last and keeps the horizontal offset.
+            if (autoScrollMargin.Height >= 0)
             {
-                displayRect.X = 0;
+                displayRect.X = scrollableControl.HorizontalScroll.Visible ? autoScrollPosition.X * -1 : 0;
                 // Negating gives a positive offset, for example AutoScrollPosition.Y -100 becomes
                 // 100.
                 displayRect.Y = scrollableControl.VerticalScroll.Visible ? autoScrollPosition.Y * -1 : 0;
