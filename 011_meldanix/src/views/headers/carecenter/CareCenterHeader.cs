@@ -61,8 +61,8 @@ namespace meldanix.views.headers.carecenter
         /// <param name="args">The action which has been published</param>
         private void ActionManager_OnPageActionExecuted(object source, PageActionExecutedEvtArgs args)
         {
-            // The home button and return link are hidden on the home page. Nothing in this class
-            // makes them visible again.
+            // The home button and return link are hidden on the home page and shown on every
+            // other page.
             if (args.PageAction is ShowHomePage)
             {
                 this.homePictureBox.Visible = false;
@@ -71,6 +71,8 @@ namespace meldanix.views.headers.carecenter
             }
             else
             {
+                this.homePictureBox.Visible = true;
+                this.returnToWelcomeLink.Visible = true;
                 this.titleLabel.Text = Localization.GetString(KeyStrings.PRODUCT_NAME );
             }
             // Focusing the help box can raise its Enter event, which switches it to the active
