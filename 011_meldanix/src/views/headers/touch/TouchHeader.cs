@@ -43,6 +43,7 @@ namespace meldanix.views.headers.touch
             // click.
             helpMenu = new HelpContextMenu();
 			InitializeComponent();
+            this.alertButtonBlinkerTimer = new System.Windows.Forms.Timer();
 
             MainController.Instance.ActionManager.OnPageActionExecuted += new EventHandler<PageActionExecutedEvtArgs>(OnPageActionExecuted);
 
@@ -107,6 +108,7 @@ namespace meldanix.views.headers.touch
                         // Each tick flips the hover look. With Interval 750 and alertBlinkTimes 5
                         // the timer stops once the counter reaches 6, so the button flips six
                         // times over about 4.5 seconds.
+                        this.alertButtonBlinkerTimer.Tick -= new EventHandler(this.alertButtonBlinkerTimer_Tick);
                         this.alertButtonBlinkerTimer.Tick += new EventHandler(this.alertButtonBlinkerTimer_Tick);
                         this.alertButtonBlinkerTimer.Start();
                         break;
@@ -147,12 +149,12 @@ namespace meldanix.views.headers.touch
 
 		internal void OnPageActionExecuted(object source, PageActionExecutedEvtArgs args)
 		{
-			// A history of one page has nothing earlier to return to.
-			backButton.Enabled = (MainController.Instance.ActionManager.PageHistory.Count > 1);
-
             // Actions that require disabling for tests turn every header button off. Every other
             // action turns them all back on.
             DisableControlsForTest(!args.PageAction.RequiresDisablingToRunTests());
+
+			// A history of one page has nothing earlier to return to.
+			backButton.Enabled = backButton.Enabled && (MainController.Instance.ActionManager.PageHistory.Count > 1);
 		}
 
         /// <summary>
