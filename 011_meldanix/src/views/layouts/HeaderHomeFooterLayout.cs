@@ -141,11 +141,11 @@ namespace meldanix.views.layouts
             set
             {
                 // Collapse changes only when the requested state differs from the current one.
-                if (this.DoubleBufferedSplitContainer2.Panel2.Controls[0].Visible && (value == PanelVisibility.HIDDEN))
+                if (!this.DoubleBufferedSplitContainer2.Panel2Collapsed && (value == PanelVisibility.HIDDEN))
                 {
                     this.DoubleBufferedSplitContainer2.Panel2Collapsed = true;
                 }
-                else if (!this.DoubleBufferedSplitContainer2.Panel2.Controls[0].Visible && (value == PanelVisibility.VISIBLE))
+                else if (this.DoubleBufferedSplitContainer2.Panel2Collapsed && (value == PanelVisibility.VISIBLE))
                 {
                     this.DoubleBufferedSplitContainer2.Panel2Collapsed = false;
                 }
