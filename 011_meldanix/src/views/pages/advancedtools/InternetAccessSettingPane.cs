@@ -35,7 +35,7 @@ namespace meldanix.views.pages.advancedtools
             // Add the link.
             int linkPosition;
             int linkCount;
-            string descriptionText = string.Concat(Localization.GetString("textpart2"), "textpart3");
+            string descriptionText = string.Concat(Localization.GetString("textpart2"), Localization.GetString("textpart3"));
             string help = Localization.GetString("helplink");
             internetDescription.Text = descriptionText;
             // The start index is read before the help text is appended, so the link covers only
