@@ -240,8 +240,8 @@ namespace meldanix.views.pages.advancedtools
 
         /// <summary>
         /// File.Create truncates any earlier content, so the file holds only the last picked day.
-        /// The writer is closed before Navigate so the browser reads the complete text. Only
-        /// IOException is caught, and on it nothing is navigated.
+        /// The writer is closed before Navigate so the browser reads the complete text.
+        /// IOException and UnauthorizedAccessException are caught, and on either nothing is navigated.
         /// </summary>
         private void SetWebFile(string resultsHTML)
         {
@@ -255,6 +255,10 @@ namespace meldanix.views.pages.advancedtools
                 webBrowser1.Navigate(url);
             }
             catch (IOException e)
+            {
+                LOG.Error(Localization.CARECENTER_EXPORT_ERROR_TEMP_FILE + e);
+            }
+            catch (UnauthorizedAccessException e)
             {
                 LOG.Error(Localization.CARECENTER_EXPORT_ERROR_TEMP_FILE + e);
             }
