@@ -74,7 +74,7 @@ namespace meldanix.views.pages.alerts {
 
     private bool hasAndGetDeviceAndScript() {
 
-      if (vistaMemoryAlert.MemoryDiagnosticEvent.deviceType().operatorEquals(DeviceCapability.Memory())) {
+      if (!vistaMemoryAlert.MemoryDiagnosticEvent.deviceType().operatorEquals(DeviceCapability.Memory())) {
 
         return false;
       }
