@@ -26,8 +26,8 @@ namespace meldanix.views.pages.contact
             titleLabel.Text = Localization.GetString(StringResourcesKeys.Contact_us);
             titlePictureBox.Image = ImageManager.GetImage48(ImageResourcesKeys.Host_and_Cloud_Password_Management);
 
-            // The key's value itself serves as the file path.
-            var contactUsFilePath = StringResourcesKeys.ContactUs_html;
+            // The localized string for the key serves as the file path.
+            var contactUsFilePath = Localization.GetString(StringResourcesKeys.ContactUs_html);
             // A missing or unreadable file throws here, failing the constructor.
             string text = File.ReadAllText(contactUsFilePath);
             webBrowser1.DocumentText = text;
