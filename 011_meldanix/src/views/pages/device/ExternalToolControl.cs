@@ -7,6 +7,7 @@ using meldanix.models.properties;
 using meldanix.views.custom.controls;
 using System;
 using System.ComponentModel;
+using System.IO;
 using System.Windows.Forms;
 
 namespace meldanix.views.pages.device {
@@ -59,10 +60,10 @@ namespace meldanix.views.pages.device {
         /// one.
         /// </summary>
         private void applyExecutablePathFixes() {
-            this.toolExecCommandString = this.toolExecCommandString.Replace(DiskUtilityApp.SYSTEMDRIVE_PATHTOKEN, WindowsSystem.getWindowsDirectory());
-            this.toolExecCommandString = this.toolExecCommandString.Replace(DiskUtilityApp.SYSTEMROOT_PATHTOKEN, WindowsSystem.getWindowsSystemDirectory());
-            this.toolExecArgumentsString = this.toolExecArgumentsString.Replace(DiskUtilityApp.SYSTEMDRIVE_PATHTOKEN, WindowsSystem.getWindowsDirectory());
-            this.toolExecArgumentsString = this.toolExecArgumentsString.Replace(DiskUtilityApp.SYSTEMROOT_PATHTOKEN, WindowsSystem.getWindowsSystemDirectory());
+            this.toolExecCommandString = this.toolExecCommandString.Replace(DiskUtilityApp.SYSTEMDRIVE_PATHTOKEN, Path.GetPathRoot(WindowsSystem.getWindowsDirectory()).TrimEnd('\\'));
+            this.toolExecCommandString = this.toolExecCommandString.Replace(DiskUtilityApp.SYSTEMROOT_PATHTOKEN, WindowsSystem.getWindowsDirectory());
+            this.toolExecArgumentsString = this.toolExecArgumentsString.Replace(DiskUtilityApp.SYSTEMDRIVE_PATHTOKEN, Path.GetPathRoot(WindowsSystem.getWindowsDirectory()).TrimEnd('\\'));
+            this.toolExecArgumentsString = this.toolExecArgumentsString.Replace(DiskUtilityApp.SYSTEMROOT_PATHTOKEN, WindowsSystem.getWindowsDirectory());
         }
 
         private void toolLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
