@@ -112,9 +112,9 @@ namespace meldanix.views.pages.device
                 // image
 
                 // right justify the image: image right edge flush with panel right edge
-                int startRightJustifiedImage = e.ClipRectangle.Right - this.rightJustifiedBannerImage.Width;
+                int startRightJustifiedImage = this.scrollingPanel.ClientRectangle.Right - this.rightJustifiedBannerImage.Width;
 
-                // Drawn at the top at its own size; a clip ending at 751 with a 200-wide image
+                // Drawn at the top at its own size; a panel ending at 751 with a 200-wide image
                 // starts it at x 551.
                 g.DrawImage(this.rightJustifiedBannerImage, startRightJustifiedImage, 0, this.rightJustifiedBannerImage.Width, this.rightJustifiedBannerImage.Height);
             }
