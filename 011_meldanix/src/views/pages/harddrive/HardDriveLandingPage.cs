@@ -362,7 +362,12 @@ namespace meldanix.views.pages.harddrive
             // specs are copied from the device's specification.
             script.setPasses(1);
 
-            var confection = new ScriptSpecificationControl(ScriptSpecificationCache.Instance.GetSpecificationByDevice(d), d);
+            ScriptSpecification spec = ScriptSpecificationCache.Instance.GetSpecificationByDevice(d);
+            if (spec == null)
+            {
+                return;
+            }
+            var confection = new ScriptSpecificationControl(spec, d);
             script.setDescription(confection.Script.description());
             script.setName(confection.Script.name());
 
