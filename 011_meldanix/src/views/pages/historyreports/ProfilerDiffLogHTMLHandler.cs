@@ -54,7 +54,7 @@ namespace meldanix.views.pages.historyreports
 
 	    public string HTML(Context additionalContext)
 	    {
-	        return additionalContext.ExpandTemplateFile(Path.Combine(Utils.TEMPLATES_DIR, "collectedlogitem.html"), GetContentContext(additionalContext != null));
+	        return (additionalContext ?? new Context()).ExpandTemplateFile(Path.Combine(Utils.TEMPLATES_DIR, "collectedlogitem.html"), GetContentContext(additionalContext != null));
 	    }
 
 	    public ContextDictionary GetContentContext(bool expanded)
