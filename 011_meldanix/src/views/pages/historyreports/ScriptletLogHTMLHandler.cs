@@ -68,7 +68,7 @@ namespace meldanix.views.pages.historyreports
 	    public string HTML(Context additionalContext)
 	    {
 	        // Plain concatenation, so TEMPLATES_DIR must end with a path separator.
-	        return additionalContext.ExpandTemplateFile(Utils.TEMPLATES_DIR + "scriptletlogitem.html", GetContextDictionary(additionalContext != null));
+	        return (additionalContext ?? new Context()).ExpandTemplateFile(Utils.TEMPLATES_DIR + "scriptletlogitem.html", GetContextDictionary(additionalContext != null));
 	    }
 	}
 }
