@@ -161,6 +161,7 @@ namespace meldanix.views.pages.home
                     new DuassetPanelA(diskUInvestigator);
                 m = new DuassetPanelA(diskUInvestigator);
                 m.Anchor = AnchorStyles.Left;
+                this.doubleBufferedTableLayoutPanel1.Controls.Add(m);
 
 
                 m = new DuassetPanelA(diskUInvestigator);
@@ -168,6 +169,7 @@ namespace meldanix.views.pages.home
                 m.ForeColor = Color.Cyan;
                 m.Text = "[DURecoverFilesAssetPanel]";
                 m.Anchor = AnchorStyles.Right;
+                this.doubleBufferedTableLayoutPanel1.Controls.Add(m);
 
             }
             else if (sender == this.btn_toImageBuilder)
