@@ -36,6 +36,7 @@ namespace meldanix.views.pages.home {
                 if (page.DriveScanner != null) {
                     page.DriveScanner.OnScanStopped -= page.ScanStopped;
                     page.DriveScanner.StopScan();
+                    page.DriveScanner = null;
                 }
 
                 page.textBox.Text = "";
