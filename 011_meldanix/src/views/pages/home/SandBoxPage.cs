@@ -300,7 +300,7 @@ namespace meldanix.views.pages.home
                 {
                     if (d.treefilesize != 0)
                     {
-                        progressBar.Value = (int)d.treefilesize >> progressFactor;
+                        progressBar.Value = (int)Math.Min(d.treefilesize >> progressFactor, progressBar.Maximum);
                     }
                 }
             }
