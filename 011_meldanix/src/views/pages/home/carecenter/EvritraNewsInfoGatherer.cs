@@ -29,15 +29,16 @@ namespace meldanix.views.pages.home.carecenter
                     @"<a\s+href=""(.+?)"">[\s\r\n]*" +
                         @"(.+?)[\s\r\n]*" +
                     @"</a>[\s\r\n]*" +
-                @"</div>";
+                @"</div>" +
+                @"(?:[\s\r\n]*<div\s+class=""ps-latest-news-date"">.+?</div>)?";
             const string date =
                 @"<div\s+class=""ps-latest-news-date"">(.+?)</div>";
 
             const string fullRegex =
-                @"<div\s+class=""[^""]*latest-news-list[^""]*"">(.*?)</div>";
+                @"<div\s+class=""[^""]*latest-news-list[^""]*"">((?>(?!</?div\b).|<div\b(?<d>)|</div>(?<-d>))*(?(d)(?!)))</div>";
 
-            // Singleline lets the lazy group span line breaks, so Groups[1] holds the list div's
-            // inner markup even when it covers several lines.
+            // Singleline lets the group span line breaks and nested divs are balanced, so Groups[1]
+            // holds the list div's inner markup even when it covers several lines.
             Match headerMatch = Regex.Match(news, fullRegex, RegexOptions.Singleline);
             if (headerMatch.Success)
             {
