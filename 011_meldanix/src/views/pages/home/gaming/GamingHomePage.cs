@@ -130,7 +130,7 @@ namespace meldanix.views.pages.home.gaming
 			deviceTable.ColumnCount = 1;
 			deviceTable.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
 			deviceTable.Margin = new Padding(indent, deviceTable.Margin.Top, deviceTable.Margin.Right, deviceTable.Margin.Bottom);
-			int deviceTableRow = deviceTable.RowCount;
+			int deviceTableRow = deviceTable.RowCount++;
 
 			Label deviceTitleLabel = new Label();
 			deviceTitleLabel.Text = title;
@@ -147,7 +147,7 @@ namespace meldanix.views.pages.home.gaming
 			int devicePropertyTableRow = devicePropertyTable.RowCount++;
 			devicePropertyTable.RowStyles.Add(new RowStyle(SizeType.AutoSize));
 			devicePropertyTable.Margin = new Padding(indent, devicePropertyTable.Margin.Top, devicePropertyTable.Margin.Right, devicePropertyTable.Margin.Bottom);
-			deviceTable.Controls.Add(devicePropertyTable, 0, deviceTableRow + 1);
+			deviceTable.Controls.Add(devicePropertyTable, 0, deviceTable.RowCount++);
 
 			devicePropertyTable.Tag = new object();
 
@@ -177,9 +177,10 @@ namespace meldanix.views.pages.home.gaming
 			TableLayoutPanel devicePropertyTable = (TableLayoutPanel)deviceTable.Controls[deviceTableRow];
 
 			Label propertyKey;
+			bool rowExists = this.propertyLevel < devicePropertyTable.RowCount && devicePropertyTable.GetControlFromPosition(0, this.propertyLevel) != null;
 			// If a row already exists at this level, its label is reused and overwritten.
 			// Otherwise a new row is appended.
-			if (this.propertyLevel < devicePropertyTable.RowCount) {
+			if (rowExists) {
 				propertyKey = (Label)devicePropertyTable.GetControlFromPosition(0, this.propertyLevel);
 			} else{
 				propertyKey = new Label();
@@ -197,13 +198,13 @@ namespace meldanix.views.pages.home.gaming
 			propertyKey.Margin = new Padding(indent, propertyKey.Margin.Top, propertyKey.Margin.Right, propertyKey.Margin.Bottom);
 
 			Label propertyValue;
-			if (this.propertyLevel < devicePropertyTable.RowCount) {
+			if (rowExists) {
 				propertyValue = (Label)devicePropertyTable.GetControlFromPosition(1, this.propertyLevel);
 			} else{
 				propertyValue = new Label();
 				propertyValue.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 				propertyValue.AutoSize = true;
-				int rownum = devicePropertyTable.RowCount;
+				int rownum = devicePropertyTable.RowCount - 1;
 				devicePropertyTable.RowStyles.Add(new RowStyle(SizeType.AutoSize));
 				devicePropertyTable.Controls.Add(propertyValue, 1, rownum);
 			}
