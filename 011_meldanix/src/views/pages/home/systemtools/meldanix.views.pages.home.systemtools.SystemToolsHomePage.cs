@@ -682,6 +682,9 @@ namespace meldanix.views.pages.home.systemtools
                     // Unsubscribing keeps the controller from calling into a disposed page. Any
                     // exception here is swallowed so base disposal still runs.
                     MainController.Instance.OnEnableNavigation -= OnEnableButtonNavigation;
+                    AlertsCache.Instance.OnAlertsChanged -= new AlertsCache.AlertsChangedHandler(SetButtonContents);
+                    AlertsCache.Instance.mgrScriptCategoryResults.UpdateHealth -= new ScriptletCategoryResultManager.OnScripletChange(UpdateHealthButtonImage);
+                    AlertsCache.Instance.mgrScriptCategoryResults.UpdateSecurity -= new ScriptletCategoryResultManager.OnScripletChange(UpdateSecurityButtonImage);
                 }
                 catch (Exception exc)
                 {
