@@ -196,7 +196,7 @@ namespace meldanix.views.pages.profiler
         {
             hasDeviceInfo = true;
             retval.AppendLine("<tr>");
-            retval.AppendLine("<td  colspan=\"2\" bgcolor=\"#CCCCCC\"><b>" + DiskInformation.SPACES() + DiskInformation.HALF_LEFT_BRACES() + d.name() + DiskInformation.half_RIGHT_BRACES() + "</b></td>");
+            retval.AppendLine("<td  colspan=\"2\" bgcolor=\"#CCCCCC\"><b>" + DiskInformation.SPACES() + DiskInformation.HALF_LEFT_BRACES() + HtmlText(d.name()) + DiskInformation.half_RIGHT_BRACES() + "</b></td>");
             retval.AppendLine("</tr>");
 
             // The device holds the property cursor: firstProperty restarts it and nextProperty
@@ -213,7 +213,7 @@ namespace meldanix.views.pages.profiler
         {
             retval.AppendLine("<tr>");
 
-            retval.AppendLine("<td  style=\"border-width: 0px\">" + DiskInformation.HALF_LEFT_BRACES() + dp.key() + DiskInformation.HALF__COLEN_HALF() + dp.value().toString() + DiskInformation.HALF_LEFT_RIGHT_BRACES() + "</td>");
+            retval.AppendLine("<td  style=\"border-width: 0px\">" + DiskInformation.HALF_LEFT_BRACES() + HtmlText(dp.key()) + DiskInformation.HALF__COLEN_HALF() + HtmlText(dp.value().toString()) + DiskInformation.HALF_LEFT_RIGHT_BRACES() + "</td>");
 
             retval.AppendLine("</tr>");
 
@@ -223,6 +223,12 @@ namespace meldanix.views.pages.profiler
             {
                 AddProperty(dp.childProperty(i));
             }
+        }
+
+        // Writes device text as plain text inside the HTML page.
+        private static string HtmlText(string s)
+        {
+            return (s ?? "").Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;");
         }
 
         /// <summary>
