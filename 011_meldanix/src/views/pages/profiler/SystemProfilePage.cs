@@ -288,8 +288,8 @@ namespace meldanix.views.pages.profiler
             if (AppSetting.AUTOSAVE_FILE_LOCATION.StringValue == "AUTO")
             {
                 // The file goes to the desktop as the title followed by DateTime.Now, formatted
-                // with the current culture's default format.
-                path = string.Format("{0}\\{1}{2}.txt", Environment.GetFolderPath
+                // with a pattern that holds only valid file-name characters.
+                path = string.Format("{0}\\{1}{2:yyyy-MM-dd_HH-mm-ss}.txt", Environment.GetFolderPath
                     (Environment.SpecialFolder.Desktop),
                     Localization.GetString("ProfilerCategoryTitle"),
                     DateTime.Now);
