@@ -184,7 +184,7 @@ namespace meldanix.views.pages.sysinfo {
 			// Startup_Information and the current time, and the message appears before the file is
 			// written.
 			if (AppSetting.AUTOSAVE_FILE_LOCATION.StringValue == "OFF") {
-				sFile = String.Format(@"{0}\{1}_{2}.html", Environment.GetFolderPath(Environment.SpecialFolder.Desktop), Localization.GetString(Localization.Startup_Information), DateTime.Now);
+				sFile = String.Format(@"{0}\{1}.html", Environment.GetFolderPath(Environment.SpecialFolder.Desktop), Regex.Replace(String.Format("{0}_{1}", Localization.GetString(Localization.Startup_Information), DateTime.Now), "[" + Regex.Escape(sInvalid) + "]", "-"));
 				MessageBox.Show(Localization.GetString(Localization.Your_system_information_has_been_saved), Localization.GetString(Localization.Save));
 			} else {
 				SaveFileDialog sfd = new SaveFileDialog();
