@@ -282,7 +282,9 @@ namespace meldanix.views.pages.testing.scriptconfirmation
                         radioButton.Checked = true;
                         this.checkboxScriptName = scriptContainer.Name;
                         this.displayString += (this.displayString != "" ? "" : "") + radioButton.Text;
-                        this.UpdateCheckBoxScripts();
+                        this.timeBased = scriptContainer.TimeBased;
+                        this.windowed = scriptContainer.Windowed;
+                        this.ReplaceScriptWith(scriptContainer.Script, scriptContainer.LockToDevice);
                     }
 
                     radioButton.CheckedChanged += new EventHandler(this.ScriptRadioButton_CheckedChanged);
@@ -406,6 +408,8 @@ namespace meldanix.views.pages.testing.scriptconfirmation
         /// </summary>
         private void UpdateCheckBoxScripts()
         {
+            this.script.clearTestRunSpecs();
+
             foreach (ScriptContainer script in globalScripts)
             {
                 AddToScript(this.script, script.Script, script.LockToDevice);
