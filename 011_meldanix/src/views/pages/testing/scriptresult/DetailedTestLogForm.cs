@@ -102,7 +102,8 @@ namespace meldanix.views.pages.testing.scriptresult
 					MultiPassTestRun multiPassTestRun = script.multiPassTestRunAtIndex(j);
                     // With a device given, passes run on other devices are skipped, matched by
                     // guid.
-                    if (multiPassTestRun.testRunSpec().device().guid() != device.guid())
+                    Device specDevice = multiPassTestRun.testRunSpec().device();
+                    if (specDevice == null || specDevice.guid() != device.guid())
                         continue;
 				}
 
