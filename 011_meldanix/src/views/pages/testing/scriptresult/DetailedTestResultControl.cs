@@ -71,7 +71,7 @@ namespace meldanix.views.pages.testing.scriptresult
             if (this.script.passes() > 1)
             {
                 this.titleLinkLabel.Text = this.multiPassTestRun.testRunSpec().test().localizedName();
-                this.titleLinkLabel.Text = this.titleLinkLabel.Text + "Expanded_Title_Description.";
+                this.titleLinkLabel.Text = this.titleLinkLabel.Text + Localization.GetString("Expanded_Title_Description.");
                 // The link starts right after the name and description. The second LinkArea
                 // argument is a length, so only the localized link text is clickable, not the
                 // trailing ".". For example, with 30 characters before it and a 12-character link
@@ -143,7 +143,7 @@ namespace meldanix.views.pages.testing.scriptresult
                 this.detailedContentTable.Dispose();
                 this.detailedContentTable = null;
                 this.titleLinkLabel.Text = this.multiPassTestRun.testRunSpec().test().localizedName();
-                this.titleLinkLabel.Text = this.titleLinkLabel.Text + "Expanded_Title_Description.";
+                this.titleLinkLabel.Text = this.titleLinkLabel.Text + Localization.GetString("Expanded_Title_Description.");
                 int start = this.titleLinkLabel.Text.Length;
                 string quickReviewLinkText = Localization.GetString("Hide_Results_Summary.");
                 int end = quickReviewLinkText.Length;
