@@ -308,7 +308,9 @@ namespace meldanix.views.pages.testing.scriptrunning.carecenter {
                     }
                 }
 
-                testRunSummaryDialog.Dispose();
+                if (testRunSummaryDialog != null) {
+                    testRunSummaryDialog.Dispose();
+                }
 
                 // Runs last, after the title is reset and the dialog is released.
                 MainController.Instance.ActionManager.Execute(new ShowScriptResultsPage(uiScriptContainer));
