@@ -164,8 +164,8 @@ namespace meldanix.views.pages.testing.scriptrunning.windowed
             }
             MainController.Instance.AssertIsMainUIThread();
 
-            this.testLabel.Text = args[ 0 ].ToString();
-            this.testLabel.ForeColor = ( Color )args[ 1 ];
+            this.messageLabel.Text = args[ 0 ].ToString();
+            this.messageLabel.ForeColor = ( Color )args[ 1 ];
             this.Invalidate();
         }
 
