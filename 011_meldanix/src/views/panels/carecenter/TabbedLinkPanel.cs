@@ -140,7 +140,9 @@ namespace meldanix.views.panels.carecenter
 
         void ActionManager_OnPageActionExecuted(object source, PageActionExecutedEvtArgs args)
         {
-            if (args.PageAction is ShowSystemHealthPage)
+            if (args.PageAction is ShowHomePage)
+                selectedTabIdx = 0;
+            else if (args.PageAction is ShowSystemHealthPage)
                 selectedTabIdx = 1;
             else if (args.PageAction is ShowSystemSecurityPage)
                 selectedTabIdx = 2;
@@ -187,13 +189,13 @@ namespace meldanix.views.panels.carecenter
 
 		private void doubleBufferedTableLayoutPanel1_CellPaint(object sender, TableLayoutCellPaintEventArgs e)
 		{
-			if( e.Column == 0 )
+			if( e.Column >= tabSpecs.Count )
 			{
 				return;
 			}
-			// The path is built per cell and disposed here; each tab gets its own outline. Column
-			// 0 gets no outline, and column n is drawn as selected when selectedTabIdx equals n -
-			// 1.
+			// The path is built per cell and disposed here; each tab gets its own outline. Columns
+			// without a tab get no outline, and column n is drawn as selected when selectedTabIdx
+			// equals n.
 			using( GraphicsPath gp = TabRectanglePath(e.CellBounds, 5) )
 			{
 				e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
@@ -201,7 +203,7 @@ namespace meldanix.views.panels.carecenter
 				{
 					e.Graphics.DrawPath(p, gp);
 				}
-				if( e.Column - 1 == selectedTabIdx )
+				if( e.Column == selectedTabIdx )
 				{
 					using( SolidBrush sb = new SolidBrush(Color.White))
 					{
