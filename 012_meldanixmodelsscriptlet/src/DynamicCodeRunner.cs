@@ -318,7 +318,8 @@ namespace meldanix.models.scriptlet
 
         private void DisplayException(string info, DynamicCode code)
         {
-            string msg = "An error occured while processing the scriptlet " + code.ScriptletInterface.Name + ". The error was: \"" + info + "\"";
+            string name = code.ScriptletInterface != null ? code.ScriptletInterface.Name : "(none)";
+            string msg = "An error occured while processing the scriptlet " + name + ". The error was: \"" + info + "\"";
 
             log_.Error(msg);
 
