@@ -57,7 +57,7 @@ namespace meldanix.models.scriptlet
 					{
 						foreach (Check check in checks_.Values)
 						{
-							bool canExecute = true;
+							bool canExecute = !executedChecks.Contains(check.Name);
 							foreach (string dependency in check.Dependencies)
 							{
 								if (!executedChecks.Contains(dependency)) canExecute = false;
