@@ -970,11 +970,11 @@ namespace meldanix.models.scriptlet
         {
             Scriptlet scriptlet = scriptlet_;
             // An "internal:Name" value redirects observer ownership to that loaded scriptlet. If
-            // that scriptlet is not loaded, the lookup's result is returned as is.
+            // that scriptlet is not loaded, this controller's own scriptlet is used.
             string raName = scriptlet_.Value("internal:Name");
-            if (raName != null)
+            if (!string.IsNullOrEmpty(raName))
             {
-                scriptlet = ScriptletLoader.Instance.GetLoadedScriptlet(raName);
+                scriptlet = ScriptletLoader.Instance.GetLoadedScriptlet(raName) ?? scriptlet_;
             }
 
             return scriptlet;
@@ -1227,8 +1227,8 @@ namespace meldanix.models.scriptlet
         private string QuoteString(string str)
         {
             // Backslashes are escaped first, so the escapes added for quotes and newlines are not
-            // doubled. Carriage returns are not escaped here.
-            return "\"" + str.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\n", "\\n") + "\"";
+            // doubled. Carriage returns are escaped as well.
+            return "\"" + str.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\n", "\\n").Replace("\r", "\\r") + "\"";
         }
 
         private void CallJavaScriptMethod(string methodName, List<string> args)
