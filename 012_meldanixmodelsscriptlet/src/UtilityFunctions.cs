@@ -41,8 +41,12 @@ namespace meldanix.models.scriptlet
                 searchFrom = lastSepIdx;
             }
             log_.Error("Could not find image file required in web browser control: " + resourceName);
-            // Falls back to a fixed image. If that file is also absent this call recurses again
-            // with the same path.
+            // Falls back to a fixed image. If that file is also absent its file URL is returned
+            // as is.
+            if (resourceName == "/./Images/img64_64/fail.png")
+            {
+                return "file:///" + Directory.GetCurrentDirectory().Replace("\\", "/") + "/Images/img64_64/fail.png";
+            }
             return ConvertResourceNameToFileUrl("./Images/img64_64/fail.png");
         }
 
@@ -128,13 +132,14 @@ namespace meldanix.models.scriptlet
         {
 
             MatchCollection collection = urlPattern_.Matches(html.ToString());
-            foreach (Match match in collection)
+            for (int i = collection.Count - 1; i >= 0; i--)
             {
+                Match match = collection[i];
                 string matchString = match.Groups[1].Value.Trim();
                 string fileUrl = ConvertResourceNameToFileUrl(matchString);
-                // Replaces every copy of the raw path in the whole page, including copies outside
-                // url(...).
-                html = html.Replace(matchString, fileUrl);
+                // Replaces the raw path only inside this url(...). Matches are walked from last to
+                // first so earlier positions stay valid.
+                html = html.Replace(matchString, fileUrl, match.Groups[1].Index, match.Groups[1].Length);
             }
             return html.ToString();
         }
