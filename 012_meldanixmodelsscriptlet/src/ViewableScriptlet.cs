@@ -53,7 +53,10 @@ namespace meldanix.models.scriptlet
       }
 
       log_.Error("Could not find image file required in web browser control: " + resourceName);
-      // When nothing is found, the page gets the URL of the fail image instead of a missing file.
+      // When nothing is found, the page gets the URL of the fail image instead of a missing file,
+      // or an empty string when the fail image itself is missing.
+      if (resourceName == "/./Images/img64_64/fail.png")
+        return "";
       return (ConvertResourceNameToFileUrl("./Images/img64_64/fail.png"));
     }
 
@@ -149,13 +152,14 @@ namespace meldanix.models.scriptlet
     public static string ReplaceUrlPattern(StringBuilder html)
     {
       MatchCollection matches = urlPattern_.Matches(html.ToString());
-      foreach (Match match in matches)
+      // Matches are walked from last to first so earlier positions stay valid.
+      for (int i = matches.Count - 1; i >= 0; i--)
       {
+        Match match = matches[i];
         string fileName = match.Groups[1].Value.Trim();
         string fullName = ConvertResourceNameToFileUrl((string)fileName);
-        // This replaces every occurrence of the file name in the whole page, not only the one
-        // inside url().
-        html = html.Replace(fileName, fullName);
+        // Only the file name inside this url() is replaced.
+        html = html.Replace(fileName, fullName, match.Groups[1].Index, match.Groups[1].Length);
       }
       return html.ToString();
     }
