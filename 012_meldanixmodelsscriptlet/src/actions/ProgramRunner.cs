@@ -351,7 +351,7 @@ namespace meldanix.models.scriptlet.actions
 
         private static bool IsWindowsXP()
         {
-            RegistryKey local_key = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion", true);
+            RegistryKey local_key = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion", false);
             // "5.1" is the CurrentVersion value that Windows XP reports.
             return (local_key.GetValueNames().Length > 0
                 && local_key.GetValue("CurrentVersion").Equals("5.1"));
