@@ -170,7 +170,7 @@ namespace meldanix.models.scriptlet.controller
                         {
                             return true;
                         }
-                        else if (state.Count == 1)
+                        else if (state.Count <= 1)
                         {
                             return false;
                         }
