@@ -175,16 +175,30 @@ namespace meldanix.models.scriptlet.loader
       }
 
       /// <summary>
-      /// Reload clears the checks, bodies and scripts first. Without that, re-adding the same keys
-      /// would throw on duplicates. Values, redirects and library code are not cleared, so
-      /// redirects and library snippets accumulate across reloads.
+      /// Reload reads the file, then clears the checks, bodies and scripts before parsing. Without
+      /// that, re-adding the same keys would throw on duplicates. Redirects and library code are
+      /// cleared as well; values are kept, since they also hold values set at run time.
       /// </summary>
       private void watcher_Changed()
       {
-         ClearExistingData();
          // This re-reads path_, so it needs a Reader built from a file. Readers built from an
-         // XmlNode pass a null path and never get a watcher here.
-         ReadFromXmlNode( ReadXmlFromFile( path_ ), path_ );
+         // XmlNode pass a null path and have nothing to re-read here.
+         if ( path_ == null )
+         {
+            return;
+         }
+         try
+         {
+            XmlNode reread = ReadXmlFromFile( path_ );
+            ClearExistingData();
+            ReadFromXmlNode( reread, path_ );
+         }
+         catch ( Exception exc )
+         {
+            log_.Error( "Could not reload scriptlet from " + path_ + ": " + exc.Message );
+            CreateWatcher( path_ );
+            return;
+         }
          CreateWatcher( path_ );
 
          ScriptletLoader.Instance.GetLoadedScriptlet(Name);
@@ -206,6 +220,8 @@ namespace meldanix.models.scriptlet.loader
          checks_.Clear();
          bodyHtmls_.Clear();
          allScripts_.Clear();
+         redirects_.Clear();
+         libraryCode_ = null;
       }
 
       private Dictionary<string,string> values_ = new Dictionary<string,string>();
@@ -651,16 +667,16 @@ namespace meldanix.models.scriptlet.loader
             // Construct scripting environment for embedded code
             StringBuilder embedded = new StringBuilder();
             embedded.Append( "meldanix.scriptlet = '" );
-            embedded.Append( Name );
+            embedded.Append( EscapeSingleQuoted( Name ) );
             embedded.Append( "';\n" );
             embedded.Append( "try { \n");
             embedded.Append( LibraryCode );
             embedded.Append( "\n" );
             embedded.Append( code );
             embedded.Append( "\n } catch(e) { '");
-            embedded.Append(
+            embedded.Append( EscapeSingleQuoted(
                LocalizationStorage.Get.GetString(
-               "Scriptlet.Error.UnavailableDueToException" ) );
+               "Scriptlet.Error.UnavailableDueToException" ) ) );
             embedded.Append( "' }");
 
             embedded = UtilityFunctions.ConvertLocalizationTagsInCode( embedded );
@@ -674,6 +690,15 @@ namespace meldanix.models.scriptlet.loader
                              + embeddedJScriptPostfix;
             return javascript;
          }
+      }
+
+      private static string EscapeSingleQuoted( string text )
+      {
+         if ( text == null )
+         {
+            return text;
+         }
+         return text.Replace( "\\", "\\\\" ).Replace( "'", "\\'" );
       }
 
       private Dictionary<string,meldanix.models.scriptlet.scripts.Description> allScripts_ =
