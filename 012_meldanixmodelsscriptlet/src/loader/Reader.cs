@@ -170,18 +170,35 @@ namespace meldanix.models.scriptlet.loader
 
     private void watcher_Changed()
     {
-      // Clearing first is required: checks, bodies and scripts are added with Add, which throws on
-      // the duplicate keys a re-read would produce.
-      this.ClearExistingData();
-      // Uses path_, the top-level file, even when the change came from an included src, template
-      // or library file, so the whole scriptlet is rebuilt.
-      this.ReadFromXmlNode(ReadXmlFromFile(path_), path_);
-      this.CreateWatcher(path_);
+      // Readers built from an XmlNode have no path_ and nothing to re-read.
+      if (path_ == null) return;
+      ReloadDelegate reloader;
+      lock (mutex_)
+      {
+        try
+        {
+          // Uses path_, the top-level file, even when the change came from an included src, template
+          // or library file, so the whole scriptlet is rebuilt.
+          XmlNode description = ReadXmlFromFile(path_);
+          // Clearing first is required: checks, bodies and scripts are added with Add, which throws on
+          // the duplicate keys a re-read would produce.
+          this.ClearExistingData();
+          this.ReadFromXmlNode(description, path_);
+        }
+        catch (Exception e)
+        {
+          log_.Error("Could not reload scriptlet from " + path_ + ": " + e.Message);
+          this.CreateWatcher(path_);
+          return;
+        }
+        this.CreateWatcher(path_);
+        reloader = reloader_;
+      }
       // This line has no effect.  Its value is never used.  So don't use it.
       Scriptlet scriptlet = ScriptletLoader.Instance.GetLoadedScriptlet(this.Name);
       // reloader_ is only set by the development constructor or the Reloader setter; otherwise the
       // data is rebuilt without notice.
-      if (reloader_ != null) reloader_(this);
+      if (reloader != null) reloader(this);
     }
 
     private void ClearExistingData()
@@ -194,6 +211,8 @@ namespace meldanix.models.scriptlet.loader
       this.checks_.Clear();
       this.bodyHtmls_.Clear();
       this.allScripts_.Clear();
+      this.redirects_.Clear();
+      this.libraryCode_ = null;
     }
 
     // Values are properties extra attributes (usually not through the name of attribute)
