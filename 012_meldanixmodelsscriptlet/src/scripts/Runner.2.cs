@@ -21,6 +21,7 @@ namespace meldanix.models.scriptlet.scripts
         TestRunObserver testRunObserver_;
         JavaScriptQueueInterface jscriptQueue_;
         private object mutex_ = new object();
+        private int permissionId_;
 
         static private ILog log_ = LogManager.GetLogger(typeof(Runner));
 
@@ -40,7 +41,8 @@ namespace meldanix.models.scriptlet.scripts
                 if (! isRunningScript_)
                 {
                     isRunningScript_ = true;
-                    RunPermission rp = new RunPermission(ReleasePermission, RunScript, AbortScript);
+                    int id = ++permissionId_;
+                    RunPermission rp = new RunPermission(delegate { ReleasePermissionFor(id); }, RunScript, AbortScript);
                     return rp;
                 }
             }
@@ -48,9 +50,20 @@ namespace meldanix.models.scriptlet.scripts
         }
 
         /// <summary>
-        /// Called both by RunPermission.Dispose and by the run action when it completes. Every
-        /// field is null-checked, so a second call does no harm.
+        /// Called both by RunPermission.Dispose and by the run action when it completes. Only the
+        /// permission granted last is released, so a late call for an earlier one does no harm.
         /// </summary>
+        private void ReleasePermissionFor(int id)
+        {
+            lock (mutex_)
+            {
+                if (id == permissionId_)
+                {
+                    ReleasePermission();
+                }
+            }
+        }
+
         private void ReleasePermission()
         {
             lock (mutex_)
@@ -96,7 +109,8 @@ namespace meldanix.models.scriptlet.scripts
             // script.Script is never null, because the Description constructor guarantees it.
             runningScript_.loadFromString(script.Script.OuterXml);
 
-            IAction action = ActionFactoryManager.Get.CreateRunScriptAction(runningScript_, ReleasePermission);
+            int runId = permissionId_;
+            IAction action = ActionFactoryManager.Get.CreateRunScriptAction(runningScript_, delegate { ReleasePermissionFor(runId); });
             ActionFactoryManager.Get.ExecuteAction(action);
         }
 
