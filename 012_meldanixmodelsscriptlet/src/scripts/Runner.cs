@@ -35,12 +35,25 @@ namespace meldanix.models.scriptlet.scripts
 				if (isRunningScript_ == false)
 				{
 					isRunningScript_ = true;
+					int id = ++permissionId_;
 					// The flag is set inside the lock, so only one caller holds a permission at a
 					// time. Everyone else gets null until that permission is released.
-					return new RunPermission(ReleasePermission, RunScript, AbortScript);
+					return new RunPermission(delegate { ReleasePermissionFor(id); }, RunScript, AbortScript);
 				}
 			}
 			return null;
+		}
+
+		/// <summary>
+		/// Releases permission only if it is still the one currently held.
+		/// </summary>
+		private void ReleasePermissionFor(int id)
+		{
+			lock (mutex_)
+			{
+				if (id == permissionId_ && isRunningScript_)
+					ReleasePermission();
+			}
 		}
 
 		/// <summary>
@@ -105,9 +118,10 @@ namespace meldanix.models.scriptlet.scripts
 			runningScript_.loadFromString(script.Script.OuterXml);
 
 			// execute the script
+			int id = permissionId_;
 			IAction action = ActionFactoryManager.Get.CreateRunScriptAction(
 				runningScript_,
-				ReleasePermission);
+				delegate { ReleasePermissionFor(id); });
 			// The action was given ReleasePermission, so the runner becomes free when the script
 			// ends as well as when the permission is disposed.
 			ActionFactoryManager.Get.ExecuteAction(action);
@@ -230,6 +244,11 @@ namespace meldanix.models.scriptlet.scripts
 		/// internal flag to say if the thin is running a script
 		/// </summary>
 		private bool isRunningScript_ = false;
+
+		/// <summary>
+		/// Identifies the permission most recently granted
+		/// </summary>
+		private int permissionId_ = 0;
 
 		/// <summary>
 		/// Script upon which this class is operating
