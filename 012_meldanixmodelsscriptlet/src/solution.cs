@@ -120,11 +120,12 @@ namespace meldanix.models.scriptlet.views
                         else
                             break;
                     }
-                    // A destination that cannot be loaded leaves the page, but changeScriptlet
-                    // below still runs.
+                    // A destination that cannot be loaded leaves the page, and changeScriptlet
+                    // below does not run.
                     if (loadedScriptlet == null)
                     {
                         PageChanger.ChangePage("BackButton");
+                        return;
                     }
 
                     // Restore to old behavior of landing at end of troubleshooter path
