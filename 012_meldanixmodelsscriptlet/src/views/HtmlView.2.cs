@@ -200,7 +200,8 @@ namespace meldanix.models.scriptlet.views
                 {
                     // GetTempFileName creates an empty file. The page goes into a second file with
                     // ".html" appended, so both must be deleted. An earlier path held here is
-                    // overwritten without being deleted.
+                    // deleted before it is replaced.
+                    CleanupTempFile();
                     tempFilePath_ = Path.GetTempFileName();
                     string tempFilePath = tempFilePath_ + ".html";
                     File.WriteAllText(tempFilePath, value);
