@@ -540,6 +540,7 @@ namespace meldanix.models.scriptlet.views
         {
           // GetTempFileName creates an empty file, and the page is written beside it with ".html"
           // added. CleanupTempFile deletes both for the path stored last.
+          CleanupTempFile();
           tempFilePath_ = System.IO.Path.GetTempFileName();
           string fileName = tempFilePath_ + ".html";
           System.IO.File.WriteAllText(fileName, value);
