@@ -154,7 +154,8 @@ namespace meldanix.models.scriptlet.views
                     if (offer.Name == scriptlet)
                         isDisplayed = true;
                 }
-                if (!isDisplayed)
+                if (!isDisplayed &&
+                    displayedScriptlets_[scriptlet].Scriptlet.ScriptletController.getAttribute("location") != "offer")
                 {
                     hiddenScriptlets.Add(scriptlet);
                 }
