@@ -191,7 +191,7 @@ namespace meldanix.models.scriptlet.views
 						isOffer = true;
 				}
 				//if the scrptlet is an action item, add it to the temp doActionItems list
-				if (isOffer == false)
+				if (isOffer == false && displayedScriptlets_[scriptletName].Scriptlet.ScriptletController.getAttribute("location") != "offer")
 					doActionItems.Add(scriptletName); //handle action items later
 			}   //end foreach name in displayedScriptlets_
 
