@@ -142,6 +142,7 @@ namespace meldanix.models.scriptlet.views
 					if (scriptlet == null)
 					{
 						PageChanger.ChangePage("BackButton");
+						return;
 					}
 
 					//If the scriptlet is narrating a subroutine, set it to 'unwinding'
