@@ -269,8 +269,7 @@ namespace meldanix.models.scriptlet
 		{
 			StringBuilder sb = new StringBuilder();
 			sb.Append("An error occured while processing the scriptlet ");
-			// Throws if the task has no ScriptletInterface.
-			sb.Append(code.ScriptletInterface.Name);
+			sb.Append(code.ScriptletInterface != null ? code.ScriptletInterface.Name : "(none)");
 			sb.Append(". The error was: \"");
 			sb.Append(info);
 			sb.Append("\"");
