@@ -802,10 +802,10 @@ namespace meldanix.models.scriptlet
 		{
 			Scriptlet currentScriptlet = scriptlet_;
 			string scriptletName = currentScriptlet.Value( "internal:Name" );
-			// With "internal:Name" set, the loaded scriptlet of that name is returned, which may
-			// be null if it is not loaded.
+			// With "internal:Name" set, the loaded scriptlet of that name is returned, or this
+			// controller's own scriptlet if it is not loaded.
 			if( scriptletName != null )
-				currentScriptlet = ScriptletLoader.Instance.GetLoadedScriptlet( scriptletName );
+				currentScriptlet = ScriptletLoader.Instance.GetLoadedScriptlet( scriptletName ) ?? scriptlet_;
 			return currentScriptlet;
 		}
 
