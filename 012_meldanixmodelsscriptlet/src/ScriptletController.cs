@@ -1052,7 +1052,7 @@ namespace meldanix.models.scriptlet
 		{
 			// Backslashes are escaped first so the quote and newline escapes are not doubled. For
 			// example, a"b becomes "a\"b".
-			return "\"" + str.Replace( "\\", "\\\\" ).Replace( "\"", "\\\"" ).Replace( "\n", "\\n" ) + "\"";
+			return "\"" + str.Replace( "\\", "\\\\" ).Replace( "\"", "\\\"" ).Replace( "\n", "\\n" ).Replace( "\r", "\\r" ) + "\"";
 		}
 
 		/// <summary>
