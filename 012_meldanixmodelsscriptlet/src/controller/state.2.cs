@@ -168,7 +168,7 @@ namespace meldanix.models.scriptlet.controller {
                         if (state.Count > 2) {
                             isDefined = true;
                         }
-                        else if (state.Count == 1) {
+                        else if (state.Count <= 1) {
                             isDefined = false;
                         }
                         else {
