@@ -636,7 +636,7 @@ document.write(eval(";
         // embedded code is what gets written; on an exception the catch block's string literal is
         // the value instead.
         contextualizedCode.Append("meldanix.scriptlet = '");
-        contextualizedCode.Append(this.Name);
+        contextualizedCode.Append(EscapeSingleQuoted(this.Name));
         contextualizedCode.Append("';\n");
         contextualizedCode.Append("try { \n");
         // A null LibraryCode appends nothing. Every embed carries the full library code.
@@ -644,7 +644,7 @@ document.write(eval(";
         contextualizedCode.Append("\n");
         contextualizedCode.Append(code);
         contextualizedCode.Append("\n } catch(e) { '");
-        contextualizedCode.Append(LocalizationStorage.Get.GetString("Scriptlet.Error.UnavailableDueToException"));
+        contextualizedCode.Append(EscapeSingleQuoted(LocalizationStorage.Get.GetString("Scriptlet.Error.UnavailableDueToException")));
         contextualizedCode.Append("' }");
         // Localization tags are converted before escaping, so they may appear in library and
         // embedded code.
@@ -653,6 +653,12 @@ document.write(eval(";
                UtilityFunctions.EvalableJavaScriptString(contextualizedCode.ToString()) +
                embeddedJScriptPostfix;
       }
+    }
+
+    private static string EscapeSingleQuoted(string text)
+    {
+      if (text == null) return text;
+      return text.Replace("\\", "\\\\").Replace("'", "\\'");
     }
 
     // All scripts that will executed in the course of this session, indexed by name.
