@@ -206,5 +206,39 @@ namespace meldanix.tests.Scriptlet
             Assert.False(result.IsIgnored);
             Assert.Equal(CheckResultStatus.Failed, scriptlet.getCheckResult("disk", true));
         }
+
+        [Fact]
+        public void CheckRunsOnceTheChecksItDependsOnHaveStarted()
+        {
+            folder.Write("health_action_items/chain.xml", "<scriptlet name='chain'>" +
+                "<check name='c'><depends>b</depends><return-type>status</return-type><code>return checkC();</code></check>" +
+                "<check name='b'><depends>a</depends><return-type>status</return-type><code>return checkB();</code></check>" +
+                "<check name='a'><return-type>status</return-type><code>return checkA();</code></check></scriptlet>");
+            loader.LoadCategory(Category.HealthActionItem, list => { });
+            // Answers the trigger and every check with true, until check c has run or the queue
+            // stays empty for three seconds.
+            var runner = (DynamicCodeRunner)DynamicCodeRunnerStorage.Get;
+            for (int idle = 0; idle < 3; )
+            {
+                ComResultData task = runner.GetNextTaskData();
+                if (task.JScript == "'GetNextTaskData timeout'") idle++;
+                if (!task.JScript.Contains("'chain'")) continue;
+                runner.SetResult(task.Id, task.JScript.Contains("return check") || task.JScript.Contains("return true;") ? "true" : "Passed");
+                if (task.JScript.Contains("checkC")) break;
+            }
+            Assert.Equal(CheckResultStatus.Passed, loader.GetLoadedScriptlet("chain").getCheckResult("c", true));
+        }
+
+        [Fact]
+        public void UrlIsConvertedOnlyInsideItsOwnUrl()
+        {
+            File.WriteAllText(Path.Combine(folder.Root, "ba.png"), "");
+            File.WriteAllText(Path.Combine(folder.Root, "a.png"), "");
+            string here = "file:///" + Directory.GetCurrentDirectory().Replace("\\", "/") + "/";
+
+            string html = UtilityFunctions.ReplaceUrlPattern("url(ba.png) url(a.png)");
+
+            Assert.Equal("url(" + here + "ba.png) url(" + here + "a.png)", html);
+        }
     }
 }
