@@ -210,7 +210,7 @@ namespace meldanix.views.pages.home
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             DriveScanner = (DriveStatistics)e.Result;
-            progressBar.Value = 1000;
+            progressBar.Value = progressBar.Maximum;
             ScanStopped();
         }
 
