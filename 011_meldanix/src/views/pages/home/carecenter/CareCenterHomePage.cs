@@ -391,6 +391,11 @@ namespace meldanix.views.pages.home.carecenter
         scriptletLoader.UnregisterLoadCallback(Category.HealthActionItem, this.TriggerSetButtonContents);
         scriptletLoader.UnregisterLoadCallback(Category.SecurityActionItem, this.TriggerSetButtonContents);
         MainController.Instance.UnregisterAllScriptletLoadingComplete("CareCenterHomePage");
+        AlertsCache.Instance.OnAlertsChanged -= this.SetButtonContents;
+        AlertsCache.Instance.mgrScriptCategoryResults.UpdateHealth -= new
+          ScriptletCategoryResultManager.OnScripletChange(UpdateHealthButtonImage);
+        AlertsCache.Instance.mgrScriptCategoryResults.UpdateSecurity -= new
+          ScriptletCategoryResultManager.OnScripletChange(UpdateSecurityButtonImage);
       }
 
       // now call the base
