@@ -274,7 +274,7 @@ namespace meldanix.views.pages.profiler
         public void HandleProperty(string key, string value)
         {
             retval.AppendLine("<tr>");
-            retval.AppendLine("<td  style=\"border-width: 0px\">" + DiskInformation.HALF_LEFT_BRACES() + key + DiskInformation.HALF__COLEN_HALF() + value + DiskInformation.HALF_LEFT_RIGHT_BRACES() + "</td>");
+            retval.AppendLine("<td  style=\"border-width: 0px\">" + DiskInformation.HALF_LEFT_BRACES() + HtmlText(key) + DiskInformation.HALF__COLEN_HALF() + HtmlText(value) + DiskInformation.HALF_LEFT_RIGHT_BRACES() + "</td>");
             retval.AppendLine("</tr>");
         }
 
