@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Reflection;
 using Xunit;
 
 namespace meldanix.tests.MeldanixViews
@@ -97,6 +98,116 @@ namespace meldanix.tests.MeldanixViews
                 sorter.sortSettings = ListViewColumnSorter.COLUMN_SORT_NONE;
                 list.Sort();
                 Assert.Equal(new[] { "a.doc", "b.iso", "c.txt" }, Names(list));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        static Type Views(string name)
+        {
+            return typeof(meldanix.controllers.MainController).Assembly.GetType("meldanix.views.custom.controls." + name, true);
+        }
+
+        static dynamic Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        // A command with arguments after an .exe name launches as an exe with its arguments.
+        [Fact]
+        public void LaunchCommandWithArgumentsKeepsTheExeType()
+        {
+            MethodInfo build = Views("LaunchTypeHelper").GetMethod("BuildLaunchCommand", new[] { typeof(string) });
+            Assert.Equal("EXE_TEST_TYPE|tool.exe -v", build.Invoke(null, new object[] { "tool.exe -v" }));
+        }
+
+        // The glossy button's border runs along the client edge and stays visible.
+        [Fact]
+        public void GlossyButtonDrawsItsBorderAtTheEdge()
+        {
+            dynamic button = New(Views("GlossyButton"));
+            Views("GlossyButton").GetProperty("BorderColor").SetValue(button, Color.Red);
+            dynamic form = ShowForm(button, new Size(100, 40));
+            try
+            {
+                using (var bitmap = new Bitmap(100, 40))
+                {
+                    button.DrawToBitmap(bitmap, new Rectangle(0, 0, 100, 40));
+                    Color edge = bitmap.GetPixel(0, 20);
+                    Assert.True(edge.R > 200 && edge.G < 100, edge.ToString());
+                }
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        // The scaled image button shows its ScaledImage over the whole button, wherever it sits.
+        [Fact]
+        public void ScaledImageButtonPaintsItsScaledImage()
+        {
+            dynamic form = New(Forms("Form"));
+            dynamic button = New(Views("ScaledImageButton"));
+            try
+            {
+                using (var image = new Bitmap(4, 4))
+                using (var bitmap = new Bitmap(20, 20))
+                {
+                    using (var g = Graphics.FromImage(image)) g.Clear(Color.Red);
+                    button.ScaledImage = image;
+                    button.Bounds = new Rectangle(30, 30, 20, 20);
+                    form.Controls.Add(button);
+                    form.Show();
+                    button.DrawToBitmap(bitmap, new Rectangle(0, 0, 20, 20));
+                    Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(10, 10).ToArgb());
+                }
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        // A resize keeps the prompt hidden while an item is selected.
+        [Fact]
+        public void DropDownListPromptStaysHiddenAfterResizeWithSelection()
+        {
+            dynamic form = New(Forms("Form"));
+            dynamic list = New(Views("SmartDropDownList"));
+            try
+            {
+                list.DropDownStyle = (dynamic)Enum("ComboBoxStyle", "DropDownList");
+                list.StatusText = "Pick one";
+                form.Controls.Add(list);
+                form.Show();
+                list.Items.Add("a");
+                list.SelectedIndex = 0;
+                list.Width = list.Width + 20;
+                Assert.False((bool)Field(list, "_statusLabel").Visible);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        // Disabling the parent raises the link label's EnabledChanged.
+        [Fact]
+        public void LinkLabelReportsParentDisable()
+        {
+            dynamic panel = New(Forms("Panel"));
+            dynamic link = New(Views("SmartLinkLabel"));
+            dynamic form = ShowForm(panel, new Size(100, 40));
+            try
+            {
+                panel.Controls.Add(link);
+                int changes = 0;
+                link.EnabledChanged += (EventHandler)((s, e) => changes++);
+                panel.Enabled = false;
+                Assert.Equal(1, changes);
             }
             finally
             {
