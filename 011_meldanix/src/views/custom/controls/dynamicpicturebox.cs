@@ -452,6 +452,7 @@ namespace meldanix.views.custom.controls
 				GraphicsUnit.Pixel, attributes);
 
 			g.Dispose();
+			attributes.Dispose();
 
 			return grayscale;
 
