@@ -593,6 +593,7 @@ namespace meldanix.views.custom.controls.iconslider
                     // a slide is in progress.
                     g.DrawImage(drawIcon.Image, new System.Drawing.Rectangle(xPosRight, yPos, Convert.ToInt32(Math.Abs(drawIcon.Image.Width * scalingFactor)), Convert.ToInt32(Math.Abs(drawIcon.Image.Height * scalingFactor))), 0, 0, drawIcon.Image.Width, drawIcon.Image.Height, GraphicsUnit.Pixel, imageAtts);
                 }
+                imageAtts.Dispose();
             }
         }
 
