@@ -22,8 +22,8 @@ namespace meldanix.models.alerts
     public class VistaSMARTAlert : IAlert
     {
         /// <summary>
-        /// Leaves the event null, so reading Show or DiskDiagnosticEvent needs the other
-        /// constructor.
+        /// Leaves the event null; TimeStampExpired then reports the alert as expired, so Show
+        /// is false.
         /// </summary>
         public VistaSMARTAlert()
         {}
@@ -45,8 +45,8 @@ namespace meldanix.models.alerts
         {
             get
             {
-                // The timestamp check runs first and reads the event, so it needs an event even
-                // when the OS is not Vista.
+                // The timestamp check runs first and reads the event, even when the OS is not
+                // Vista.
                 return !TimeStampExpired() && OperatingSystem.getCurrentOperatingSystem().getMajor().operatorEquals(OperatingSystemMajorVersion.WIN_VISTA());
             }
         }   
@@ -83,6 +83,8 @@ namespace meldanix.models.alerts
 
         private bool TimeStampExpired()
         {
+            if (diskDiagnosticEvent == null)
+                return true;
             DateTime ddi = getDateTimeFromEventDateTime(diskDiagnosticEvent.dateTime());
             DateTime now = DateTime.Now;
 
