@@ -33,7 +33,7 @@ namespace meldanix.models.externaltools
                 object s1 = Registry.GetValue(bs.DataBaseKey, bs.DataBaseValue, string.Empty + "");
                 // Base path and tool name are joined without a separator, so one of them must
                 // supply it.
-                string s2 = s1.ToString() + bs.ShockSensorTool;
+                string s2 = Convert.ToString(s1) + bs.ShockSensorTool;
                 if (!File.Exists(s2))
                 {
                     // A missing file only logs a warning; no message box is shown, unlike store
@@ -147,8 +147,8 @@ namespace meldanix.models.externaltools
                     DisplaySearchError(toolName: toolName, os: OperatingSystem.getCurrentOperatingSystem());
                     return null;
                 }
-                string launchOption = Registry.GetValue(bs.WDRegKey, bs.WDCmdOption, "").ToString();
-                string s3 = Registry.GetValue(bs.WDHlpKey, bs.WDHlpOption, "").ToString();
+                string launchOption = Convert.ToString(Registry.GetValue(bs.WDRegKey, bs.WDCmdOption, ""));
+                string s3 = Convert.ToString(Registry.GetValue(bs.WDHlpKey, bs.WDHlpOption, ""));
 
                 // An empty registry value still leaves its bs.Space separator in place.
                 return new RunExternalToolAction(command: extTool.Command, args: string.Concat(new string[] { extTool.Argument, bs.Space, launchOption, bs.Space, s3 }));
