@@ -213,10 +213,9 @@ namespace meldanix.controllers.actions.pagenav
                 // The file is overwritten as UTF-8. Any failure to write is logged and not
                 // rethrown, so showing the page goes on.
                 stream = new StreamWriter(outputFile, false, System.Text.Encoding.UTF8);
-                stream.Write(strContent);
-                if(stream != null)
+                using (stream)
                 {
-                    stream.Close();
+                    stream.Write(strContent);
                 }
             }
 			catch (Exception e)
