@@ -131,9 +131,9 @@ namespace meldanix.views.layouts
         {
             get
             {
-                // A footer must already be set, else Controls[0] throws. A child's Visible reads
-                // false while any parent is hidden, so a collapsed Panel2 reports HIDDEN.
-                if (this.DoubleBufferedSplitContainer2.Panel2.Controls[0].Visible)
+                // The collapse state is read, since a child's Visible also reads false while the
+                // window is not shown yet.
+                if (!this.DoubleBufferedSplitContainer2.Panel2Collapsed)
                     return PanelVisibility.VISIBLE;
                 return PanelVisibility.HIDDEN;
 
