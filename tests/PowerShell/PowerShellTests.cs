@@ -33,4 +33,14 @@ namespace meldanix.tests.PowerShell
             }
         }
     }
+
+    // 006's troubleshooter launcher: a call that starts nothing reports false.
+    public class TroubleshooterTests
+    {
+        [Fact]
+        public void AudioWithAnUnknownVariantStartsNothingAndReportsFalse()
+        {
+            Assert.False(new MSTroubleshooter().launch("audio", "muted"));
+        }
+    }
 }
