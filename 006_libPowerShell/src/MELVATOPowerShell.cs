@@ -84,9 +84,9 @@ namespace libPowerShell
         {
            return asapicsharp.deviceCount();
         }
-        public void enableLogger(bool off)
+        public void enableLogger(bool verbose)
         {
-            asapicsharp.enableLogging(off);
+            asapicsharp.enableLogging(verbose);
             return;
         }
         public string getDeviceName(uint index)
