@@ -13,28 +13,28 @@ namespace launchFeedback
         static void Main(string[] args)
         {
             Process cmdProcess = new Process();
-            string hpTestDir;                  // to save the test env directory
-            string home = "";                  // to save the targeted file location
+            string windowsDir;                 // to save the Windows directory
+            string scriptPath = "";            // to save the targeted file location
 
             // Find out which directory OS uses for the feedback window
-            hpTestDir = Environment.GetEnvironmentVariable("SystemRoot");
+            windowsDir = Environment.GetEnvironmentVariable("SystemRoot");
             // Without SystemRoot no script path exists, so nothing is reset or launched.
-            if (string.IsNullOrEmpty(hpTestDir))           // didn't find the variable
+            if (string.IsNullOrEmpty(windowsDir))          // didn't find the variable
             {
                 return;
             }
 
             // Make the right path
-            home = hpTestDir + @"\Help\OEM\scripts\launchFeedback.jse";
+            scriptPath = windowsDir + @"\Help\OEM\scripts\launchFeedback.jse";
 
             // Display the link into COnsole window
-            Console.WriteLine("The feedback link: " + home);
+            Console.WriteLine("The feedback link: " + scriptPath);
 
             // Launch the feedback script and pass the test name and version as parameters
-            cmdProcess.StartInfo.FileName = home;
+            cmdProcess.StartInfo.FileName = scriptPath;
 
-            // Load the DLL name
-            string dllName = "";
+            // The script's arguments
+            string scriptArguments = "";
 
             // Check if the parameter is empty
             if (args.Length > 0)
@@ -47,17 +47,17 @@ namespace launchFeedback
                 if (strlowCase == "audio")
                 {
                     // The spaces split this into separate script arguments.
-                    dllName = "HPTS_Audio 1.0 pcdoctor 6.0";
+                    scriptArguments = "HPTS_Audio 1.0 pcdoctor 6.0";
                 }
                 else if (strlowCase == "touch")
                 {
-                    dllName = "HPTS_Touch 1.0 pcdoctor 6.0";
+                    scriptArguments = "HPTS_Touch 1.0 pcdoctor 6.0";
                 }
             }
 
             // With no argument or an unrecognized one, this stays empty and the script runs
             // without parameters.
-            cmdProcess.StartInfo.Arguments = dllName;
+            cmdProcess.StartInfo.Arguments = scriptArguments;
 
             // Reset the sound test counters in the registry
             try
@@ -86,9 +86,9 @@ namespace launchFeedback
                 // file association, which is the .NET Framework default.
                 cmdProcess.Start();   // pass to the external program
             }
-            catch (Exception exExex)
+            catch (Exception exStart)
             {
-                Console.WriteLine("The Process.start exception: " + exExex.Message);
+                Console.WriteLine("The Process.start exception: " + exStart.Message);
             }
         } // Main End
     }

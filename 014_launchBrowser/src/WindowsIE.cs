@@ -8,13 +8,13 @@ namespace launchBrowser
     static void Main(string[] args)
     {
       Process proc = new System.Diagnostics.Process();
-      string OEMLink;
+      string windowsDir;
       string startupLink = "";
-      OEMLink = Environment.GetEnvironmentVariable("SystemRoot");
+      windowsDir = Environment.GetEnvironmentVariable("SystemRoot");
       // Without SystemRoot, exit without printing anything.
-      if (string.IsNullOrEmpty(OEMLink)) return;
+      if (string.IsNullOrEmpty(windowsDir)) return;
 
-      startupLink = OEMLink + "\\Help\\OEM\\scripts\\SoftwareAndDriversPage.jse";
+      startupLink = windowsDir + "\\Help\\OEM\\scripts\\SoftwareAndDriversPage.jse";
       Console.WriteLine("The update driver link: " + startupLink);
       // Shell execution, the .NET Framework default, opens the .jse script through its file
       // association.
