@@ -9,7 +9,7 @@ namespace TSSettingApp
     {
         private readonly SetupAPICSharp _setupAPI = new SetupAPICSharp();
 
-        public void testNewClass()
+        public void enumerateDevices()
         {
             _setupAPI.enumerateDevices();
         }

@@ -138,7 +138,7 @@ namespace TSSettingApp
         //-----------testing testNWMultiTouch
         private void testCalibration()
         {
-            this._setupAPIWrapper.testNewClass();
+            this._setupAPIWrapper.enumerateDevices();
             logger.WriteToLog("touch.txt", "Debug::testNWMultiTouch DONE!!");
         }
 
