@@ -31,7 +31,6 @@ namespace libPowerShell
         /// </summary>
         public bool isRunning()
         {
-            IntPtr sec = new IntPtr(0);
             IntPtr hMutex = new IntPtr(0);
 
             try
