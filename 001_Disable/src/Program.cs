@@ -71,11 +71,10 @@ namespace Disable
 								} else if(opt.Contains("-setmode"))
 								{
 									m_reportMode = true;
-									string optModeNumber = opt.ToString();
 									// Only the last character is read, so "-setmode12" gives mode
 									// 2, and a non-digit ending throws a FormatException that
 									// lands in the catch below.
-									string strSetMode = optModeNumber.Substring(optModeNumber.Length - 1) ;
+									string strSetMode = opt.Substring(opt.Length - 1) ;
 									m_reportModeSetting = Convert.ToInt32(strSetMode);
                                     setMode(m_reportModeSetting);
 

@@ -76,8 +76,7 @@ namespace libPowerShell
 
             // The return value comes from getEnumerationData, not from this call.
             asapicsharp.openConnectionAndEnumerate(DeviceCapability.ALL(), true);
-            bool retVal = asapicsharp.getEnumerationData();
-            return retVal;
+            return asapicsharp.getEnumerationData();
         }
 
         public uint getDeviceCount()
@@ -381,9 +380,7 @@ namespace libPowerShell
                 i++;
             }
 
-            string retStr = "Test: " + m_testName + " " + script.multiPassTestRunAtIndex(deviceIndex).overallResult().localizedName() + " on " + deviceName; ;
-
-            return retStr;
+            return "Test: " + m_testName + " " + script.multiPassTestRunAtIndex(deviceIndex).overallResult().localizedName() + " on " + deviceName;
         }
 
 

@@ -78,23 +78,20 @@ namespace libPowerShell
             
             proc.StartInfo.FileName = "msdt";
 
-            string deviceName = name;
-            if (deviceName.ToLower().CompareTo("audio") == 0)
+            if (name.ToLower().CompareTo("audio") == 0)
             {
                 if (variant.Length == 0)
                 {
                     return false;
                 }
 
-                string deviceVariant = variant;
-                
-                if (deviceVariant.ToLower().CompareTo("playing") == 0)
+                if (variant.ToLower().CompareTo("playing") == 0)
                 {
                     proc.StartInfo.Arguments = "-id AudioPlaybackDiagnostic -context {EA42B1D2-A177-404C-93EE-C39EC291AD78}";
                     return proc.Start();
                 }
 
-                else if (deviceVariant.ToLower().CompareTo("recording") == 0)
+                else if (variant.ToLower().CompareTo("recording") == 0)
                 {
                     proc.StartInfo.Arguments = "-id AudioRecordingDiagnostic  -context {EA42B1D2-A177-404C-93EE-C39EC291AD78}";
                     return proc.Start();

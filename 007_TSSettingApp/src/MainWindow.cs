@@ -567,8 +567,7 @@ namespace TSSettingApp
                 {
                     // A missing ProgRoot value makes ToString throw on null, and the catch turns
                     // that into a null return.
-                    string ret = hklm.GetValue("ProgRoot").ToString();
-                    return ret;
+                    return hklm.GetValue("ProgRoot").ToString();
                 }
             }
             catch (Exception exp)
@@ -831,9 +830,7 @@ namespace TSSettingApp
 
         public int GetTrackBarUnitNumber(int id)
         {
-            int DoubleClick = int.MinValue;
-
-            return DoubleClick;
+            return int.MinValue;
         }
 
         public void Update(int value, int id)

@@ -627,8 +627,7 @@ namespace libAudioVistaCSharp
                 //-------------------------------------
                 defaultDevice = deviceEnumerator.GetDefaultAudioEndpoint(DataFlow.Render, Role.Multimedia);
                 //-------------------------------------
-                string friendlyName = defaultDevice.FriendlyName.ToString();
-                return friendlyName;
+                return defaultDevice.FriendlyName.ToString();
             }
 
             catch (Exception exception)
