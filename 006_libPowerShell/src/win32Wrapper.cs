@@ -31,7 +31,7 @@ namespace libPowerShell
         /// </summary>
         public bool isRunning()
         {
-            IntPtr hMutex = new IntPtr(0);
+            IntPtr hMutex = IntPtr.Zero;
 
             try
             {
