@@ -592,7 +592,7 @@ namespace TSSettingApp
                 proc.CreateNoWindow = true;
                 // The number is passed as its decimal text; for example, 1 becomes "1".
                 proc.Arguments = param.ToString();
-                logger.WriteToLog("calibration.txt", "Debug::launchCalibrationTool path: " + proc.FileName.ToString());
+                logger.WriteToLog("calibration.txt", "Debug::launchCalibrationTool path: " + proc.FileName);
                 try
                 {
                     // The process is not waited on, and a start failure is only logged, so the

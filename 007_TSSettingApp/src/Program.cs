@@ -18,7 +18,7 @@ namespace TSSettingApp
             // "region de-DE", AppCurr is left untouched.
             if (commandLine.Length == 1)
             {
-                AppCurr.CommandLine = commandLine[0].ToString();
+                AppCurr.CommandLine = commandLine[0];
                 AppCurr.ArgumentCount = 1;
             }
 
