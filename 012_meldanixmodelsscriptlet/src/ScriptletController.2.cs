@@ -971,10 +971,10 @@ namespace meldanix.models.scriptlet
             Scriptlet scriptlet = scriptlet_;
             // An "internal:Name" value redirects observer ownership to that loaded scriptlet. If
             // that scriptlet is not loaded, this controller's own scriptlet is used.
-            string raName = scriptlet_.Value("internal:Name");
-            if (!string.IsNullOrEmpty(raName))
+            string ownerName = scriptlet_.Value("internal:Name");
+            if (!string.IsNullOrEmpty(ownerName))
             {
-                scriptlet = ScriptletLoader.Instance.GetLoadedScriptlet(raName) ?? scriptlet_;
+                scriptlet = ScriptletLoader.Instance.GetLoadedScriptlet(ownerName) ?? scriptlet_;
             }
 
             return scriptlet;
