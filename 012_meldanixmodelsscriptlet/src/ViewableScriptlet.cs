@@ -157,7 +157,7 @@ namespace meldanix.models.scriptlet
       {
         Match match = matches[i];
         string fileName = match.Groups[1].Value.Trim();
-        string fullName = ConvertResourceNameToFileUrl((string)fileName);
+        string fullName = ConvertResourceNameToFileUrl(fileName);
         // Only the file name inside this url() is replaced.
         html = html.Replace(fileName, fullName, match.Groups[1].Index, match.Groups[1].Length);
       }
