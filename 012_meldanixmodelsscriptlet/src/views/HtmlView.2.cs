@@ -53,7 +53,7 @@ namespace meldanix.models.scriptlet.views
             if (flag)
             {
                 CleanupTempFile();
-                UndisplayCurrentSciptlet();
+                UndisplayCurrentScriptlet();
                 browser_.Dispose();
                 browser_ = null;
             }
@@ -73,7 +73,7 @@ namespace meldanix.models.scriptlet.views
             {
                 return;
             }
-            UndisplayCurrentSciptlet();
+            UndisplayCurrentScriptlet();
             // Displays the redirect target, not necessarily the scriptlet that was passed in.
             scriptletToDisplay_ = ViewableScriptlet.CompleteScriptletConversion(scriptlet.Scriptlet.GetRedirectedScriptlet());
             Scriptlet real = scriptletToDisplay_.Scriptlet;
@@ -319,7 +319,7 @@ namespace meldanix.models.scriptlet.views
             }
         }
 
-        private void UndisplayCurrentSciptlet()
+        private void UndisplayCurrentScriptlet()
         {
             if (scriptletToDisplay_ != null)
             {

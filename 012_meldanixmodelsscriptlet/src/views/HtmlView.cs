@@ -384,7 +384,7 @@ namespace meldanix.models.scriptlet.views
         // If we don't wipe out the current scriptlet, it is able to grab WinForms objects off the 
         // thread to construct a menu that fails because the objects are mapped to another thread
 
-        UndisplayCurrentSciptlet();
+        UndisplayCurrentScriptlet();
         browser_.Dispose();
         browser_ = null;
       }
@@ -416,7 +416,7 @@ namespace meldanix.models.scriptlet.views
 
       // Hide only the currently visible scriptlet
 
-      UndisplayCurrentSciptlet();
+      UndisplayCurrentScriptlet();
 
       // Convert server-redirected scriptlets into the final scriptlet after determining local capabilities
 
@@ -645,7 +645,7 @@ namespace meldanix.models.scriptlet.views
       get { return jscriptObject_; }
     }
 
-    private void UndisplayCurrentSciptlet()
+    private void UndisplayCurrentScriptlet()
     {
       if (scriptletToDisplay_ != null)
       {
