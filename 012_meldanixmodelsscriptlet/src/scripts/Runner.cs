@@ -241,7 +241,7 @@ namespace meldanix.models.scriptlet.scripts
 		private Object mutex_ = new Object();
 
 		/// <summary>
-		/// internal flag to say if the thin is running a script
+		/// internal flag to say if this runner is running a script
 		/// </summary>
 		private bool isRunningScript_ = false;
 
