@@ -406,7 +406,7 @@ namespace meldanix.models.scriptlet.views
             }
             catch (System.Exception ex)
             {
-                log_.Error("Could not display offer. Threw exception: " + ex.Message);
+                log_.Error("Could not display message. Threw exception: " + ex.Message);
             }
         }
 

@@ -460,7 +460,7 @@ namespace meldanix.models.scriptlet.views
 					RedisplayMessage(scriptlet);
 				};
 			} catch (Exception ex) {
-				log_.Error("Could not display offer. Threw exception: " + ex.Message);
+				log_.Error("Could not display message. Threw exception: " + ex.Message);
 			}
 		}  //end DisplayMessageScriptlet
 		
