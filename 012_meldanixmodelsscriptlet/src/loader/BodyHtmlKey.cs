@@ -34,9 +34,9 @@ namespace meldanix.models.scriptlet.loader
         {
             if (lhs.style_.Name != rhs.style_.Name)
                 return lhs.style_.Name.CompareTo(rhs.style_.Name) < 0;
-            ActionItemStatusCode? a = lhs.status_,
-                                rhs_status_ = rhs.status_;
-            return a < rhs_status_ && a != null && rhs_status_ != null;
+            ActionItemStatusCode? leftStatus = lhs.status_,
+                                rightStatus = rhs.status_;
+            return leftStatus < rightStatus && leftStatus != null && rightStatus != null;
         }
         /// <summary>
         /// Defined through &lt; so the two operators never disagree.
