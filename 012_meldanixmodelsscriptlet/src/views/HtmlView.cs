@@ -634,8 +634,8 @@ namespace meldanix.models.scriptlet.views
       {
         // Margins are subtracted twice. With a parent 600 wide and margins 3 left and 3 right, the
         // width is 600 - 2*6 = 588.
-        int width = style_.Width ?? (int)(this.Parent.Width - 2 * this.Parent.Margin.Horizontal);
-        int height = style_.Height ?? (int)(this.Parent.Height - 2 * this.Parent.Margin.Vertical);
+        int width = style_.Width ?? (this.Parent.Width - 2 * this.Parent.Margin.Horizontal);
+        int height = style_.Height ?? (this.Parent.Height - 2 * this.Parent.Margin.Vertical);
         SetControlSize(width, height);
       }
     }
