@@ -41,8 +41,7 @@ namespace meldanix.helpers.externalinterfaces
         {
             System.DateTime sysTime = ConvertToSystemTime(gmt);
             System.TimeZone tz = System.TimeZone.CurrentTimeZone;
-            System.DateTime res = tz.ToLocalTime(sysTime);
-            return res;
+            return tz.ToLocalTime(sysTime);
         }
     }
 }

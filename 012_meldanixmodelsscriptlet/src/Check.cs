@@ -307,8 +307,7 @@ namespace meldanix.models.scriptlet
 			{
 				string ignoreCheckId = DataStoreIds.IsCheckIgnoredId(scriptletName, name_);
 				// Only the exact string "true" counts as ignored.
-				bool isDataStateTrue = (DataStore.data(ignoreCheckId) == "true");
-				return isDataStateTrue;
+				return (DataStore.data(ignoreCheckId) == "true");
 			}			
 			catch (Exception)
 			{

@@ -68,8 +68,7 @@ namespace meldanix.models.scriptlet
 
         public static string GetEnvironmentVariable(string key)
         {
-            string value = System.Environment.GetEnvironmentVariable(key) ?? "";
-            return value;
+            return System.Environment.GetEnvironmentVariable(key) ?? "";
         }
 
         public string GetFirstDeviceProperty(string capabilities, string property, WaitForUnavailableProperties wfup)

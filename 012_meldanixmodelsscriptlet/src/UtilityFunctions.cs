@@ -52,8 +52,7 @@ namespace meldanix.models.scriptlet
 
         public static string GetLocalizedString(string key)
         {            
-            string localized = LocalizationStorage.Get.GetAlternateString("Resources/scriptlets.p5p", key);
-            return localized;
+            return LocalizationStorage.Get.GetAlternateString("Resources/scriptlets.p5p", key);
         }
 
 		private static StringBuilder ConvertLocalizationTagsInternal(StringBuilder html, bool isInCode)

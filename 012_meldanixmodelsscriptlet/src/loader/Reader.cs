@@ -117,8 +117,7 @@ namespace meldanix.models.scriptlet.loader
         // Exactly one scriptlet element must exist anywhere in the document; zero or several
         // throw.
         if (scriptlets.Count != 1) throw new ApplicationException("scriptlet tag was not the base tag in " + path);
-        XmlNode scriptlet = scriptlets[0];
-        return scriptlet;
+        return scriptlets[0];
       }
     }
 
@@ -741,8 +740,7 @@ document.write(eval(";
         {
           try
           {
-            string data = File.ReadAllText(path);
-            return data;
+            return File.ReadAllText(path);
           }
           catch (Exception e)
           {

@@ -44,8 +44,7 @@ namespace meldanix.models.scriptlet.troubleshooter
       if (baseNodeHolder.Count != 1)
         throw new ApplicationException("troubleshooter tag was not the base tag in " + filePath);
 
-      XmlNode baseNode = baseNodeHolder[0];
-      return baseNode;
+      return baseNodeHolder[0];
     }
 
     private string name_;
