@@ -901,40 +901,35 @@ namespace meldanix.apps.diskutilityapp
         {
             get
             {
-                Color[] result = this.pieChartControl1.Colors;
-                return result;
+                return this.pieChartControl1.Colors;
             }
         }
         private decimal[] Values
         {
             get
             {
-                decimal[] result = this.pieChartControl1.Values;
-                return result;
+                return this.pieChartControl1.Values;
             }
         }
         private float[] Displacements
         {
             get
             {
-                float[] result = this.pieChartControl1.Displacements;
-                return result;
+                return this.pieChartControl1.Displacements;
             }
         }
         private string[] Texts
         {
             get
             {
-                string[] result = this.pieChartControl1.Texts;
-                return result;
+                return this.pieChartControl1.Texts;
             }
         }
         private string[] ToolTips
         {
             get
             {
-                string[] result = this.pieChartControl1.ToolTips;
-                return result;
+                return this.pieChartControl1.ToolTips;
             }
         }
 
