@@ -12,7 +12,7 @@ namespace meldanix.apps.networkapp
     /// Static helpers that time HTTP transfers with NativeMethods.NativeHighResolutionTimer and
     /// convert tick counts into bytes per hour or tenths of a second.
     /// </summary>
-    class NetworkSpeetTest
+    class NetworkSpeedTest
     {
         /// <summary>
         /// Reads the response as text, counting characters per line without line terminators, and

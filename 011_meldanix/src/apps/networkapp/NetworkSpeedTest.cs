@@ -78,7 +78,7 @@ namespace meldanix.apps.networkspeedtest
 			int count = Convert.ToInt32(iteration);
 			for (int i = 0; i < count; i++)
 			{
-				DownloadSpeedStatistics one = NetworkSpeetTest.SpeedOfURL(url);
+				DownloadSpeedStatistics one = NetworkSpeedTest.SpeedOfURL(url);
 				downloadStats.totalBytesDownloaded += one.totalBytesDownloaded;
 				downloadStats.timeItTook += one.timeItTook;
 				downloadStats.AveBytesPerHour += one.AveBytesPerHour;
@@ -89,7 +89,7 @@ namespace meldanix.apps.networkspeedtest
 		/// <summary>Pings the URL iteration times.</summary>
 		public void AveLatency()
 		{
-			latencyStats = NetworkSpeetTest.GetLatencySpeed(url, Convert.ToInt32(iteration));
+			latencyStats = NetworkSpeedTest.GetLatencySpeed(url, Convert.ToInt32(iteration));
 		}
 	}
 }
