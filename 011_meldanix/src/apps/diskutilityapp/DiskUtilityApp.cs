@@ -560,12 +560,12 @@ namespace meldanix.apps.diskutilityapp
 
             // Set progress factor for update.
             progressFactor += 3;
-            // Each pass divides the block count by CALCULATION_DEVIDER and adds one to the shift,
+            // Each pass divides the block count by CALCULATION_DIVIDER and adds one to the shift,
             // so larger scans need more shift to fit the progress range. If the shift reaches 30
             // it is set back to 21, where one progress unit stands for 2^21 bytes (2 MiB).
-            while (maxInitialBlocks > GlobalConstants.CALCULATION_DEVIDER && progressFactor < 30)
+            while (maxInitialBlocks > GlobalConstants.CALCULATION_DIVIDER && progressFactor < 30)
             {
-                maxInitialBlocks /= GlobalConstants.CALCULATION_DEVIDER;
+                maxInitialBlocks /= GlobalConstants.CALCULATION_DIVIDER;
                 progressFactor++;
             }
             if (progressFactor >= 30)

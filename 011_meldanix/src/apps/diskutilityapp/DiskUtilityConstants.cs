@@ -14,7 +14,7 @@ namespace meldanix.apps.diskutilityapp
         public const int SCAN_BLOCK_FACTOR = 1024;
         public const int LOW_MAX_SCAN_BLOCKS = 1024;
         public const int MAX_MAX_SCAN_BLOCKS = 1024 * 1024;
-        public const int CALCULATION_DEVIDER = 4;
+        public const int CALCULATION_DIVIDER = 4;
         public const long LOW_MEMORY_LIMIT = 512L * 1024 * 1024;
 
         // Drive sizes in bytes, from small to very large.
