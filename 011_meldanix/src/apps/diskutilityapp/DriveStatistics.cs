@@ -242,8 +242,8 @@ namespace meldanix.apps.diskutilityapp
 
                     // Key is parent, then the subfolder name, then "\dummy", with no separator
                     // inserted after parent.
-                    string fileName = parent + subDir.GetDirectoryName() + "\\" + "dummy";
-                    meldanix.utils.UtilsMisc.setValue(cache, fileName, subDir);
+                    string subDirKey = parent + subDir.GetDirectoryName() + "\\" + "dummy";
+                    meldanix.utils.UtilsMisc.setValue(cache, subDirKey, subDir);
                 }
                 cache[key] = detail;
             }
