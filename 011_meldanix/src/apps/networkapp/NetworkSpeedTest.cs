@@ -19,21 +19,21 @@ namespace meldanix.apps.networkspeedtest
 		public string url = "";
 		public string DisplayName = "";
 
-		public void IsNone()
+		public void SetNone()
 		{
 			eValue = EValue.None;
 			url = "";
 			DisplayName = "";
 		}
 
-		public void IsGoogle()
+		public void SetGoogle()
 		{
 			eValue = EValue.Google;
 			url = "www.google.com";
 			DisplayName = Google;
 		}
 
-		public void IsYahoo()
+		public void SetYahoo()
 		{
 			eValue = EValue.Yahoo;
 			url = "www.yahoo.com";

@@ -64,10 +64,10 @@ namespace meldanix.apps.networkapp
 			rbGoogle.Text = URLControlValues.Google;
 			rbNone.Text = URLControlValues.None;
 
-			// IsNone is also called directly because setting Checked raises CheckedChanged only if
+			// SetNone is also called directly because setting Checked raises CheckedChanged only if
 			// the value actually changes.
 			rbNone.Checked = true;
-			m_urlControlValues.IsNone ();
+			m_urlControlValues.SetNone ();
 		}
 
 
@@ -345,7 +345,7 @@ namespace meldanix.apps.networkapp
 		/// </summary>
 		private void rbNone_CheckedChanged(object sender, System.EventArgs e)
 		{
-			m_urlControlValues.IsNone ();
+			m_urlControlValues.SetNone ();
 			
 			m_ControlURL.Text = m_urlControlValues.DisplayName;
 		}
@@ -354,7 +354,7 @@ namespace meldanix.apps.networkapp
 		/// </summary>
 		private void rbGoogle_CheckedChanged(object sender, System.EventArgs e)
 		{
-			m_urlControlValues.IsGoogle ();
+			m_urlControlValues.SetGoogle ();
 			
 			m_ControlURL.Text = m_urlControlValues.DisplayName;
 		}
@@ -364,7 +364,7 @@ namespace meldanix.apps.networkapp
 		/// </summary>
 		private void rbYahoo_CheckedChanged(object sender, System.EventArgs e)
 		{
-			m_urlControlValues.IsYahoo ();
+			m_urlControlValues.SetYahoo ();
 			
 			m_ControlURL.Text = m_urlControlValues.DisplayName;
 		}
