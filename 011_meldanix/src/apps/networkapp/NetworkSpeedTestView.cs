@@ -331,7 +331,7 @@ namespace meldanix.apps.networkapp
 			{
 				saveDownloadSpeed	= data.downloadStats.AveBytesPerHour;  
 				// Divides by 1000, so a RoundTripAverage of 250 is saved as 0.25.
-				saveLatency			= data.latencyStats.RoundTripAverage / (double)1000;
+				saveLatency			= data.latencyStats.RoundTripAverage / 1000;
 
 				col = 1;
 			}
