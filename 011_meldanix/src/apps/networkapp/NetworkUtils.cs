@@ -70,18 +70,18 @@ namespace meldanix.apps.networkapp
             if (!MainController.Instance.CustomizationManager.CanUseInternet)
                 return retBmp;
 
-            WebResponse Picture = null;
+            WebResponse response = null;
 
             try
             {
-                WebRequest Request = WebRequest.Create(webpage);
-                Picture = Request.GetResponse();
+                WebRequest request = WebRequest.Create(webpage);
+                response = request.GetResponse();
 
                 // The content type must equal an accepted value exactly, so a header carrying
                 // extra parameters after the type is rejected.
-                if (VerifyMimeType(Picture.ContentType))
+                if (VerifyMimeType(response.ContentType))
                 {
-                    using (Bitmap streamBmp = new Bitmap(Picture.GetResponseStream()))
+                    using (Bitmap streamBmp = new Bitmap(response.GetResponseStream()))
                     {
                         retBmp = new Bitmap(streamBmp);
                     }
@@ -95,8 +95,8 @@ namespace meldanix.apps.networkapp
             {
                 // The response is closed in finally, so it is released even when the request or
                 // decoding throws.
-                if (Picture != null)
-                    Picture.Close();
+                if (response != null)
+                    response.Close();
             }
 
             return retBmp;
