@@ -308,9 +308,8 @@ namespace meldanix.apps.networkapp
 					UpdateSpeed(data);
 				}
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				string errorMessage = ex.Message;
 			}
 		}
 

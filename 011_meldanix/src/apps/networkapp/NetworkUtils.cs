@@ -87,9 +87,8 @@ namespace meldanix.apps.networkapp
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string ermsg = ex.Message;
             }
             finally
             {

@@ -336,9 +336,8 @@ namespace meldanix.models.properties
 			{
 				propertyValue = node.Attributes[attributeName].Value;
 			}
-			catch (Exception e)
+			catch (Exception)
 			{
-				string x = e.Message;
 			}
 			return propertyValue;
 		}
