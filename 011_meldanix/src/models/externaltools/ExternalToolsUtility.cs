@@ -28,13 +28,13 @@ namespace meldanix.models.externaltools
         {
             get
             {
-                // If the value name is absent, the default string.Empty leaves s2 equal to
+                // If the value name is absent, the default string.Empty leaves toolPath equal to
                 // bs.ShockSensorTool alone.
-                object s1 = Registry.GetValue(bs.DataBaseKey, bs.DataBaseValue, string.Empty + "");
+                object basePath = Registry.GetValue(bs.DataBaseKey, bs.DataBaseValue, string.Empty + "");
                 // Base path and tool name are joined without a separator, so one of them must
                 // supply it.
-                string s2 = Convert.ToString(s1) + bs.ShockSensorTool;
-                if (!File.Exists(s2))
+                string toolPath = Convert.ToString(basePath) + bs.ShockSensorTool;
+                if (!File.Exists(toolPath))
                 {
                     // A missing file only logs a warning; no message box is shown, unlike store
                     // lookups.
@@ -43,7 +43,7 @@ namespace meldanix.models.externaltools
                 }
                 else
                 {
-                    return new RunExternalToolAction(s2, string.Empty);
+                    return new RunExternalToolAction(toolPath, string.Empty);
                 }
             }
         }
@@ -86,8 +86,8 @@ namespace meldanix.models.externaltools
             get
             {
                 RegistryReader reg = new RegistryReader();
-                string s1 = reg.GetString(bs.RegistryPathToTVSUUpdate, bs.RegistryKeyToSysInfo);
-                if (string.IsNullOrEmpty(s1))
+                string arguments = reg.GetString(bs.RegistryPathToTVSUUpdate, bs.RegistryKeyToSysInfo);
+                if (string.IsNullOrEmpty(arguments))
                 {
                     LOG.Warn(bs.TVSUUpdateRegistryError);
                     return null;
@@ -101,7 +101,7 @@ namespace meldanix.models.externaltools
                 }
                 // The argument list comes from the registry value plus this option; the store
                 // Argument is not used.
-                s1 = s1 + bs.TVSUpdateOption;
+                arguments = arguments + bs.TVSUpdateOption;
                 string updateFile = PopulateTVSUUpdateFile.PopulateUpdateFile();
 
                 // Both a registry path and a populated update file are required; either one
@@ -113,7 +113,7 @@ namespace meldanix.models.externaltools
                 }
                 else
                 {
-                    return new RunExternalToolAction(command: extTool.Command, args: s1 + bs.Space + updateFile);
+                    return new RunExternalToolAction(command: extTool.Command, args: arguments + bs.Space + updateFile);
                 }
             }
         }
@@ -148,10 +148,10 @@ namespace meldanix.models.externaltools
                     return null;
                 }
                 string launchOption = Convert.ToString(Registry.GetValue(bs.WDRegKey, bs.WDCmdOption, ""));
-                string s3 = Convert.ToString(Registry.GetValue(bs.WDHlpKey, bs.WDHlpOption, ""));
+                string helpOption = Convert.ToString(Registry.GetValue(bs.WDHlpKey, bs.WDHlpOption, ""));
 
                 // An empty registry value still leaves its bs.Space separator in place.
-                return new RunExternalToolAction(command: extTool.Command, args: string.Concat(new string[] { extTool.Argument, bs.Space, launchOption, bs.Space, s3 }));
+                return new RunExternalToolAction(command: extTool.Command, args: string.Concat(new string[] { extTool.Argument, bs.Space, launchOption, bs.Space, helpOption }));
             }
         }
 
@@ -202,28 +202,28 @@ namespace meldanix.models.externaltools
 
             // The store Argument is a file name appended to a folder path here. The system
             // directory is tried first, then the Windows directory, then the store entry.
-            string s2 = WindowsSystem.getWindowsSystemDirectory() + bs.EmbedHPName + extTool.Argument;
+            string helpFilePath = WindowsSystem.getWindowsSystemDirectory() + bs.EmbedHPName + extTool.Argument;
             LOG.Debug(bs.AbsPath + searchKey);
-            if (File.Exists(s2))
+            if (File.Exists(helpFilePath))
             {
                 LOG.Debug(bs.PrimHPFileFound + searchKey);
                 // Spaces in the key are replaced with bs.Undefined before it becomes part of the
                 // argument string.
                 searchKey = searchKey.Replace(oldValue: bs.Space, newValue: bs.Undefined);
                 string param = bs.HPKeywordOption + searchKey;
-                string title = s2 + bs.Space + param;
+                string title = helpFilePath + bs.Space + param;
                 return new RunExternalToolAction(command: extTool.Command, args: title);
             }
             else
             {
                 LOG.Debug(bs.PrimHPFileMissing + searchKey);
-                s2 = WindowsSystem.getWindowsDirectory() + bs.EmbedHPName + extTool.Argument;
-                if (File.Exists(s2))
+                helpFilePath = WindowsSystem.getWindowsDirectory() + bs.EmbedHPName + extTool.Argument;
+                if (File.Exists(helpFilePath))
                 {
                     LOG.Debug(bs.SecondHPFileFound + searchKey);
                     searchKey = searchKey.Replace(oldValue: bs.Space, newValue: bs.Undefined);
                     string param = bs.HPKeywordOption + searchKey;
-                    string title = s2 + bs.Space + param;
+                    string title = helpFilePath + bs.Space + param;
                     return new RunExternalToolAction(command: extTool.Command, args: title);
 
                 }
