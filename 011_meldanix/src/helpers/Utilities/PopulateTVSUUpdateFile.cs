@@ -24,7 +24,7 @@ namespace meldanix.helpers.Utilities
 
                 StreamWriter sw = File.CreateText(tvsupdateFileName);
                 sw.WriteLine(@"[TVSU]");
-                sw.WriteLine(@"AppName=" + appName + "");
+                sw.WriteLine(@"AppName=" + appName);
                 // The verbatim string writes %temp% literally. Expansion is left to whatever reads
                 // the file.
                 sw.WriteLine(@"TempDir=%temp%\tvsu\");

@@ -30,7 +30,7 @@ namespace meldanix.models.externaltools
             {
                 // If the value name is absent, the default string.Empty leaves toolPath equal to
                 // bs.ShockSensorTool alone.
-                object basePath = Registry.GetValue(bs.DataBaseKey, bs.DataBaseValue, string.Empty + "");
+                object basePath = Registry.GetValue(bs.DataBaseKey, bs.DataBaseValue, string.Empty);
                 // Base path and tool name are joined without a separator, so one of them must
                 // supply it.
                 string toolPath = Convert.ToString(basePath) + bs.ShockSensorTool;
