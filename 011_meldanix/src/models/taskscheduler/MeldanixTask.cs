@@ -684,21 +684,21 @@ namespace meldanix.models.taskscheduler
             switch (frequency)
             {
                 case TaskFrequency.Daily:
-                    DailyTrigger dailyTrigger = new DailyTrigger() as DailyTrigger;
+                    DailyTrigger dailyTrigger = new DailyTrigger();
                     dailyTrigger.DaysInterval = 1;
                     dailyTrigger.BeginDate = nextRun;
                     t.Triggers.Clear();
                     addTriggerResult = t.Triggers.Add(dailyTrigger);
                     break;
                 case TaskFrequency.Weekly:
-                    WeeklyTrigger weeklyTrigger = new WeeklyTrigger() as WeeklyTrigger;
+                    WeeklyTrigger weeklyTrigger = new WeeklyTrigger();
                     weeklyTrigger.WeeksInterval = 1;
                     weeklyTrigger.BeginDate = nextRun;
                     t.Triggers.Clear();
                     addTriggerResult = t.Triggers.Add(weeklyTrigger);
                     break;
                 case TaskFrequency.EveryThreeMonths:
-                    MonthlyTrigger every3MonthTrigger = new MonthlyTrigger() as MonthlyTrigger;
+                    MonthlyTrigger every3MonthTrigger = new MonthlyTrigger();
                     every3MonthTrigger.Months = Every3MonthsJanuary();
                     every3MonthTrigger.Days = new int[] { 1 };
                     every3MonthTrigger.BeginDate = nextRun;
@@ -706,7 +706,7 @@ namespace meldanix.models.taskscheduler
                     addTriggerResult = t.Triggers.Add(every3MonthTrigger);
                     break;
                 case TaskFrequency.Monthly:
-                    MonthlyTrigger monthlyTrigger = new MonthlyTrigger() as MonthlyTrigger;
+                    MonthlyTrigger monthlyTrigger = new MonthlyTrigger();
                     monthlyTrigger.Months = EveryMonth();
                     monthlyTrigger.Days = new int[] { 1 };
                     monthlyTrigger.BeginDate = nextRun;
@@ -717,18 +717,18 @@ namespace meldanix.models.taskscheduler
                 // and together cover all twelve, so exactly one trigger applies in any month.
                 // populateData reads this three-trigger shape back as LastDayMonthly.
                 case TaskFrequency.LastDayMonthly:
-                    MonthlyTrigger month28 = new MonthlyTrigger() as MonthlyTrigger;
+                    MonthlyTrigger month28 = new MonthlyTrigger();
                     month28.Months = Months28Days();
                     month28.Days = new int[] { 28 };
                     month28.BeginDate = nextRun;
                     t.Triggers.Clear();
                     addTriggerResult = t.Triggers.Add(month28);
-                    MonthlyTrigger month30 = new MonthlyTrigger() as MonthlyTrigger;
+                    MonthlyTrigger month30 = new MonthlyTrigger();
                     month30.Months = Months30Days();
                     month30.Days = new int[] { 30 };
                     month30.BeginDate = nextRun;
                     addTriggerResult = t.Triggers.Add(month30);
-                    MonthlyTrigger month31 = new MonthlyTrigger() as MonthlyTrigger;
+                    MonthlyTrigger month31 = new MonthlyTrigger();
                     month31.Months = Months31Days();
                     month31.Days = new int[] { 31 };
                     month31.BeginDate = nextRun;
@@ -738,7 +738,7 @@ namespace meldanix.models.taskscheduler
                 // with IntervalMinutes 30 repeats the start every 30 minutes over a 24-hour
                 // window, up to 1440 / 30 = 48 starts from nextRun.
                 default:
-                    RunOnceTrigger runOnceTrigger = new RunOnceTrigger() as RunOnceTrigger;
+                    RunOnceTrigger runOnceTrigger = new RunOnceTrigger();
                     runOnceTrigger.DurationMinutes = 1440;
                     runOnceTrigger.IntervalMinutes = 30;
                     runOnceTrigger.BeginDate = nextRun;
@@ -804,9 +804,9 @@ namespace meldanix.models.taskscheduler
         /// <returns></returns>
         private static MonthsOfTheYear EveryMonth()
         {
-            return (MonthsOfTheYear)(MonthsOfTheYear.January | MonthsOfTheYear.February | MonthsOfTheYear.March
+            return MonthsOfTheYear.January | MonthsOfTheYear.February | MonthsOfTheYear.March
                 | MonthsOfTheYear.April | MonthsOfTheYear.May | MonthsOfTheYear.June | MonthsOfTheYear.July | MonthsOfTheYear.August
-                | MonthsOfTheYear.September | MonthsOfTheYear.October | MonthsOfTheYear.November | MonthsOfTheYear.December);
+                | MonthsOfTheYear.September | MonthsOfTheYear.October | MonthsOfTheYear.November | MonthsOfTheYear.December;
         }
 
         /// <summary>Every3s the months.</summary>
@@ -814,24 +814,24 @@ namespace meldanix.models.taskscheduler
         private static MonthsOfTheYear Every3MonthsJanuary()
         {
             // Quarterly set starting in January: every third month, four months in all.
-            return (MonthsOfTheYear)(MonthsOfTheYear.January | MonthsOfTheYear.April
-                | MonthsOfTheYear.July | MonthsOfTheYear.October);
+            return MonthsOfTheYear.January | MonthsOfTheYear.April
+                | MonthsOfTheYear.July | MonthsOfTheYear.October;
             }
 
         /// <summary>Every3s the months february.</summary>
         /// <returns></returns>
         private static MonthsOfTheYear Every3MonthsFebruary()
         {
-            return (MonthsOfTheYear)(MonthsOfTheYear.February | MonthsOfTheYear.May
-                | MonthsOfTheYear.August | MonthsOfTheYear.November);
+            return MonthsOfTheYear.February | MonthsOfTheYear.May
+                | MonthsOfTheYear.August | MonthsOfTheYear.November;
         }
 
         /// <summary>Every3s the months march.</summary>
         /// <returns></returns>
         private static MonthsOfTheYear Every3MonthsMarch()
         {
-            return (MonthsOfTheYear)(MonthsOfTheYear.March | MonthsOfTheYear.June
-                | MonthsOfTheYear.September | MonthsOfTheYear.December);
+            return MonthsOfTheYear.March | MonthsOfTheYear.June
+                | MonthsOfTheYear.September | MonthsOfTheYear.December;
         }
 
         /// <summary>Months_31s the days.</summary>
@@ -840,15 +840,15 @@ namespace meldanix.models.taskscheduler
         {
             // The seven 31-day months. Together with Months30Days (four months) and Months28Days
             // (February), the three sets cover all twelve months with no overlap.
-            return (MonthsOfTheYear)(MonthsOfTheYear.January | MonthsOfTheYear.March | MonthsOfTheYear.May | MonthsOfTheYear.July | MonthsOfTheYear.August
-                | MonthsOfTheYear.October | MonthsOfTheYear.December);
+            return MonthsOfTheYear.January | MonthsOfTheYear.March | MonthsOfTheYear.May | MonthsOfTheYear.July | MonthsOfTheYear.August
+                | MonthsOfTheYear.October | MonthsOfTheYear.December;
         }
 
         /// <summary>Months_30s the days.</summary>
         /// <returns></returns>
         private static MonthsOfTheYear Months30Days()
         {
-            return (MonthsOfTheYear)(MonthsOfTheYear.April | MonthsOfTheYear.June | MonthsOfTheYear.September | MonthsOfTheYear.November);
+            return MonthsOfTheYear.April | MonthsOfTheYear.June | MonthsOfTheYear.September | MonthsOfTheYear.November;
         }
 
         /// <summary>Months_28s the days.</summary>
