@@ -122,7 +122,7 @@ namespace meldanix.controllers.actions.pagenav
                 {
                     try
                     {
-                        DirectoryInfo di = Directory.CreateDirectory(ret);
+                        Directory.CreateDirectory(ret);
                     }
                     catch (Exception e)
                     {
