@@ -18,14 +18,14 @@ namespace meldanix
         public const string INVALID_CAPABILITY_POSTSCRIPT = " is not a valid capability.";
         public const string INVALID_CAPABILITY_PREAMBLE = "The device capability ";
         public const string LOCK_TO_DEVICE_ATTRIBUTE_NAME = "lockToDevice";
-        public const string LOG_WAITING_FOR_PARSIN = "Waiting for the script specifications to be parsed.";
+        public const string LOG_WAITING_FOR_PARSING = "Waiting for the script specifications to be parsed.";
         public const string PIX_DEVICE_CAPABILITY = "deviceCapability";
         public const string PIX_SCRIPT = "script";
         public const string PIX_USER_SCRIPTS = "userScripts";
         public const string RADIOBUTTON_GROUP_NAME = "radiobutton";
         public const string REGEX_ATTRIBUTE_NAME = "regex";
         public const string SCRIPT_FILE_ATTRIBUTE_NAME = "file";
-        public const string SHOW_CHECB_BOX_ALL_ATTRIBUTE_NAME = "showCheckBoxAll";
+        public const string SHOW_CHECK_BOX_ALL_ATTRIBUTE_NAME = "showCheckBoxAll";
         public const string SMARTGROUPBOX_GROUP_NAME = "groupbox";
         public const string TIME_BASED_ATTRIBUTE_NAME = "timeBased";
         public const string TRYING_TO_PARSE_RAW_SCRIPT = "Trying to parse the raw script.";

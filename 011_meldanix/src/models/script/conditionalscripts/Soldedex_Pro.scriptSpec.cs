@@ -161,7 +161,7 @@ namespace meldanix.models.script.conditionalscripts
                         specToAdd.Name = Localization.GetString(userScriptsNode.Attributes[ParseHelpers.NAME_STRING_ATTRIBUTE_NAME].Value);
                     }
 
-                    if (userScriptsNode.Attributes[Soldedex.SHOW_CHECB_BOX_ALL_ATTRIBUTE_NAME] != null && userScriptsNode.Attributes[Soldedex.SHOW_CHECB_BOX_ALL_ATTRIBUTE_NAME].Value == ParseHelpers.TRUE_STRING)
+                    if (userScriptsNode.Attributes[Soldedex.SHOW_CHECK_BOX_ALL_ATTRIBUTE_NAME] != null && userScriptsNode.Attributes[Soldedex.SHOW_CHECK_BOX_ALL_ATTRIBUTE_NAME].Value == ParseHelpers.TRUE_STRING)
                     {
                         specToAdd.ShowCheckAll = true;
                     }
@@ -352,7 +352,7 @@ namespace meldanix.models.script.conditionalscripts
                 //block while parsing... may take a while!
                 if (thisParseState != parseState.Parsed)
                 {
-                    LOG.Info(Soldedex.LOG_WAITING_FOR_PARSIN);
+                    LOG.Info(Soldedex.LOG_WAITING_FOR_PARSING);
 
                     while (thisParseState != parseState.Parsed)
                     {
@@ -381,7 +381,7 @@ namespace meldanix.models.script.conditionalscripts
 
                 if (thisParseState != parseState.Parsed)
                 {
-                    LOG.Info(Soldedex.LOG_WAITING_FOR_PARSIN);
+                    LOG.Info(Soldedex.LOG_WAITING_FOR_PARSING);
 
                     while (thisParseState != parseState.Parsed)
                     {
