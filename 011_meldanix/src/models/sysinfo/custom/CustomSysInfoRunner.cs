@@ -19,7 +19,7 @@ namespace meldanix.models.sysinfo.custom
         /// </summary>
         private const String configurationPath_ = @"Configuration/csharpsysinfo.xml";
         // ReSharper disable once IdentifierTypo
-        private BackgroundWorker thread_ = null;
+        private BackgroundWorker worker_ = null;
 
         private class PropertyInfo
         {
@@ -48,7 +48,7 @@ namespace meldanix.models.sysinfo.custom
         {
             LoadDataFromXml();
             RegisterProperties();
-            // No worker is started when no Call entry loaded. thread_ then stays null and Join
+            // No worker is started when no Call entry loaded. worker_ then stays null and Join
             // returns at once.
             if (data_.Count > 0)
             {
@@ -63,7 +63,7 @@ namespace meldanix.models.sysinfo.custom
         internal void Join()
         {
             // Polls every 100 ms until the worker no longer reports busy.
-            while (thread_ != null && thread_.IsBusy)
+            while (worker_ != null && worker_.IsBusy)
             {
                 System.Threading.Thread.Sleep(100);
             }
@@ -153,12 +153,12 @@ namespace meldanix.models.sysinfo.custom
 
         private void RunThread()
         {
-            thread_ = new BackgroundWorker();
-            thread_.DoWork += new DoWorkEventHandler(this.DoWorkTask);
-            thread_.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.WorkCompleted);
+            worker_ = new BackgroundWorker();
+            worker_.DoWork += new DoWorkEventHandler(this.DoWorkTask);
+            worker_.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.WorkCompleted);
             // DoWork runs on a thread-pool thread. WorkCompleted is raised through the creating
             // thread's synchronization context when there is one.
-            thread_.RunWorkerAsync();
+            worker_.RunWorkerAsync();
         }
 
         private void DoWorkTask(object sender, DoWorkEventArgs e)
