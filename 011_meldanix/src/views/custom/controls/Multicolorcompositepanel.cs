@@ -75,13 +75,13 @@ namespace meldanix.views.custom.controls
             InitializeComponent();
             InitHeader();
             InitBody();
-            IntitLeftBar();
+            InitLeftBar();
             // Initial value only; Collapse records the current height before shrinking, so
             // expanding restores the height the panel had when it was collapsed.
             m_OriginalHeight = this.Height;
         }
 
-        private void IntitLeftBar()
+        private void InitLeftBar()
         {
             CustomBrushValues cdv = new CustomBrushValues();
             CustomBrushColors[] colors = { new CustomBrushColors(), new CustomBrushColors(), new CustomBrushColors(), new CustomBrushColors() };
@@ -125,7 +125,7 @@ namespace meldanix.views.custom.controls
         /// Set to false if you want to expand the window to it's original
         /// size.
         /// </summary>
-        public bool CollapeBody
+        public bool CollapseBody
         {
             get { return m_bIsBodyCollapsed; }
             set 

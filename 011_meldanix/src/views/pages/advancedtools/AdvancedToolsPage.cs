@@ -392,7 +392,7 @@ namespace meldanix.views.pages.advancedtools
             // 
             // mcpHardwareDiagnostics
             // 
-            this.mcpHardwareDiagnostics.CollapeBody = false;
+            this.mcpHardwareDiagnostics.CollapseBody = false;
             this.mcpHardwareDiagnostics.Dock = System.Windows.Forms.DockStyle.Fill;
             this.mcpHardwareDiagnostics.Location = new System.Drawing.Point(0, 32);
             this.mcpHardwareDiagnostics.Margin = new System.Windows.Forms.Padding(0);
@@ -402,7 +402,7 @@ namespace meldanix.views.pages.advancedtools
             // 
             // mcpReports
             // 
-            this.mcpReports.CollapeBody = false;
+            this.mcpReports.CollapseBody = false;
             this.mcpReports.Dock = System.Windows.Forms.DockStyle.Fill;
             this.mcpReports.Location = new System.Drawing.Point(0, 146);
             this.mcpReports.Margin = new System.Windows.Forms.Padding(0);
@@ -412,7 +412,7 @@ namespace meldanix.views.pages.advancedtools
             // 
             // mcpSystemTools
             // 
-            this.mcpSystemTools.CollapeBody = false;
+            this.mcpSystemTools.CollapseBody = false;
             this.mcpSystemTools.Dock = System.Windows.Forms.DockStyle.Fill;
             this.mcpSystemTools.Location = new System.Drawing.Point(0, 277);
             this.mcpSystemTools.Margin = new System.Windows.Forms.Padding(0);
@@ -422,7 +422,7 @@ namespace meldanix.views.pages.advancedtools
             // 
             // mcpOtherTools
             // 
-            this.mcpOtherTools.CollapeBody = false;
+            this.mcpOtherTools.CollapseBody = false;
             this.mcpOtherTools.Dock = System.Windows.Forms.DockStyle.Fill;
             this.mcpOtherTools.Location = new System.Drawing.Point(0, 391);
             this.mcpOtherTools.Margin = new System.Windows.Forms.Padding(0);

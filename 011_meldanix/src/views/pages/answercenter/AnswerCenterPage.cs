@@ -599,21 +599,21 @@ namespace meldanix.views.pages.answercenter
             this.mainTable.Size = new System.Drawing.Size(900, 450);
             this.mainTable.TabIndex = 0;
             // mcpGettingHelp
-            this.mcpGettingHelp.CollapeBody = false;
+            this.mcpGettingHelp.CollapseBody = false;
             this.mcpGettingHelp.Location = new System.Drawing.Point(0, 0);
             this.mcpGettingHelp.Margin = new System.Windows.Forms.Padding(0);
             this.mcpGettingHelp.Name = "mcpGettingHelp";
             this.mcpGettingHelp.Size = new System.Drawing.Size(900, 140);
             this.mcpGettingHelp.TabIndex = 1;
             // mcpComputingTasks
-            this.mcpComputingTasks.CollapeBody = false;
+            this.mcpComputingTasks.CollapseBody = false;
             this.mcpComputingTasks.Location = new System.Drawing.Point(0, 140);
             this.mcpComputingTasks.Margin = new System.Windows.Forms.Padding(0);
             this.mcpComputingTasks.Name = "mcpComputingTasks";
             this.mcpComputingTasks.Size = new System.Drawing.Size(900, 130);
             this.mcpComputingTasks.TabIndex = 2;
             // mcpTroubleShooting
-            this.mcpTroubleShooting.CollapeBody = false;
+            this.mcpTroubleShooting.CollapseBody = false;
             this.mcpTroubleShooting.Location = new System.Drawing.Point(0, 270);
             this.mcpTroubleShooting.Margin = new System.Windows.Forms.Padding(0);
             this.mcpTroubleShooting.Name = "mcpTroubleShooting";
