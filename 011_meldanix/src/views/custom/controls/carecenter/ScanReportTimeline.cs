@@ -106,7 +106,7 @@ namespace meldanix.views.custom.controls.carecenter
 			set
 			{
 				this.currentMonth = value;
-				InitializaTable();
+				InitializeTable();
 				UpdateNumberLabels();
 			}
 		}
@@ -176,7 +176,7 @@ namespace meldanix.views.custom.controls.carecenter
 			set
 			{
 				categories = value;
-				InitializaTable();
+				InitializeTable();
 				UpdateNumberLabels();
 			}
 		}
@@ -202,7 +202,7 @@ namespace meldanix.views.custom.controls.carecenter
 			}
 		}
 
-		private void InitializaTable()
+		private void InitializeTable()
 		{
 			if (this.table == null)
 			{
@@ -274,7 +274,7 @@ namespace meldanix.views.custom.controls.carecenter
 
 			TableLayoutPanel panel = (TableLayoutPanel)sender;
 			int[] colWidths = panel.GetColumnWidths();
-			int[] rowWidths = panel.GetRowHeights();
+			int[] rowHeights = panel.GetRowHeights();
 
 			ret.col = -1;
 			int totalWidth = e.X;
@@ -293,16 +293,16 @@ namespace meldanix.views.custom.controls.carecenter
 
 			ret.row = -1;
 			int totalHeight = e.Y;
-			for (int i=0; i<rowWidths.Length; i++)
+			for (int i=0; i<rowHeights.Length; i++)
 			{
-				if (totalHeight < rowWidths[i])
+				if (totalHeight < rowHeights[i])
 				{
 					ret.row = i;
 					break;
 				}
 				else
 				{
-					totalHeight -= rowWidths[i];
+					totalHeight -= rowHeights[i];
 				}
 			}
 			
@@ -415,17 +415,17 @@ namespace meldanix.views.custom.controls.carecenter
 		{
 			TablePosition pos = GetTablePositionFromMouseEvent(sender, e);
 			int selectedCol = pos.col;
-			int selecteRow = pos.row;
+			int selectedRow = pos.row;
 
 			// Column 0 is the label column, and columns past 30 are not day columns.
-			if (selectedCol < 1 || selectedCol > numDayColumns || selecteRow > categories.Count)
+			if (selectedCol < 1 || selectedCol > numDayColumns || selectedRow > categories.Count)
 			{
 				return;
 			}
 
 			ScanReportTimelineEventArgs args = new ScanReportTimelineEventArgs();
 			args.DayZeroBased = selectedCol - 1;
-			args.Category = RowIndexToCategory(selecteRow);
+			args.Category = RowIndexToCategory(selectedRow);
 			args.DayState = DayState.Clear; // no meaning if category == all
 			if (currentMonthState.State.ContainsKey(args.Category))
 			{
@@ -501,18 +501,18 @@ namespace meldanix.views.custom.controls.carecenter
 			// add category labels
 			foreach (Category category in categories)
 			{
-				SimpleLabel matLabel = new SimpleLabel();
-				matLabel.Text = CategoryToString(category);
-				matLabel.Dock = System.Windows.Forms.DockStyle.Fill;
-				matLabel.TextAlign = ContentAlignment.MiddleLeft;
-				matLabel.Margin = new Padding(3);
-				matLabel.AutoSize = true;
-				matLabel.Anchor = System.Windows.Forms.AnchorStyles.Top;
-				matLabel.Tag = category;
-				matLabel.Click += new EventHandler(NumberLabel_Clicked);
+				SimpleLabel categoryLabel = new SimpleLabel();
+				categoryLabel.Text = CategoryToString(category);
+				categoryLabel.Dock = System.Windows.Forms.DockStyle.Fill;
+				categoryLabel.TextAlign = ContentAlignment.MiddleLeft;
+				categoryLabel.Margin = new Padding(3);
+				categoryLabel.AutoSize = true;
+				categoryLabel.Anchor = System.Windows.Forms.AnchorStyles.Top;
+				categoryLabel.Tag = category;
+				categoryLabel.Click += new EventHandler(NumberLabel_Clicked);
 
 				// The row is the enum value itself, not the position in the list.
-				this.table.Controls.Add(matLabel, 0, (int)category);
+				this.table.Controls.Add(categoryLabel, 0, (int)category);
 			}
 		}
 
