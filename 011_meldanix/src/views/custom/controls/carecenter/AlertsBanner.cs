@@ -40,7 +40,7 @@ namespace meldanix.views.custom.controls.carecenter
         
 
         Image imgBackground;
-        bool kickStartEnabled = false;
+        bool kickStarted = false;
         Image redbar;
         Image greenbar;
         Image graybar;
@@ -304,15 +304,15 @@ namespace meldanix.views.custom.controls.carecenter
 
             
 
-            // alertsReady is static and shared by every banner, but kickStartEnabled is per
+            // alertsReady is static and shared by every banner, but kickStarted is per
             // instance, so each banner kick-starts at most once, on its first paint after
             // readiness. By the time a paint runs, ScriptletsComplete has already subscribed
             // ScriptCategoryChange, so any UpdateAll raised by KickStart has a listener.
-            if (alertsReady && !kickStartEnabled)
+            if (alertsReady && !kickStarted)
             {
                 AlertsCache.Instance.mgrScriptCategoryResults.KickStart();
 
-                kickStartEnabled = true;
+                kickStarted = true;
             }
 
             if (imgBackground != null)
