@@ -288,27 +288,27 @@ namespace meldanix.views.custom.controls.iconslider
             }
 
             // The left side is laid out outward from the selected icon, leaving the same 5 px gap.
-            float leftXX = leftX - 5;
+            float leftSideX = leftX - 5;
             for (int i = this.selectedIconIndex - 1; i > -1; i--)
             {
                 if (i == (this.selectedIconIndex - 1) && this.slidingAnimationDirection == SlidingAnimationDirections.TO_LEFT)
                 {
                     float factor = (float)(this.unselectedFactor + (this.selectedFactor - this.unselectedFactor) * (this.slidingAnimationStep / 100.0));
-                    if (leftXX - this.slidingIcons[i].Image.Width * factor > leftArrowWidth)
+                    if (leftSideX - this.slidingIcons[i].Image.Width * factor > leftArrowWidth)
                     {
                         float y = (this.Height - this.slidingIcons[i].Image.Height * factor) / 2;
-                        g.DrawImage(this.slidingIcons[i].Image, leftXX - this.slidingIcons[i].Image.Width * factor, y, this.slidingIcons[i].Image.Width * factor, this.slidingIcons[i].Image.Height * factor);
+                        g.DrawImage(this.slidingIcons[i].Image, leftSideX - this.slidingIcons[i].Image.Width * factor, y, this.slidingIcons[i].Image.Width * factor, this.slidingIcons[i].Image.Height * factor);
                     }
-                    leftXX -= this.slidingIcons[i].Image.Width * factor + 5;
+                    leftSideX -= this.slidingIcons[i].Image.Width * factor + 5;
                 }
                 else
                 {
-                    if (leftXX - this.slidingIcons[i].Image.Width * this.unselectedFactor > leftArrowWidth)
+                    if (leftSideX - this.slidingIcons[i].Image.Width * this.unselectedFactor > leftArrowWidth)
                     {
                         float y = (this.Height - this.slidingIcons[i].Image.Height * this.unselectedFactor) / 2;
-                        g.DrawImage(this.slidingIcons[i].Image, leftXX - this.slidingIcons[i].Image.Width * this.unselectedFactor, y, this.slidingIcons[i].Image.Width * this.unselectedFactor, this.slidingIcons[i].Image.Height * this.unselectedFactor);
+                        g.DrawImage(this.slidingIcons[i].Image, leftSideX - this.slidingIcons[i].Image.Width * this.unselectedFactor, y, this.slidingIcons[i].Image.Width * this.unselectedFactor, this.slidingIcons[i].Image.Height * this.unselectedFactor);
                     }
-                    leftXX -= this.slidingIcons[i].Image.Width * this.unselectedFactor + 5;
+                    leftSideX -= this.slidingIcons[i].Image.Width * this.unselectedFactor + 5;
                 }
             }
         }
