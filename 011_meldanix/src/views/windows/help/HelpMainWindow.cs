@@ -146,7 +146,7 @@ namespace meldanix.views.windows.help
             // Paired with RemoveMessageFilter in Dispose; until then the application keeps a
             // reference to this form.
             Application.AddMessageFilter(this);
-            webBrowser1.GotFocus += new EventHandler(SetWebBroswerFocus);
+            webBrowser1.GotFocus += new EventHandler(SetWebBrowserFocus);
             DialogStyleUtility.SetDialogStyleRec(this, true);
 
             Icon = Icon.ExtractAssociatedIcon(Application.ExecutablePath);
@@ -169,7 +169,7 @@ namespace meldanix.views.windows.help
             base.Dispose(disposing);
         }
 
-        public void SetWebBroswerFocus(object source, EventArgs e)
+        public void SetWebBrowserFocus(object source, EventArgs e)
         {
             webBrowser1.Document.Focus();
         }
