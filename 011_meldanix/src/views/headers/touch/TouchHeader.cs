@@ -55,8 +55,8 @@ namespace meldanix.views.headers.touch
 			alertsButton.ToolTipText = Localization.GetString(meldanix.apps.diskutilityapp.bs.lp());
 
 			refreshButton.Image = ImageManager.GetImage32((string)meldanix.apps.diskutilityapp.bs.cui());
-            bool nullstrings = true;
-            refreshButton.Tag = new EnumerateHardwareAction(true, nullstrings, ScriptletReset.No);
+            bool resetViews = true;
+            refreshButton.Tag = new EnumerateHardwareAction(true, resetViews, ScriptletReset.No);
 			refreshButton.ToolTipText = Localization.GetString(meldanix.apps.diskutilityapp.bs.elz());
 
 			homeButton.Image = ImageManager.GetImage32((string)meldanix.apps.diskutilityapp.bs.cul());
