@@ -151,7 +151,7 @@ namespace meldanix.views.headers.touch
 		{
             // Actions that require disabling for tests turn every header button off. Every other
             // action turns them all back on.
-            DisableControlsForTest(!args.PageAction.RequiresDisablingToRunTests());
+            SetControlsEnabled(!args.PageAction.RequiresDisablingToRunTests());
 
 			// A history of one page has nothing earlier to return to.
 			backButton.Enabled = backButton.Enabled && (MainController.Instance.ActionManager.PageHistory.Count > 1);
@@ -160,7 +160,7 @@ namespace meldanix.views.headers.touch
         /// <summary>
         /// Passing true enables the buttons and false disables them.
         /// </summary>
-        private void DisableControlsForTest(bool bEnable)
+        private void SetControlsEnabled(bool bEnable)
         {
             helpButton.Enabled = bEnable;
             sysinfoButton.Enabled = bEnable;
