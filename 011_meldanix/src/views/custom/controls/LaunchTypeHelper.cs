@@ -28,7 +28,7 @@ namespace meldanix.views.custom.controls {
         }
 
         static private launchinfo DetermineAppType( string s ) {
-            string rawTestType = "";
+            string appType = "";
             System.IO.FileInfo appFile = new System.IO.FileInfo( s );
             string fileExt = appFile.Extension;
             if (fileExt.IndexOf( ' ' ) >= 0)
@@ -38,10 +38,10 @@ namespace meldanix.views.custom.controls {
             switch (fileExt) {
                 //evaluate the file extension
                 case ".exe":
-                    rawTestType = EXE_TEST_TYPE;
+                    appType = EXE_TEST_TYPE;
                     break;
                 case ".com":
-                    rawTestType = COM_TEST_TYPE;
+                    appType = COM_TEST_TYPE;
                     break;
                 // A ".bat" file keeps an empty type and its command unchanged.
                 case ".bat":
@@ -67,7 +67,7 @@ namespace meldanix.views.custom.controls {
                     throw new ApplicationException( "Found an extension we don't know what to do with" );
             }
             launchinfo rVal = new launchinfo();
-            rVal.sAppType = rawTestType;
+            rVal.sAppType = appType;
             rVal.sCommand = s;
             return rVal;
         }
