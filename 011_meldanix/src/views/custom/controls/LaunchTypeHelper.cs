@@ -12,8 +12,7 @@ namespace meldanix.views.custom.controls {
             // A command that is blank or only whitespace is rejected before any parsing.
             if (command.Trim().Length == 0)
                 throw new ApplicationException( "Can't launch app with no command!" );
-            launchinfo info = new launchinfo();
-            info = DetermineAppType( command );
+            launchinfo info = DetermineAppType( command );
             string sOutbuf = info.sAppType + "|" + info.sCommand;
             return sOutbuf;
         }
@@ -21,8 +20,7 @@ namespace meldanix.views.custom.controls {
         public static string BuildLaunchCommand( string s ) {
             if (s.Trim().Length == 0)
                 throw new ApplicationException( "Can't launch app with no command!" );
-            launchinfo info = new launchinfo();
-            info = DetermineAppType( s );
+            launchinfo info = DetermineAppType( s );
             string sOutbuf = info.sAppType + "|" + info.sCommand;
             return sOutbuf;
         }
