@@ -93,15 +93,15 @@ namespace meldanix.views.panels.carecenter
             SetSmartLabelColor(smartLabel3, systemSecurityProblems > 0);
         }
 
-        void SetSmartLabelColor(SmartLabel smartLabel1, bool hasProblems)
+        void SetSmartLabelColor(SmartLabel label, bool hasProblems)
         {
             if (hasProblems)
             {
-                smartLabel1.ForeColor = System.Drawing.Color.Red;
+                label.ForeColor = System.Drawing.Color.Red;
             }
             else
             {
-                smartLabel1.ForeColor = System.Drawing.Color.Black;
+                label.ForeColor = System.Drawing.Color.Black;
             }
         }
 
