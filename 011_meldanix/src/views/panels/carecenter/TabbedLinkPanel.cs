@@ -187,7 +187,7 @@ namespace meldanix.views.panels.carecenter
             MainController.Instance.ActionManager.Execute(new ShowAlertsPage());
         }
 
-		private void doubleBufferedTableLayoutPanel1_CellPaint(object sender, TableLayoutCellPaintEventArgs e)
+		private void tabTable_CellPaint(object sender, TableLayoutCellPaintEventArgs e)
 		{
 			if( e.Column >= tabSpecs.Count )
 			{
@@ -338,7 +338,7 @@ namespace meldanix.views.panels.carecenter
             this.tabTable.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tabTable.Size = new System.Drawing.Size(765, 33);
             this.tabTable.TabIndex = 5;
-            this.tabTable.CellPaint += new System.Windows.Forms.TableLayoutCellPaintEventHandler(this.doubleBufferedTableLayoutPanel1_CellPaint);
+            this.tabTable.CellPaint += new System.Windows.Forms.TableLayoutCellPaintEventHandler(this.tabTable_CellPaint);
             // 
             // smartLabel1
             // 
