@@ -48,16 +48,16 @@ namespace meldanix.views.custom.controls
             pagesTable.ColumnCount = 1;
 
             // Add "Home" Label First
-            SmartLabel menu = new SmartLabel();
+            SmartLabel homeLabel = new SmartLabel();
 
-            menu.Text = Resources.STR_HOMELABEL;
-            menu.AutoSize = true;
-            menu.Anchor = AnchorStyles.Left;
+            homeLabel.Text = Resources.STR_HOMELABEL;
+            homeLabel.AutoSize = true;
+            homeLabel.Anchor = AnchorStyles.Left;
 
             // Each item goes into the last column, then one column is added so the next item lands
             // to its right. With the initial ColumnCount of 1, Home goes to column 0 and the count
             // becomes 2.
-            pagesTable.Controls.Add(menu, pagesTable.ColumnCount - 1, 0);
+            pagesTable.Controls.Add(homeLabel, pagesTable.ColumnCount - 1, 0);
             pagesTable.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
             pagesTable.ColumnCount += 1;
 
