@@ -117,14 +117,14 @@ namespace meldanix.views.custom.utilities
         /// <param name="control">A child to scroll to</param>
         public static void ScrollControlIntoView(ScrollableControl scrollableControl, Control control)
         {
-            // Scroll to the magical location calculated in GetMagicScrollValue
-            scrollableControl.AutoScrollPosition = GetMagicScrollValue(scrollableControl, control);
+            // Scroll to the location calculated in GetScrollPositionOfControl
+            scrollableControl.AutoScrollPosition = GetScrollPositionOfControl(scrollableControl, control);
         }
 
         /// <summary>
         /// This function is called by ScrollControlIntoView.
         /// </summary>
-        private static Point GetMagicScrollValue(ScrollableControl scrollableControl, Control control)
+        private static Point GetScrollPositionOfControl(ScrollableControl scrollableControl, Control control)
         {
             // 1. PUT CONTROL INTO SCREEN COORDINATE SYSTEM
             Rectangle pScreen = control.RectangleToScreen(control.ClientRectangle);
@@ -136,8 +136,8 @@ namespace meldanix.views.custom.utilities
             Rectangle displayRect = new Rectangle();
 
             // 4. Calculate the location of the older display rect provided by the parent
-            Rectangle parentOldDisplayRect = GetMagicDisplayRect(scrollableControl);
-            // GetMagicDisplayRect gives the scrolled offset as a positive number, which is where
+            Rectangle parentOldDisplayRect = GetScrolledDisplayRect(scrollableControl);
+            // GetScrolledDisplayRect gives the scrolled offset as a positive number, which is where
             // the visible area starts within the content.
             displayRect.X = parentOldDisplayRect.X;
             displayRect.Y = parentOldDisplayRect.Y;
@@ -158,7 +158,7 @@ namespace meldanix.views.custom.utilities
         /// </summary>
         /// <param name="scrollableControl">The control container object</param>
         /// <returns>Rectangle object that specifies the value that you would see from Control.AutoScrollOffset</returns>
-        private static Rectangle GetMagicDisplayRect(ScrollableControl scrollableControl)
+        private static Rectangle GetScrolledDisplayRect(ScrollableControl scrollableControl)
         {
             // Get information about the control and scrollbars
             Rectangle clientRectangle = scrollableControl.ClientRectangle;
