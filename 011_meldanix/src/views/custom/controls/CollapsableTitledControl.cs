@@ -329,8 +329,6 @@ namespace meldanix.views.custom.controls
                 ScrollableControl panel = parent as ScrollableControl;
                 if (panel != null && panel.AutoScroll == true)
                 {
-                    VScrollProperties ignoreVertical = panel.VerticalScroll;
-                    HScrollProperties ignoreHorizontal = panel.HorizontalScroll;
                     panel.AutoScroll = false;
                     scrollingParent = panel;
                 }

@@ -155,9 +155,8 @@ namespace meldanix.views.custom.controls.carecenter
 				}
 				throw new System.ApplicationException("Unrecognized ScanReportTimeline category: " + cat);
 			}
-			catch (System.Exception ex)
+			catch (System.Exception)
 			{
-				string err = ex.Message;
 			}
 			return "";
 		}
@@ -196,9 +195,8 @@ namespace meldanix.views.custom.controls.carecenter
 					Category.ManualDeviceTest
 				};
 			}
-			catch (System.Exception ex)
+			catch (System.Exception)
 			{
-				string err = ex.Message;
 			}
 		}
 

@@ -170,9 +170,8 @@ namespace meldanix.views.custom.controls.iconslider
                 // call sets.
                 MainController.Instance.EnableNavigation(false);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                String msg = ex.Message;
             }
         }
 
