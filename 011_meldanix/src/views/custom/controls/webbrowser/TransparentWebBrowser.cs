@@ -30,9 +30,7 @@ namespace meldanix.views.custom.controls.webbrowser
                 wb.DocumentText = value;
                 wb.DocumentCompleted += delegate (object a, WebBrowserDocumentCompletedEventArgs b)
                 {
-#pragma warning disable CS0219
-                    Rectangle r = wb.Document.Body.ScrollRectangle;
-#pragma warning restore
+                    _ = wb.Document.Body.ScrollRectangle;
                 };
             }
         }
