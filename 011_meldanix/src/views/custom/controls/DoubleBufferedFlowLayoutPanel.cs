@@ -69,7 +69,7 @@ namespace meldanix.views.custom.controls
                 // The low word of wParam holds the scroll code, so only thumb-drag messages are
                 // handled.
                 if (((m.Msg == WM_HSCROLL) || (m.Msg == WM_VSCROLL)) &&
-                    (((int)(long)m.WParam & 0xFFFF) == (int)NativeMethods.SB_THUMBTRACK))
+                    (((int)(long)m.WParam & 0xFFFF) == NativeMethods.SB_THUMBTRACK))
                 {
                     // Apply the thumb position carried by this scroll message.
                     wParam = (int)(long)m.WParam;

@@ -133,7 +133,7 @@ namespace meldanix.views.custom.controls
 		/// </summary>
 		private void setMonthLabel()
 		{
-			this.monthLabel.Text = Convert.ToUInt32(currentMonthDateTime.Month).ToString("00", CultureInfo.CurrentCulture) + "/" + Convert.ToUInt32(currentMonthDateTime.Year).ToString("0000", CultureInfo.CurrentCulture);
+			this.monthLabel.Text = currentMonthDateTime.Month.ToString("00", CultureInfo.CurrentCulture) + "/" + currentMonthDateTime.Year.ToString("0000", CultureInfo.CurrentCulture);
 		}
 
 		/// <summary> 
