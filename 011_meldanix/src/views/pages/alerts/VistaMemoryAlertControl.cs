@@ -179,12 +179,12 @@ namespace meldanix.views.pages.alerts {
 
       return new DateTime(
 
-              (int)(long)edt.year(),
-              (int)(long)edt.month(),
-              (int)(long)edt.day(),
-              (int)(long)edt.hour(),
-              (int)(long)edt.minute(),
-              (int)(long)edt.second()
+              (int)edt.year(),
+              (int)edt.month(),
+              (int)edt.day(),
+              (int)edt.hour(),
+              (int)edt.minute(),
+              (int)edt.second()
 
           );
     }
