@@ -200,9 +200,8 @@ namespace meldanix.views.pages.advancedtools
                     }
                 }
             }
-            catch (System.Exception e)
+            catch (System.Exception)
             {
-                e.Message.ToString();
             }
         }
 

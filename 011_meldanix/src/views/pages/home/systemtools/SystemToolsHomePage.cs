@@ -686,9 +686,8 @@ namespace meldanix.views.pages.home.systemtools
                     AlertsCache.Instance.mgrScriptCategoryResults.UpdateHealth -= new ScriptletCategoryResultManager.OnScripletChange(UpdateHealthButtonImage);
                     AlertsCache.Instance.mgrScriptCategoryResults.UpdateSecurity -= new ScriptletCategoryResultManager.OnScripletChange(UpdateSecurityButtonImage);
                 }
-                catch (Exception exc)
+                catch (Exception)
                 {
-                    exc.Message.ToString();
                 }
             }
 
