@@ -39,8 +39,6 @@ namespace meldanix.views.pages.advancedtools
         private ScanReportTimelineState state;
         private HistoryLogsInView historyLogsInView;
         private ScanHistoryReportPage.EntryPoint entryPoint;
-        private FileStream htmlFile;
-        private StreamWriter writer;
         private string url;
         private System.ComponentModel.IContainer components;
         private MonthPicker monthPicker;
@@ -246,8 +244,8 @@ namespace meldanix.views.pages.advancedtools
         {
             try
             {
-                htmlFile = File.Create(url);
-                writer = new StreamWriter(htmlFile);
+                FileStream htmlFile = File.Create(url);
+                StreamWriter writer = new StreamWriter(htmlFile);
                 writer.Write(resultsHTML);
                 writer.Close();
                 htmlFile.Close();
