@@ -205,7 +205,7 @@ namespace meldanix.views.pages.advancedtools
 
         private void scanReportTimeline_OnDayPicked(object source, ScanReportTimelineEventArgs args)
         {
-            string html = "";
+            string html;
             string div = null;            
             
             html = historyLogsInView.GetHTML(this.scanReportTimeline.Categories, args.Category, args.DayZeroBased, webBrowser1.Size, ref div);
