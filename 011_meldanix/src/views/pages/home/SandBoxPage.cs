@@ -229,7 +229,6 @@ namespace meldanix.views.pages.home
             {
 
             });
-            long start = DateTime.Now.Ticks;
 
             summaryTimer = new Timer();
             summaryTimer.Tick -= new EventHandler(summaryTimer_Tick);

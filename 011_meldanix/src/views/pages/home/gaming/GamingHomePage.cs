@@ -144,7 +144,7 @@ namespace meldanix.views.pages.home.gaming
 			devicePropertyTable.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
 			devicePropertyTable.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
 			// The property table starts with one AutoSize row.
-			int devicePropertyTableRow = devicePropertyTable.RowCount++;
+			devicePropertyTable.RowCount++;
 			devicePropertyTable.RowStyles.Add(new RowStyle(SizeType.AutoSize));
 			devicePropertyTable.Margin = new Padding(indent, devicePropertyTable.Margin.Top, devicePropertyTable.Margin.Right, devicePropertyTable.Margin.Bottom);
 			deviceTable.Controls.Add(devicePropertyTable, 0, deviceTable.RowCount++);
