@@ -78,7 +78,7 @@ namespace meldanix.views.pages.advancedtools
             {
                 // True only while the checkbox differs from the stored registry value. Toggling
                 // back to the stored value makes it false again.
-                return !(enableCheckbox.Checked == RegistrySetting.INTERNETACCESS_ALLOW.BoolValue); // if unchanged, there is nothing to save.
+                return enableCheckbox.Checked != RegistrySetting.INTERNETACCESS_ALLOW.BoolValue; // if unchanged, there is nothing to save.
             }
         }
 
