@@ -367,24 +367,24 @@ namespace meldanix.views.pages.harddrive
             {
                 return;
             }
-            var confection = new ScriptSpecificationControl(spec, d);
-            script.setDescription(confection.Script.description());
-            script.setName(confection.Script.name());
+            var specificationControl = new ScriptSpecificationControl(spec, d);
+            script.setDescription(specificationControl.Script.description());
+            script.setName(specificationControl.Script.name());
 
             // These counts are unsigned; a count of zero copies nothing.
-            for (uint i = 0; i < confection.Script.haltOnResultCount(); i++)
+            for (uint i = 0; i < specificationControl.Script.haltOnResultCount(); i++)
             {
-                script.addHaltOnResult(confection.Script.haltOnResultAtIndex(i));
+                script.addHaltOnResult(specificationControl.Script.haltOnResultAtIndex(i));
             }
 
-            for (uint i = 0; i < confection.Script.haltOnAllResultsExceptCount(); i++)
+            for (uint i = 0; i < specificationControl.Script.haltOnAllResultsExceptCount(); i++)
             {
-                script.addHaltOnAllResultsExcept(confection.Script.haltOnAllResultsExceptAtIndex(i));
+                script.addHaltOnAllResultsExcept(specificationControl.Script.haltOnAllResultsExceptAtIndex(i));
             }
 
-            for (uint i = 0; i < confection.Script.testRunSpecCount(); i++)
+            for (uint i = 0; i < specificationControl.Script.testRunSpecCount(); i++)
             {
-                script.append(confection.Script.testRunSpecAtIndex(i));
+                script.append(specificationControl.Script.testRunSpecAtIndex(i));
             }
 
             // The new script runs against the same device whose button was clicked.
