@@ -13,7 +13,8 @@ namespace meldanix.views.pages.device
 {
 
     /// <summary>
-    /// HASDevicePage.
+    /// Asks the user to select a device: one tile for each device that has the given capability
+    /// and a first test, four to a row.
     /// </summary>
     public class HASDevicePage : UserControl
     {
