@@ -236,23 +236,21 @@ namespace meldanix.views.pages.testing.scriptconfirmation
 
         private void HandleScriptGroup(ScriptGroup scriptGroup)
         {
-            ScriptGroup sgelement = (ScriptGroup)scriptGroup;
-
-            if (sgelement.Type == ScriptGroup.ScriptGroupType.RADIOBUTTON)
+            if (scriptGroup.Type == ScriptGroup.ScriptGroupType.RADIOBUTTON)
             {
-                HandleRadioScriptSpecElement(sgelement, this.mainTableLayout);
+                HandleRadioScriptSpecElement(scriptGroup, this.mainTableLayout);
             }
-            else if (sgelement.Type == ScriptGroup.ScriptGroupType.CHECKBOX)
+            else if (scriptGroup.Type == ScriptGroup.ScriptGroupType.CHECKBOX)
             {
-                HandleCheckBoxScriptSpecElement(sgelement, this.mainTableLayout);
+                HandleCheckBoxScriptSpecElement(scriptGroup, this.mainTableLayout);
             }
-            else if (sgelement.Type == ScriptGroup.ScriptGroupType.SmartGroupBox)
+            else if (scriptGroup.Type == ScriptGroup.ScriptGroupType.SmartGroupBox)
             {
-                HandleGroupScriptSpecElement(sgelement);
+                HandleGroupScriptSpecElement(scriptGroup);
             }
-            else if (sgelement.Type == ScriptGroup.ScriptGroupType.NONE)
+            else if (scriptGroup.Type == ScriptGroup.ScriptGroupType.NONE)
             {
-                HandleRegularScriptElement(sgelement);
+                HandleRegularScriptElement(scriptGroup);
             }
         }
 
