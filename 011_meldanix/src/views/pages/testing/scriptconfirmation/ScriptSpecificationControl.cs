@@ -279,7 +279,7 @@ namespace meldanix.views.pages.testing.scriptconfirmation
                     {
                         radioButton.Checked = true;
                         this.checkboxScriptName = scriptContainer.Name;
-                        this.displayString += (this.displayString != "" ? "" : "") + radioButton.Text;
+                        this.displayString += radioButton.Text;
                         this.timeBased = scriptContainer.TimeBased;
                         this.windowed = scriptContainer.Windowed;
                         this.ReplaceScriptWith(scriptContainer.Script, scriptContainer.LockToDevice);
@@ -363,7 +363,7 @@ namespace meldanix.views.pages.testing.scriptconfirmation
             if (scriptContainer.Checked)
             {
                 uiScriptSpecElementCheckBox.Checked = true;
-                this.displayString += (this.displayString != "" ? "" : "") + uiScriptSpecElementCheckBox.Text;
+                this.displayString += uiScriptSpecElementCheckBox.Text;
                 this.UpdateCheckBoxScripts();
             }
 
@@ -412,7 +412,7 @@ namespace meldanix.views.pages.testing.scriptconfirmation
             {
                 AddToScript(this.script, script.Script, script.LockToDevice);
 
-                this.displayString += (this.displayString != "" ? "" : "") + script.Name;
+                this.displayString += script.Name;
             }
             foreach (CheckBox checkbox in checkBoxSpecifications)
             {
