@@ -151,7 +151,7 @@ namespace meldanix.views.pages.testing.scriptrunning.windowed
             MainController.Instance.AssertIsMainUIThread();
 
             // args[0] must convert to an int, so a boxed int or another numeric type both work.
-            this.progressBar.Value = Convert.ToInt32( Convert.ToInt32( args[ 0 ] ) );
+            this.progressBar.Value = Convert.ToInt32( args[ 0 ] );
             this.progressLabel.Text = args[ 0 ] + meldanix.apps.diskutilityapp.bs.cju();
         }
 
