@@ -66,7 +66,7 @@ namespace meldanix.views.pages.testing.scriptrunning.windowed
 
             this.Icon = System.Drawing.Icon.ExtractAssociatedIcon( Application.ExecutablePath );
             this.RightToLeft = Localization.IsRTLLanguage ? RightToLeft.Yes : this.RightToLeft;
-            this.RightToLeftLayout = Localization.IsRTLLanguage ? true : false;
+            this.RightToLeftLayout = Localization.IsRTLLanguage;
         }
 
         /// <summary>
