@@ -87,7 +87,7 @@ namespace meldanix.views.pages.testing.scriptresult
 			resultsPanel.RowCount = 0;
 			resultsPanel.RowStyles.Clear();
 
-            /** SF 01255687: The numbersOfPasses value will be -1 when using synchronous scripts, and it will 
+            /** The numbersOfPasses value will be -1 when using synchronous scripts, and it will 
              * throw an exception when using it to control a for-loop. We must set it to 1, which is the only 
              * case when we use synchronous scripts. */
             uint numberOfPasses = Math.Max(script.multiPassTestRunCount(), 1);
