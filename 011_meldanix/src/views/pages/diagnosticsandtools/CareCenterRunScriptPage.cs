@@ -10,7 +10,6 @@ namespace meldanix.views.pages.diagnosticsandtools
 {
     /// <summary>
     /// This page will show all the available scripts to run in one page for the repair CC
-    /// STARTFS-3298
     /// </summary>
     public class CareCenterRunScriptPage : UserControl
     {
@@ -40,9 +39,9 @@ namespace meldanix.views.pages.diagnosticsandtools
             // Each call puts one entry into scriptTable. The three calls differ only in the title,
             // the script resource passed to ShowScriptConfirmationPage and the trailing resource
             // string.
-            MoreItemControl.AddItem(ImageManager.GetImage(ResourceStrings.IMG_RUN_SCRIPT), ResourceStrings.TXT_REPAIR_ORDER_TEST_MACHINE_INFO, new ShowScriptConfirmationPage(ResourceStrings.GETSYSTEM_INFO, null, null), ResourceStrings.MIZ_GET_SYSTEM_INFO, this.scriptTable); //STARTFS-3523
-            MoreItemControl.AddItem(ImageManager.GetImage(ResourceStrings.IMG_RUN_SCRIPT), ResourceStrings.TXT_REPAIR_ORDER_GET_SYSTEM_INFO, new ShowScriptConfirmationPage(ResourceStrings.GETCLIENT_SYSTEM_INFO, null, null), ResourceStrings.MIZ_GET_CLIENT_SYSTEM_INFO, this.scriptTable); //STARTFS-3570
-            MoreItemControl.AddItem(ImageManager.GetImage(ResourceStrings.IMG_RUN_SCRIPT), ResourceStrings.TXT_REPAIR_ORDER_TEST_MACHINE_PERFORMANCE, new ShowScriptConfirmationPage(ResourceStrings.BENCHMARK_RESULTS, null, null), ResourceStrings.MIZ_BENCHMARK_RESULTS, this.scriptTable); //STARTFS-3529
+            MoreItemControl.AddItem(ImageManager.GetImage(ResourceStrings.IMG_RUN_SCRIPT), ResourceStrings.TXT_REPAIR_ORDER_TEST_MACHINE_INFO, new ShowScriptConfirmationPage(ResourceStrings.GETSYSTEM_INFO, null, null), ResourceStrings.MIZ_GET_SYSTEM_INFO, this.scriptTable);
+            MoreItemControl.AddItem(ImageManager.GetImage(ResourceStrings.IMG_RUN_SCRIPT), ResourceStrings.TXT_REPAIR_ORDER_GET_SYSTEM_INFO, new ShowScriptConfirmationPage(ResourceStrings.GETCLIENT_SYSTEM_INFO, null, null), ResourceStrings.MIZ_GET_CLIENT_SYSTEM_INFO, this.scriptTable);
+            MoreItemControl.AddItem(ImageManager.GetImage(ResourceStrings.IMG_RUN_SCRIPT), ResourceStrings.TXT_REPAIR_ORDER_TEST_MACHINE_PERFORMANCE, new ShowScriptConfirmationPage(ResourceStrings.BENCHMARK_RESULTS, null, null), ResourceStrings.MIZ_BENCHMARK_RESULTS, this.scriptTable);
         }
 
         /// <summary>
