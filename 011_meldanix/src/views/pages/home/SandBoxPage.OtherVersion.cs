@@ -60,10 +60,8 @@ namespace meldanix.views.pages.home
             meldanix.models.sysinfo.log.TextSysinfoForLogHandler texter = new meldanix.models.sysinfo.log.TextSysinfoForLogHandler();
             meldanix.models.sysinfo.log.SysinfoForLogIterator sysInfoIterator = new meldanix.models.sysinfo.log.SysinfoForLogIterator(texter);
 
-            // T: iterate
             sysInfoIterator.Iterate();
 
-            // T: randomize object
             Random rand = new Random();
 
             // StringSplitOptions.None keeps empty pieces, so blank lines and a trailing newline
@@ -99,7 +97,7 @@ namespace meldanix.views.pages.home
 
 
 
-        /* T: pertains to the 'du' page (home.DUPage) */
+        /* Pertains to the 'du' page (home.DUPage) */
         public void DU_getSelectedRadioControl(object sender, EventArgs e)
         {
             // A sender that is not a RadioButton becomes null here and falls through to the button
@@ -114,12 +112,10 @@ namespace meldanix.views.pages.home
             }
             else if (sender == this.btn_nextUnformat)
             {
-                // T: clear container
                 this.doubleBufferedTableLayoutPanel1.Controls.Clear();
 
 
 
-                // T: create new container
                 GlossyButton gb = new GlossyButton();
                 gb.Size = new Size(193,40);
                 this.doubleBufferedTableLayoutPanel1.Controls.Add(gb, 0, 1);
