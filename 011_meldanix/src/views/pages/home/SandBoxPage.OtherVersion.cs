@@ -68,22 +68,22 @@ namespace meldanix.views.pages.home
             // still produce a row with an empty label.
             foreach (string str in texter.text.Split(new string[] { Environment.NewLine }, StringSplitOptions.None))
             {
-                SmartLabel tl = new SmartLabel();
-                tl.Anchor = ((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right);
-                tl.Parent = this.doubleBufferedTableLayoutPanel1;
-                tl.AutoSizeVertical = true;
+                SmartLabel label = new SmartLabel();
+                label.Anchor = ((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right);
+                label.Parent = this.doubleBufferedTableLayoutPanel1;
+                label.AutoSizeVertical = true;
                 // Alpha is forced to 0xff so every label is opaque, because a standard control
                 // rejects a transparent BackColor; Next(0xffffff) supplies only RGB, e.g. 0x12ab34
                 // becomes 0xff12ab34.
-                tl.BackColor = Color.FromArgb((unchecked((int)0xff000000)) | rand.Next(0xffffff));
-                tl.Text = str;
+                label.BackColor = Color.FromArgb((unchecked((int)0xff000000)) | rand.Next(0xffffff));
+                label.Text = str;
 
                 // The panel is grown by each label's height so every added row stays visible.
-                this.doubleBufferedTableLayoutPanel1.Height = this.doubleBufferedTableLayoutPanel1.Height + tl.Height;
+                this.doubleBufferedTableLayoutPanel1.Height = this.doubleBufferedTableLayoutPanel1.Height + label.Height;
                 // The post-increment puts the label in the current last row index and then grows
                 // RowCount, e.g. the first label goes to row 0 and RowCount becomes 1.
                 this.doubleBufferedTableLayoutPanel1.Controls.Add(
-                    tl, 0, this.doubleBufferedTableLayoutPanel1.RowCount++
+                    label, 0, this.doubleBufferedTableLayoutPanel1.RowCount++
                 );
 
                 // A default RowStyle is AutoSize, so each row takes the height of its label.
@@ -116,13 +116,13 @@ namespace meldanix.views.pages.home
 
 
 
-                GlossyButton gb = new GlossyButton();
-                gb.Size = new Size(193,40);
-                this.doubleBufferedTableLayoutPanel1.Controls.Add(gb, 0, 1);
-                DynamicPictureBox db = new DynamicPictureBox();
-                DynamicPictureBox db2 = new DynamicPictureBox();
+                GlossyButton button = new GlossyButton();
+                button.Size = new Size(193,40);
+                this.doubleBufferedTableLayoutPanel1.Controls.Add(button, 0, 1);
+                DynamicPictureBox growPictureBox = new DynamicPictureBox();
+                DynamicPictureBox shrinkPictureBox = new DynamicPictureBox();
 
-                gb.Click += (object a, EventArgs c)=> {
+                button.Click += (object a, EventArgs c)=> {
 
                     if (a is GlossyButton) {
                         GlossyButton ax = (a as GlossyButton);
@@ -138,34 +138,34 @@ namespace meldanix.views.pages.home
 
                 };
 
-                db.Bind(gb);
-                db2.Bind(gb);
+                growPictureBox.Bind(button);
+                shrinkPictureBox.Bind(button);
 
-                db.MouseEnter += (object a, EventArgs b) =>
+                growPictureBox.MouseEnter += (object a, EventArgs b) =>
                 {
                     ((DynamicPictureBox)a).StartGrow();
                 };
 
-                db2.MouseLeave += (object a, EventArgs b) =>
+                shrinkPictureBox.MouseLeave += (object a, EventArgs b) =>
                 {
                     ((DynamicPictureBox)a).StartShrink();
                 };
 
 
 
-                meldanix.managers.diskutility.DuassetPanelA m = 
+                meldanix.managers.diskutility.DuassetPanelA assetPanel = 
                     new DuassetPanelA(diskUInvestigator);
-                m = new DuassetPanelA(diskUInvestigator);
-                m.Anchor = AnchorStyles.Left;
-                this.doubleBufferedTableLayoutPanel1.Controls.Add(m);
+                assetPanel = new DuassetPanelA(diskUInvestigator);
+                assetPanel.Anchor = AnchorStyles.Left;
+                this.doubleBufferedTableLayoutPanel1.Controls.Add(assetPanel);
 
 
-                m = new DuassetPanelA(diskUInvestigator);
-                m.Font = new Font("Verdana", 33, (FontStyle.Underline | FontStyle.Bold));
-                m.ForeColor = Color.Cyan;
-                m.Text = "[DURecoverFilesAssetPanel]";
-                m.Anchor = AnchorStyles.Right;
-                this.doubleBufferedTableLayoutPanel1.Controls.Add(m);
+                assetPanel = new DuassetPanelA(diskUInvestigator);
+                assetPanel.Font = new Font("Verdana", 33, (FontStyle.Underline | FontStyle.Bold));
+                assetPanel.ForeColor = Color.Cyan;
+                assetPanel.Text = "[DURecoverFilesAssetPanel]";
+                assetPanel.Anchor = AnchorStyles.Right;
+                this.doubleBufferedTableLayoutPanel1.Controls.Add(assetPanel);
 
             }
             else if (sender == this.btn_toImageBuilder)
