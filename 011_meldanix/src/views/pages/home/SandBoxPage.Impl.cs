@@ -56,8 +56,7 @@ namespace meldanix.views.pages.home {
                 // Each category is given a fresh list instead of being appended to. A repeated
                 // Load therefore replaces the extensions rather than doubling them.
                 page.extensionCategories[(string)bs.dmw()] = new List<string>();
-                List<string> extensions1 = page.extensionCategories[(string)bs.dmw()];
-                extensions1.AddRange(new string[] {
+                page.extensionCategories[(string)bs.dmw()].AddRange(new string[] {
                     (string)bs.dni(),
                     (string)bs.dnj(),
                     (string)bs.dnk(),
@@ -74,8 +73,7 @@ namespace meldanix.views.pages.home {
                 }
                 );
                 page.extensionCategories[(string)bs.dmx()] = new List<string>();
-                List<string> extensions2 = page.extensionCategories[(string)bs.dmx()];
-                extensions2.AddRange(new string[] {
+                page.extensionCategories[(string)bs.dmx()].AddRange(new string[] {
                     (string)bs.dnu(),
                     (string)bs.dnv(),
                     (string)bs.dnw(),
@@ -89,8 +87,7 @@ namespace meldanix.views.pages.home {
                 }
                 );
                 page.extensionCategories[(string)bs.buy()] = new List<string>();
-                List<string> extensions3 = page.extensionCategories[(string)bs.buy()];
-                extensions3.AddRange(new string[] {
+                page.extensionCategories[(string)bs.buy()].AddRange(new string[] {
                     (string)bs.dof(),
                     (string)bs.dog(),
                     (string)bs.doh(),
@@ -103,8 +100,7 @@ namespace meldanix.views.pages.home {
                 }
                 );
                 page.extensionCategories[(string)bs.bva()] = new List<string>();
-                List<string> extensions4 = page.extensionCategories[(string)bs.bva()];
-                extensions4.AddRange(new string[] {
+                page.extensionCategories[(string)bs.bva()].AddRange(new string[] {
                     (string)bs.doo(),
                     (string)bs.dop(),
                     (string)bs.baz(),
@@ -116,8 +112,7 @@ namespace meldanix.views.pages.home {
                 }
                 );
                 page.extensionCategories[(string)bs.bpu()] = new List<string>();
-                List<string> extensions5 = page.extensionCategories[(string)bs.bpu()];
-                extensions5.AddRange(new string[] {
+                page.extensionCategories[(string)bs.bpu()].AddRange(new string[] {
                     (string)bs.cxf(),
                     (string)bs.dov(),
                     (string)bs.dow(),
@@ -129,8 +124,7 @@ namespace meldanix.views.pages.home {
                 }
                 );
                 page.extensionCategories[(string)bs.dmy()] = new List<string>();
-                List<string> extensions6 = page.extensionCategories[(string)bs.dmy()];
-                extensions6.AddRange(new string[] {
+                page.extensionCategories[(string)bs.dmy()].AddRange(new string[] {
                     (string)bs.dpd(),
                     (string)bs.dpe(),
                     (string)bs.dpf(),
@@ -146,26 +140,22 @@ namespace meldanix.views.pages.home {
                 }
                 );
                 page.extensionCategories[(string)bs.dmz()] = new List<string>();
-                List<string> extensions7 = page.extensionCategories[(string)bs.dmz()];
-                extensions7.AddRange(new string[] {
+                page.extensionCategories[(string)bs.dmz()].AddRange(new string[] {
                     (string)bs.dpp()
                 }
                 );
                 page.extensionCategories[(string)bs.dna()] = new List<string>();
-                List<string> extensions8 = page.extensionCategories[(string)bs.dna()];
-                extensions8.AddRange(new string[] {
+                page.extensionCategories[(string)bs.dna()].AddRange(new string[] {
                     (string)bs.dpq()
                 }
                 );
                 page.extensionCategories[(string)bs.dnb()] = new List<string>();
-                List<string> extensions9 = page.extensionCategories[(string)bs.dnb()];
-                extensions9.AddRange(new string[] {
+                page.extensionCategories[(string)bs.dnb()].AddRange(new string[] {
                     (string)bs.dps()
                 }
                 );
                 page.extensionCategories[(string)bs.dnc()] = new List<string>();
-                List<string> extensions10 = page.extensionCategories[(string)bs.dnc()];
-                extensions10.AddRange(new string[] {
+                page.extensionCategories[(string)bs.dnc()].AddRange(new string[] {
                     (string)bs.dpt(),
                     (string)bs.dpu(),
                     (string)bs.dpv(),
@@ -179,8 +169,7 @@ namespace meldanix.views.pages.home {
                 }
                 );
                 page.extensionCategories[(string)bs.dnd()] = new List<string>();
-                List<string> extensions11 = page.extensionCategories[(string)bs.dnd()];
-                extensions11.AddRange(new string[] {
+                page.extensionCategories[(string)bs.dnd()].AddRange(new string[] {
                     (string)bs.dqd(),
                     (string)bs.dqe(),
                     (string)bs.dqf(),
@@ -203,8 +192,7 @@ namespace meldanix.views.pages.home {
                 }
                 );
                 page.extensionCategories[(string)bs.dne()] = new List<string>();
-                List<string> extensions12 = page.extensionCategories[(string)bs.dne()];
-                extensions12.AddRange(new string[] {
+                page.extensionCategories[(string)bs.dne()].AddRange(new string[] {
                     (string)bs.dqw(),
                     (string)bs.dqx(),
                     (string)bs.dqy(),
@@ -223,8 +211,7 @@ namespace meldanix.views.pages.home {
                 }
                 );
                 page.extensionCategories[(string)bs.dnf()] = new List<string>();
-                List<string> extensions13 = page.extensionCategories[(string)bs.dnf()];
-                extensions13.AddRange(new string[] {
+                page.extensionCategories[(string)bs.dnf()].AddRange(new string[] {
                     (string)bs.drl(),
                     (string)bs.drm(),
                     (string)bs.drn(),
@@ -238,8 +225,7 @@ namespace meldanix.views.pages.home {
                 }
                 );
                 page.extensionCategories[(string)bs.dng()] = new List<string>();
-                List<string> extensions14 = page.extensionCategories[(string)bs.dng()];
-                extensions14.AddRange(new string[] {
+                page.extensionCategories[(string)bs.dng()].AddRange(new string[] {
                     (string)bs.drv(),
                     (string)bs.bgb(),
                     (string)bs.na(),
@@ -252,8 +238,7 @@ namespace meldanix.views.pages.home {
                 }
                 );
                 page.extensionCategories[(string)bs.dnh()] = new List<string>();
-                List<string> extensions15 = page.extensionCategories[(string)bs.dnh()];
-                extensions15.AddRange(new string[] {
+                page.extensionCategories[(string)bs.dnh()].AddRange(new string[] {
                     (string)bs.dsb(),
                     (string)bs.dsc(),
                     (string)bs.dsd()
