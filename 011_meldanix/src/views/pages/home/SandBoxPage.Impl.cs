@@ -332,7 +332,7 @@ namespace meldanix.views.pages.home {
                     // is halved once. For example, 100,000,000,000 used bytes ends at factor 6
                     // (100,000,000,000 >> 6 = 1,562,500,000), and 3,000,000,000,000 ends at factor
                     // 11 (about 1,464,843,750).
-                    while (usedBytes >> page.progressFactor > 2147483647L) {
+                    while (usedBytes >> page.progressFactor > int.MaxValue) {
                         page.progressFactor = page.progressFactor + 1;
                     }
 
