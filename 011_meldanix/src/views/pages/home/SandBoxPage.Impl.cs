@@ -401,7 +401,7 @@ namespace meldanix.views.pages.home {
                     page.components.Dispose();
                 }
 
-                asff(page, disposing);
+                BaseDispose(page, disposing);
             }
         }
     }
