@@ -113,7 +113,6 @@ namespace meldanix.views.pages.home
             go.Size = new Size(1, 1);
             go.Padding = new Padding(8, 8, 10, 10);
             go.Location = new Point(200, 200);
-            GlossyButton budak = go;
             go.Image = ImageManager.GetImage32((string)bs.bvx());
             go.ImageAlign = ContentAlignment.MiddleCenter;
             go.Enabled = false;
@@ -124,7 +123,7 @@ namespace meldanix.views.pages.home
             glossyButton.AutoSize = true;
             glossyButton.Padding = new Padding(8, 8, 10, 10);
             glossyButton.Location = new Point(100, 100);
-            glossyButton.Tag = budak;
+            glossyButton.Tag = go;
             glossyButton.Click += new EventHandler(sb2_Click);
             tabPage6.Controls.Add(glossyButton);
 
