@@ -138,10 +138,10 @@ namespace meldanix.views.pages.home
         }
         private void sb2_Click(object sender, EventArgs e)
         {
-            GlossyButton budak = (GlossyButton)sender;
-            if (budak.Tag != null)
+            GlossyButton button = (GlossyButton)sender;
+            if (button.Tag != null)
             {
-                GlossyButton tag = (GlossyButton)budak.Tag;
+                GlossyButton tag = (GlossyButton)button.Tag;
 
 
                 if (tag != null)
