@@ -132,8 +132,6 @@ namespace meldanix.views.pages.home
 
         private void sb_Click(object sender, EventArgs e)
         {
-            GlossyButton budak = (GlossyButton)sender;
-
             gimmie();
         }
         private void sb2_Click(object sender, EventArgs e)
