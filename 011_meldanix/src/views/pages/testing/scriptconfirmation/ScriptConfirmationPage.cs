@@ -327,7 +327,7 @@ namespace meldanix.views.pages.testing.scriptconfirmation
 		{
 			// WriteToReport scripts hide the specification panel unless the page was opened from a
 			// DeviceTreeNode.
-			if (script.name().StartsWith((string)"STScript.WriteToReport") && categoryNode?.type() != ICategoryNode.TYPE.DEVICE_NODE)
+			if (script.name().StartsWith("STScript.WriteToReport") && categoryNode?.type() != ICategoryNode.TYPE.DEVICE_NODE)
 			{
 				scriptSpecFlowLayoutPanel.Visible = false;
 			}
@@ -414,7 +414,7 @@ namespace meldanix.views.pages.testing.scriptconfirmation
 					// no interactive tests.
 					if (script.passes() > 1 || AppSetting.SHOW_MULTIPASS_SELECTION.BoolValue)
 					{
-						addedNotes.Add((string)"multipass");
+						addedNotes.Add("multipass");
 
 						SmartLabel passNote = new SmartLabel();
 						passNote.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
@@ -429,11 +429,11 @@ namespace meldanix.views.pages.testing.scriptconfirmation
 				}
 			}
 
-			if (script.name().StartsWith((string)"STScript.QuickBatchPass"))
+			if (script.name().StartsWith("STScript.QuickBatchPass"))
 			{
 				// The RAID test check below reuses this key, so the no-stop-on-fail tip is shown
 				// only once.
-				addedNotes.Add((string)"STScript.QuickBatchPass");
+				addedNotes.Add("STScript.QuickBatchPass");
 				
 				SmartLabel passNote = new SmartLabel();
 				passNote.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
@@ -509,11 +509,11 @@ namespace meldanix.views.pages.testing.scriptconfirmation
 						preTipsPanel.RowStyles.Add(new RowStyle());
 					}
 				}
-				if (trs.test().keyInModule() == (string)"HardwareRAIDDetectionTest" || trs.test().keyInModule() == (string)"HardwareRAIDDetectionTest")
+				if (trs.test().keyInModule() == "HardwareRAIDDetectionTest" || trs.test().keyInModule() == "HardwareRAIDDetectionTest")
 				{
-					if (addedNotes.Contains((string)"STScript.QuickBatchPass") == false)
+					if (addedNotes.Contains("STScript.QuickBatchPass") == false)
 					{
-						addedNotes.Add((string)"STScript.QuickBatchPass");
+						addedNotes.Add("STScript.QuickBatchPass");
 
 						SmartLabel slvtNote = new SmartLabel();
 						slvtNote.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
@@ -550,7 +550,7 @@ namespace meldanix.views.pages.testing.scriptconfirmation
 						addedNotes.Add("Show Writable Media Warning");
 
 						DynamicPictureBox warningImage = new DynamicPictureBox();
-						warningImage.Image = ImageManager.GetImage24((string)"warning");
+						warningImage.Image = ImageManager.GetImage24("warning");
 						warningImage.Size = new Size(24, 24);
 						warningImage.PercentageFinal = 100;
 						// RowCount is not incremented here, so the label added below shares this
@@ -563,11 +563,11 @@ namespace meldanix.views.pages.testing.scriptconfirmation
 						writableMediaWarningLabel.ForeColor = AppSetting.COLOR_FORECOLOR_TEXT_TIP.ColorValue;
 						writableMediaWarningLabel.LinkClicked += (sender, e) =>
 						{
-							LaunchToolModuleAction action = new LaunchToolModuleAction((string)"diskwritetesttool");
+							LaunchToolModuleAction action = new LaunchToolModuleAction("diskwritetesttool");
 							MainController.Instance.ActionManager.Execute(action);
 						};
 
-						writableMediaWarningLabel.Text = Localization.GetString((string)"ScriptConfirmation Writable Media Warning Tip");
+						writableMediaWarningLabel.Text = Localization.GetString("ScriptConfirmation Writable Media Warning Tip");
 						preTipsPanel.Controls.Add(writableMediaWarningLabel, 1, preTipsPanel.RowCount++);
 						preTipsPanel.RowStyles.Add(new RowStyle());
 					}
@@ -615,7 +615,7 @@ namespace meldanix.views.pages.testing.scriptconfirmation
 		#region Events and Actions
 		private void InitializeStringsAndImages()
 		{
-			warningImage.Image = ImageManager.GetImage48((string)"warning");
+			warningImage.Image = ImageManager.GetImage48("warning");
 			warningMessage.Text = Localization.GetString("ScriptConfirmation Message");
 			continueLabel.Text = Localization.GetString("ScriptConfirmation Continue Label");
 			yesButton.Text = Localization.GetString("ScriptConfirmation Yes Button text");
