@@ -183,7 +183,7 @@ namespace meldanix.views.pages.sysinfo
             }
 
             DeviceSysinfoIterator iter = new DeviceSysinfoIterator(this.device, formatter,
-                    !(deviceInfoLevelTab.SelectedTab == detailedTabPage), true);
+                    deviceInfoLevelTab.SelectedTab != detailedTabPage, true);
 
             iter.Start();
 
