@@ -45,9 +45,8 @@ namespace meldanix.views.pages.home.carecenter
 
 				this.linkLabel.Text = Localization.GetString("ClickHereToFixThis");
 			}
-			catch(Exception ex)
+			catch(Exception)
 			{
-				string s = ex.Message;
 			}
 
 		}
