@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Runtime.Serialization;
 using Xunit;
+using static meldanix.tests.WinForms;
 
 namespace meldanix.tests.MeldanixPages
 {
@@ -10,16 +11,6 @@ namespace meldanix.tests.MeldanixPages
     // without its constructor and sets the fields that the code under test reads.
     public class PagesTests
     {
-        static Type Forms(string name)
-        {
-            return Type.GetType("System.Windows.Forms." + name + ", System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089", true);
-        }
-
-        static void Set(object target, string field, object value)
-        {
-            target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
-        }
-
         // Device page: the corner image stays flush with the panel's right edge when only the
         // left part of the panel is repainted.
         [Fact]

@@ -1,7 +1,7 @@
 using System;
-using System.Reflection;
 using System.Runtime.Serialization;
 using Xunit;
+using static meldanix.tests.WinForms;
 
 namespace meldanix.tests.MeldanixPages
 {
@@ -11,11 +11,6 @@ namespace meldanix.tests.MeldanixPages
     // holds no System.Windows.Forms reference).
     public class TestingPagesTests
     {
-        static void Set(object o, string field, object value)
-        {
-            o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(o, value);
-        }
-
         // Gaming home page: each property of a device gets its own row in the device's property
         // table, the key beside its value.
         [Fact]

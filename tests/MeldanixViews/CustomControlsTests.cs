@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Reflection;
 using meldanix.views.custom.controls.iconslider;
 using Xunit;
+using static meldanix.tests.WinForms;
 
 namespace meldanix.tests.MeldanixViews
 {
@@ -12,28 +13,6 @@ namespace meldanix.tests.MeldanixViews
     public class CustomControlsTests
     {
         static readonly Assembly Meldanix = typeof(meldanix.controllers.MainController).Assembly;
-
-        static Type Forms(string name)
-        {
-            return Type.GetType("System.Windows.Forms." + name + ", System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089", true);
-        }
-
-        static object Enum(string type, string value) { return System.Enum.Parse(Forms(type), value); }
-
-        static dynamic New(Type type, params object[] args) { return Activator.CreateInstance(type, args); }
-
-        static dynamic ShowForm(object control, Size size, bool fill = true)
-        {
-            dynamic form = New(Forms("Form"));
-            form.ClientSize = size;
-            if (fill) ((dynamic)control).Dock = (dynamic)Enum("DockStyle", "Fill");
-            form.Controls.Add((dynamic)control);
-            form.Show();
-            DoEvents();
-            return form;
-        }
-
-        static void DoEvents() { Forms("Application").GetMethod("DoEvents").Invoke(null, null); }
 
         static object Call(object target, string method, params object[] args)
         {

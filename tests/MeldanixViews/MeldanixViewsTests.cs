@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Reflection;
 using Xunit;
+using static meldanix.tests.WinForms;
 
 namespace meldanix.tests.MeldanixViews
 {
@@ -10,27 +11,6 @@ namespace meldanix.tests.MeldanixViews
     // project holds no System.Windows.Forms reference, so the controls are reached as dynamic.
     public class MeldanixViewsTests
     {
-        static Type Forms(string name)
-        {
-            return Type.GetType("System.Windows.Forms." + name + ", System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089", true);
-        }
-
-        static object Enum(string type, string value) { return System.Enum.Parse(Forms(type), value); }
-
-        static dynamic New(Type type, params object[] args) { return Activator.CreateInstance(type, args); }
-
-        static dynamic ShowForm(dynamic control, Size size)
-        {
-            dynamic form = New(Forms("Form"));
-            form.ClientSize = size;
-            control.Dock = (dynamic)Enum("DockStyle", "Fill");
-            form.Controls.Add(control);
-            form.Show();
-            return form;
-        }
-
-        static void DoEvents() { Forms("Application").GetMethod("DoEvents").Invoke(null, null); }
-
         // Disk utility pie: one slice a value, its angle in proportion to the value, drawn in
         // its colour from InitialAngle (clockwise from the x axis).
         [Fact]
@@ -108,11 +88,6 @@ namespace meldanix.tests.MeldanixViews
         static Type Views(string name)
         {
             return typeof(meldanix.controllers.MainController).Assembly.GetType("meldanix.views.custom.controls." + name, true);
-        }
-
-        static dynamic Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
         // A command with arguments after an .exe name launches as an exe with its arguments.

@@ -1,7 +1,7 @@
 using System;
-using System.Reflection;
 using meldanix.views.layouts;
 using Xunit;
+using static meldanix.tests.WinForms;
 
 namespace meldanix.tests.MeldanixViews
 {
@@ -10,11 +10,6 @@ namespace meldanix.tests.MeldanixViews
     // reference, so the controls are reached as dynamic.
     public class WindowLayoutTests
     {
-        static Type Forms(string name)
-        {
-            return Type.GetType("System.Windows.Forms." + name + ", System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089", true);
-        }
-
         // Hiding the footer before the window is shown collapses the footer panel.
         [Fact]
         public void FooterHiddenBeforeShowCollapsesTheFooterPanel()
@@ -26,7 +21,7 @@ namespace meldanix.tests.MeldanixViews
                 window.Controls.Add(layout);
                 layout.FooterPanelControl = (dynamic)Activator.CreateInstance(Forms("UserControl"));
                 ((ILayout)layout).FooterVisibility = PanelVisibility.HIDDEN;
-                dynamic split = typeof(HeaderHomeFooterLayout).GetField("DoubleBufferedSplitContainer2", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(layout);
+                dynamic split = Field(layout, "DoubleBufferedSplitContainer2");
                 Assert.True((bool)split.Panel2Collapsed);
             }
         }
