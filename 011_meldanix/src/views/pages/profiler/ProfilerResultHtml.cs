@@ -6,6 +6,7 @@ using asapi;
 using meldanix.models.profiler;
 using meldanix.models.sysinfo.page;
 using System.Drawing.Imaging;
+using System.Web;
 using meldanix.models.datetime;
 using log4net;
 using meldanix.models.properties;
@@ -196,7 +197,7 @@ namespace meldanix.views.pages.profiler
         {
             hasDeviceInfo = true;
             retval.AppendLine("<tr>");
-            retval.AppendLine("<td  colspan=\"2\" bgcolor=\"#CCCCCC\"><b>" + DiskInformation.SPACES() + DiskInformation.HALF_LEFT_BRACES() + HtmlText(d.name()) + DiskInformation.half_RIGHT_BRACES() + "</b></td>");
+            retval.AppendLine("<td  colspan=\"2\" bgcolor=\"#CCCCCC\"><b>" + DiskInformation.SPACES() + DiskInformation.HALF_LEFT_BRACES() + HttpUtility.HtmlEncode(d.name()) + DiskInformation.half_RIGHT_BRACES() + "</b></td>");
             retval.AppendLine("</tr>");
 
             // The device holds the property cursor: firstProperty restarts it and nextProperty
@@ -213,7 +214,7 @@ namespace meldanix.views.pages.profiler
         {
             retval.AppendLine("<tr>");
 
-            retval.AppendLine("<td  style=\"border-width: 0px\">" + DiskInformation.HALF_LEFT_BRACES() + HtmlText(dp.key()) + DiskInformation.HALF__COLEN_HALF() + HtmlText(dp.value().toString()) + DiskInformation.HALF_LEFT_RIGHT_BRACES() + "</td>");
+            retval.AppendLine("<td  style=\"border-width: 0px\">" + DiskInformation.HALF_LEFT_BRACES() + HttpUtility.HtmlEncode(dp.key()) + DiskInformation.HALF__COLEN_HALF() + HttpUtility.HtmlEncode(dp.value().toString()) + DiskInformation.HALF_LEFT_RIGHT_BRACES() + "</td>");
 
             retval.AppendLine("</tr>");
 
@@ -223,12 +224,6 @@ namespace meldanix.views.pages.profiler
             {
                 AddProperty(dp.childProperty(i));
             }
-        }
-
-        // Writes device text as plain text inside the HTML page.
-        private static string HtmlText(string s)
-        {
-            return (s ?? "").Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;");
         }
 
         /// <summary>
@@ -274,7 +269,7 @@ namespace meldanix.views.pages.profiler
         public void HandleProperty(string key, string value)
         {
             retval.AppendLine("<tr>");
-            retval.AppendLine("<td  style=\"border-width: 0px\">" + DiskInformation.HALF_LEFT_BRACES() + HtmlText(key) + DiskInformation.HALF__COLEN_HALF() + HtmlText(value) + DiskInformation.HALF_LEFT_RIGHT_BRACES() + "</td>");
+            retval.AppendLine("<td  style=\"border-width: 0px\">" + DiskInformation.HALF_LEFT_BRACES() + HttpUtility.HtmlEncode(key) + DiskInformation.HALF__COLEN_HALF() + HttpUtility.HtmlEncode(value) + DiskInformation.HALF_LEFT_RIGHT_BRACES() + "</td>");
             retval.AppendLine("</tr>");
         }
 
