@@ -12,6 +12,14 @@ namespace meldanix.helpers.Utilities
         /// In milliseconds; used by both Get and Post.
         /// </summary>
         private static int defaultTimeout = 15000; // 15sec
+
+        // The charset that the content type names, without quotes, or "" where it names none: the
+        // response's CharacterSet answers ISO-8859-1 for a text type without one.
+        private static string Charset(HttpWebResponse response)
+        {
+            return (response.ContentType ?? "").IndexOf("charset=", StringComparison.OrdinalIgnoreCase) < 0 ? "" : response.CharacterSet.Trim().Trim('"');
+        }
+
         public static string Get(string url)
         {
             // No catch here: a timeout or error status throws to the caller.
@@ -20,7 +28,7 @@ namespace meldanix.helpers.Utilities
             HttpWebResponse httpWResp = (HttpWebResponse)httpWReq.GetResponse();
             Stream respStream = httpWResp.GetResponseStream();
 
-            string charset = (httpWResp.ContentType ?? "").IndexOf("charset=", StringComparison.OrdinalIgnoreCase) < 0 ? "" : httpWResp.CharacterSet.Trim().Trim('"');
+            string charset = Charset(httpWResp);
 
             // A content type without a charset falls back to UTF-8. A name Encoding.GetEncoding does not know makes
             // it throw.
@@ -64,7 +72,7 @@ namespace meldanix.helpers.Utilities
                 HttpWebResponse httpWResp = (HttpWebResponse)httpWReq.GetResponse();
                 Stream respStream = httpWResp.GetResponseStream();
 
-                string charset = (httpWResp.ContentType ?? "").IndexOf("charset=", StringComparison.OrdinalIgnoreCase) < 0 ? "" : httpWResp.CharacterSet.Trim().Trim('"');
+                string charset = Charset(httpWResp);
                 if (charset.Length == 0)
                     charset = "utf-8";
 
