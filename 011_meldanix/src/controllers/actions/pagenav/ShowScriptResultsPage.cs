@@ -206,14 +206,11 @@ namespace meldanix.controllers.actions.pagenav
             {
                 strContent = new ScriptResultText(this.script).ToString();
             }
-			StreamWriter stream = null;
-			
             try
             {
                 // The file is overwritten as UTF-8. Any failure to write is logged and not
                 // rethrown, so showing the page goes on.
-                stream = new StreamWriter(outputFile, false, System.Text.Encoding.UTF8);
-                using (stream)
+                using (StreamWriter stream = new StreamWriter(outputFile, false, System.Text.Encoding.UTF8))
                 {
                     stream.Write(strContent);
                 }
