@@ -716,12 +716,9 @@ namespace meldanix.apps.diskutilityapp
         {
             if (worker != null)
             {
-                if (progressTimer.Enabled == true || worker.IsBusy)
+                if (worker.IsBusy)
                 {
-                    if (worker.IsBusy)
-                    {
-                        worker.CancelAsync();
-                    }
+                    worker.CancelAsync();
                 }
                 worker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(worker_AddList_Completed);
                 worker.Dispose();
