@@ -1,9 +1,15 @@
 using System;
 using System.Drawing;
 using System.Reflection;
+using Xunit;
 
 namespace meldanix.tests
 {
+    // Mono's Windows Forms is not safe to drive from several test threads at once (its native
+    // heap gets corrupted), so the classes that make controls run one at a time, by themselves.
+    [CollectionDefinition("winforms", DisableParallelization = true)]
+    public class WinFormsCollection { }
+
     // The test project holds no System.Windows.Forms reference: the tests reach its types by name
     // and the controls as dynamic, and reach the programs' private fields by reflection.
     static class WinForms

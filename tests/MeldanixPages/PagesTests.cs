@@ -9,6 +9,7 @@ namespace meldanix.tests.MeldanixPages
 {
     // Pages of 011 whose constructors read the hidden string table: the test builds the page
     // without its constructor and sets the fields that the code under test reads.
+    [Collection("winforms")]
     public class PagesTests
     {
         // Device page: the corner image stays flush with the panel's right edge when only the

@@ -9,6 +9,7 @@ namespace meldanix.tests.MeldanixPages
     // its constructor, its fields set as the constructor sets them, and its own handler methods
     // are driven with the test's data. The controls are reached as dynamic (the test project
     // holds no System.Windows.Forms reference).
+    [Collection("winforms")]
     public class TestingPagesTests
     {
         // Gaming home page: each property of a device gets its own row in the device's property

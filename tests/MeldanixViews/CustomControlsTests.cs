@@ -10,6 +10,7 @@ namespace meldanix.tests.MeldanixViews
     // 011's custom controls and utilities (views/custom), shown in a window under Xvfb. The test
     // project holds no System.Windows.Forms reference, so the controls are reached as dynamic or
     // by reflection (most of them are internal).
+    [Collection("winforms")]
     public class CustomControlsTests
     {
         static readonly Assembly Meldanix = typeof(meldanix.controllers.MainController).Assembly;

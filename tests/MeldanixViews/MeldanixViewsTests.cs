@@ -9,6 +9,7 @@ namespace meldanix.tests.MeldanixViews
     // Views of 011 that run without the hidden string table, shown in a window under Xvfb and
     // filled with the test's own data, as the disk utility fills them after a scan. The test
     // project holds no System.Windows.Forms reference, so the controls are reached as dynamic.
+    [Collection("winforms")]
     public class MeldanixViewsTests
     {
         // Disk utility pie: one slice a value, its angle in proportion to the value, drawn in

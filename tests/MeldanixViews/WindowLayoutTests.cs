@@ -8,6 +8,7 @@ namespace meldanix.tests.MeldanixViews
     // 011's window layouts, placed in a window that is not shown yet, as MainController sets them
     // up before the main window appears. The test project holds no System.Windows.Forms
     // reference, so the controls are reached as dynamic.
+    [Collection("winforms")]
     public class WindowLayoutTests
     {
         // Hiding the footer before the window is shown collapses the footer panel.
