@@ -28,9 +28,10 @@ namespace meldanix.controllers.actions.utility {
         }
 
         private void timer_Tick(object sender, System.EventArgs e) {
-            MainController.Instance.ActionManager.Execute(action);
-            // Stopped on the first tick so the action runs only once.
+            // Stopped on the first tick, before the action runs, so the action runs only once even
+            // when it pumps messages.
             timer.Stop();
+            MainController.Instance.ActionManager.Execute(action);
 
             if (null != onComplete_) {
                 MainController.Instance.QueueAsynchronousProcess(onComplete_);
