@@ -89,13 +89,13 @@ namespace meldanix.controllers.actions.pagenav
 		/// <returns></returns>
 		public bool NeedsFooterHidden()
 		{
-			// The footer is hidden for every style except system_tools, including hdd. The other
-			// actions hide it only for ots and pelvitia.
-			if( AppSetting.MAIN_PAGE_STYLE.EnumValue<PageStyle>() == PageStyle.system_tools )
+			// Like the link panel, the footer is hidden only for the ots and pelvitia styles.
+			if( AppSetting.MAIN_PAGE_STYLE.EnumValue<PageStyle>() == PageStyle.system_tools_ots
+				|| AppSetting.MAIN_PAGE_STYLE.EnumValue<PageStyle>() == PageStyle.system_tools_pelvitia )
 			{
-				return false;
+				return true;
 			}
-			return true;
+			return false;
 		}
 	}
 }

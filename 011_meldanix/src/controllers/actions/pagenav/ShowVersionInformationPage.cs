@@ -41,7 +41,7 @@ namespace meldanix.controllers.actions.pagenav
             {
                 return true;
             }
-            return true;
+            return false;
         }
 
         public bool NeedsLinkPanelHidden()
