@@ -112,5 +112,17 @@ namespace meldanix.tests.MeldanixStart
                 listener.Close();
             }
         }
+
+        // A post that fails (here no server listens) gives null, not the error's text as a body.
+        [Fact]
+        public void FailedPostGivesNoBody()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+            probe.Stop();
+
+            Assert.Null(GetWebPage.Post(url, "a=1"));
+        }
     }
 }

@@ -79,9 +79,10 @@ namespace meldanix.helpers.Utilities
                 StreamReader streamRead = new StreamReader(respStream, Encoding.GetEncoding(charset));
                 return streamRead.ReadToEnd();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                return (ex.ToString());
+                // A network error, timeout or error status gives null, never a body.
+                return null;
             }
         }
     }
