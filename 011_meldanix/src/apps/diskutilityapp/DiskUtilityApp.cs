@@ -812,13 +812,14 @@ namespace meldanix.apps.diskutilityapp
                     return;
                 }
                 file = val;
-                string drivename = driveComboBox.SelectedItem.ToString();
+                // The drive's shown name without its size: "C:[100 GB]" gives "C:".
+                string drivename = driveComboBox.SelectedItem.ToString().Split('[')[0];
                 if (file is FileStore)
                 {
                     FileStore fs = (FileStore)file;
-                    // Compares the second path segment. Splitting "C:\Users\x" on the separator
-                    // gives "Users" at index 1, and a string with no separator has no index 1.
-                    if (fs.DirectoryName.Split(Path.DirectorySeparatorChar)[1] == drivename.Split(Path.DirectorySeparatorChar)[1])
+                    // Compares the first path segment, the drive. Splitting "C:\Users\x" on the
+                    // separator gives "C:" at index 0, as it does for the drive's name "C:".
+                    if (fs.DirectoryName.Split(Path.DirectorySeparatorChar)[0] == drivename.Split(Path.DirectorySeparatorChar)[0])
                     {
                         // Column order: name, subfolder count, folder, size, access date, type.
                         // Index 3 is the size column that OnPieSettingsUpdate re-sorts, and
@@ -849,7 +850,7 @@ namespace meldanix.apps.diskutilityapp
                     // skipped, along with the rest of this branch.
                     if (!string.Equals(ds.Name, ds.ParentDirectory, StringComparison.CurrentCultureIgnoreCase))
                     {
-                        if (ds.ParentDirectory.Split(Path.DirectorySeparatorChar)[1] == drivename.Split(Path.DirectorySeparatorChar)[1])
+                        if (ds.ParentDirectory.Split(Path.DirectorySeparatorChar)[0] == drivename.Split(Path.DirectorySeparatorChar)[0])
                         {
                             {
                                 // Only the first directory seen for each parent gets a row. Later
