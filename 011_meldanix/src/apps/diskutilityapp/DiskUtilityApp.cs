@@ -827,9 +827,9 @@ namespace meldanix.apps.diskutilityapp
                         string[] Arr = new string[6];
 
                         // fs.Name holds the full path, so the directory part and its separator are
-                        // cut off. For example, "C:\a\b.txt" with DirectoryName "C:\a" (length 4)
-                        // leaves "b.txt".
-                        Arr[0] = fs.Name.Substring(fs.DirectoryName.Length + 1);
+                        // cut off. For example, "C:\a\b.txt" leaves "b.txt", and "C:\b.txt" in the
+                        // root folder "C:\" leaves "b.txt" as well.
+                        Arr[0] = Path.GetFileName(fs.Name);
                         Arr[1] = "";
                         Arr[2] = fs.DirectoryName;
                         Arr[3] = ComputerStatistics.FormatBigSize(fs.FileSize);
