@@ -726,12 +726,20 @@ namespace meldanix.controllers
             LOG.Debug(Localization.Language_ReloadingBB());
             try
             {
-                ScriptletLoader.UnloadCategory(Category.Message);
+                // Loads again what PostUILaunchProcesses loaded and UnloadScriptlets unloaded. The
+                // start-up enumeration comes before that first load, which does its own loading.
+                if (scriptletLoadingStarted_ && AppSetting.LOAD_SCRIPTLETS_ENABLED.BoolValue)
+                {
+                    numberOfScripletCategoriesRemaining_ = 2;
+                    ScriptletLoader.LoadCategory(Category.Message, OnScriptletLoadComplete);
 
-                ScriptletLoader.UnloadCategory(Category.Information);
+                    ScriptletLoader.LoadCategory(Category.Information, OnScriptletLoadComplete);
+                }
 
-                ScriptletLoader.UnloadCategory(Category.Offer);
-               
+                if (scriptletLoadingStarted_ && AppSetting.SHOW_SCRIPTLET_OFFERS.BoolValue)
+                {
+                    StartLoadingOffers();
+                }
             }
             catch (IOException e)
             {
