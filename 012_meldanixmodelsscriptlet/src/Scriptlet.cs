@@ -123,6 +123,7 @@ namespace meldanix.models.scriptlet
 		public void CreateController(ScriptletDisplayer view, ViewableScriptlet self)
 		{
 			if (controller_ == null) controller_ = new ScriptletController(view, self);
+			else controller_.View = view;
 		}
 		#endregion
 

@@ -240,5 +240,27 @@ namespace meldanix.tests.Scriptlet
 
             Assert.Equal("url(" + here + "ba.png) url(" + here + "a.png)", html);
         }
+
+        class Displayer : ScriptletDisplayer
+        {
+            public string GetStyleName(string scriptletName) => "";
+            public void SetStyleName(string scriptletName, string styleName) { }
+            public void DisplayScriptlet(object scriptlet) { }
+            public JavaScriptQueueInterface JavaScriptQueue => null;
+            public string GetWebPageContentsForDebugging() => "";
+        }
+
+        [Fact]
+        public void CreateControllerHandsTheViewToTheController()
+        {
+            folder.Write("information/viewed.xml", "<scriptlet name='viewed'/>");
+            loader.LoadCategory(Category.Information, list => { });
+            var scriptlet = loader.GetLoadedScriptlet("viewed");
+            var view = new Displayer();
+
+            scriptlet.CreateController(view, ViewableScriptlet.CompleteScriptletConversion(scriptlet));
+
+            Assert.Same(view, scriptlet.ScriptletController.View);
+        }
     }
 }
