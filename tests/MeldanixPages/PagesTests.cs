@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
 using System.Runtime.Serialization;
@@ -38,6 +39,41 @@ namespace meldanix.tests.MeldanixPages
                 Assert.Equal(Color.Red.ToArgb(), canvas.GetPixel(280, 10).ToArgb());
                 Assert.NotEqual(Color.Red.ToArgb(), canvas.GetPixel(80, 10).ToArgb());
             }
+        }
+
+        // The settings page's buttons, made as plain buttons (SmartButton's constructor reads
+        // the hidden string table).
+        static dynamic SettingsButton()
+        {
+            object button = FormatterServices.GetUninitializedObject(
+                typeof(meldanix.controllers.MainController).Assembly.GetType("meldanix.views.custom.controls.SmartButton", true));
+            Forms("Button").GetConstructor(Type.EmptyTypes).Invoke(button, null);
+            return button;
+        }
+
+        // Settings page: Save stores the panes and then leaves the page through Cancel.
+        [Fact]
+        public void SettingsSaveGoesOnThroughCancel()
+        {
+            object page = FormatterServices.GetUninitializedObject(typeof(meldanix.views.pages.advancedtools.ApplicationSettingsPage));
+            Forms("UserControl").GetConstructor(Type.EmptyTypes).Invoke(page, null);
+            dynamic save = SettingsButton(), cancel = SettingsButton();
+            int cancels = 0;
+            cancel.Click += new EventHandler((s, e) => cancels++);
+            ((dynamic)page).Controls.Add(save);
+            ((dynamic)page).Controls.Add(cancel);
+            Set(page, "panes", new List<meldanix.views.pages.advancedtools.IApplicationSettingPane>());
+            Set(page, "saveButton", save);
+            Set(page, "cancelButton", cancel);
+            dynamic form = ShowForm(page, new Size(300, 200));
+            try
+            {
+                page.GetType().GetMethod("saveButton_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(page, new object[] { save, EventArgs.Empty });
+
+                Assert.Equal(1, cancels);
+            }
+            finally { form.Dispose(); }
         }
     }
 }

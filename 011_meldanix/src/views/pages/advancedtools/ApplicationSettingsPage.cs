@@ -144,8 +144,9 @@ namespace meldanix.views.pages.advancedtools
                 pane.Save();
             }
 
-            // done
+            // done: PerformClick ignores a disabled button, so Cancel is enabled again first
             this.Cursor = Cursors.Default;
+            this.cancelButton.Enabled = true;
             this.cancelButton.PerformClick();
         }
 
