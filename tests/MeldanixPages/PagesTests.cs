@@ -75,5 +75,33 @@ namespace meldanix.tests.MeldanixPages
             }
             finally { form.Dispose(); }
         }
+
+        // Settings page: a pane that drops its changes leaves Save enabled while another pane
+        // still has changes to save.
+        [Fact]
+        public void SettingsSaveStaysEnabledWhileAnyPaneHasChanges()
+        {
+            object page = FormatterServices.GetUninitializedObject(typeof(meldanix.views.pages.advancedtools.ApplicationSettingsPage));
+            GC.SuppressFinalize(page);
+            dynamic save = SettingsButton();
+            save.Enabled = false;
+            var changed = new SettingPane { Savable = true };
+            var reverted = new SettingPane { Savable = false };
+            Set(page, "panes", new List<meldanix.views.pages.advancedtools.IApplicationSettingPane> { changed, reverted });
+            Set(page, "saveButton", save);
+
+            page.GetType().GetMethod("ChildSavableUpdated", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(page, new object[] { reverted, new meldanix.views.pages.advancedtools.SavableUpdateEventArgs(false) });
+
+            Assert.True((bool)save.Enabled);
+        }
+
+        class SettingPane : meldanix.views.pages.advancedtools.IApplicationSettingPane
+        {
+            public bool Savable { get; set; }
+            public event EventHandler<meldanix.views.pages.advancedtools.SavableUpdateEventArgs> SavableUpdated { add { } remove { } }
+            public void Save() { }
+            public void Reset() { }
+        }
     }
 }

@@ -118,8 +118,8 @@ namespace meldanix.views.pages.advancedtools
         /// <param name="e"></param>
         void ChildSavableUpdated(object sender, SavableUpdateEventArgs e)
         {
-            // The button follows whichever pane reported last.
-            this.saveButton.Enabled = e.IsSavable;
+            // Save stays enabled while any pane, not only the one reporting, has changes.
+            this.saveButton.Enabled = this.panes.Exists(pane => pane.Savable);
         }
 
         /// <summary>
