@@ -449,11 +449,11 @@ namespace meldanix.views.pages.testing.scriptconfirmation
 			{
 				asapi.TestRunSpec trs = script.testRunSpecAtIndex(i);
 
-				if (trs.device().capabilities().isCapable((asapi.DeviceCapability.Modem())))
+				if (trs.device().capabilities().isCapable((asapi.DeviceCapability.Optical())))
 				{
-					if (addedNotes.Contains(asapi.DeviceCapability.Modem().toString()) == false)
+					if (addedNotes.Contains(asapi.DeviceCapability.Optical().toString()) == false)
 					{
-						addedNotes.Add(asapi.DeviceCapability.Modem().toString());
+						addedNotes.Add(asapi.DeviceCapability.Optical().toString());
 						SmartLabel optDriveNote = new SmartLabel();
 						optDriveNote.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 						optDriveNote.AutoSizeVertical = true;
