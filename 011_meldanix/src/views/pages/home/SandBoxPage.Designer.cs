@@ -609,6 +609,12 @@ namespace meldanix.views.pages.home
             // 
             // tabPage5
             // 
+            this.tabPage5.Controls.Add(this.button1);
+            this.tabPage5.Controls.Add(this.progressPath);
+            this.tabPage5.Controls.Add(this.progressBar);
+            this.tabPage5.Controls.Add(this.scanButton);
+            this.tabPage5.Controls.Add(this.driveComboBox);
+            this.tabPage5.Controls.Add(this.textBox);
             this.tabPage5.Location = new System.Drawing.Point(4, 22);
             this.tabPage5.Name = "tabPage5";
             this.tabPage5.Size = new System.Drawing.Size(987, 805);
