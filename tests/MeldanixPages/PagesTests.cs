@@ -96,6 +96,26 @@ namespace meldanix.tests.MeldanixPages
             Assert.True((bool)save.Enabled);
         }
 
+        // Sandbox page: Scan with no drive chosen in the drive box scans nothing and throws nothing.
+        [Fact]
+        public void SandboxScanWithNoDriveChosenDoesNothing()
+        {
+            object page = FormatterServices.GetUninitializedObject(typeof(meldanix.views.pages.home.SandBoxPage));
+            Forms("UserControl").GetConstructor(Type.EmptyTypes).Invoke(page, null);
+            Set(page, "driveComboBox", New(Forms("ComboBox")));
+            Set(page, "progressBar", new meldanix.views.custom.controls.SmartProgressBar());
+            Set(page, "progressPath", New(Forms("Label")));
+            dynamic form = ShowForm(page, new Size(300, 200));
+            try
+            {
+                page.GetType().GetMethod("scanButton_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(page, new object[] { null, EventArgs.Empty });
+
+                Assert.Null(Field(page, "progressTimer"));
+            }
+            finally { form.Dispose(); }
+        }
+
         class SettingPane : meldanix.views.pages.advancedtools.IApplicationSettingPane
         {
             public bool Savable { get; set; }

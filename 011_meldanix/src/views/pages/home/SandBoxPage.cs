@@ -221,6 +221,11 @@ namespace meldanix.views.pages.home
 
         private void scanButton_Click(object sender, EventArgs e)
         {
+            // A scan needs a chosen drive, and nothing on this page fills the drive box.
+            if (driveComboBox.SelectedIndex == -1)
+            {
+                return;
+            }
 
             Invoke((MethodInvoker)delegate
             {
