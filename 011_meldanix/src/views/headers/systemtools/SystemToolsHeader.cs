@@ -92,6 +92,7 @@ namespace meldanix.views.headers.systemtools
                 // ActionManager_OnPageActionExecuted turns it back on once a page action that does
                 // not need disabling is executed.
                 icon.Tag = new LaunchButtonAction(new ShowHomePage(), new LaunchButtonAction.AdditionalAction(() => { iconSliderControl1.Enabled = false; }));
+                icon.OnSlidingIconClicked += new CyclicSlidingIconClicked(OnHeaderIconClicked);
                 iconSliderControl1.AddSlidingIcon(icon);
 
                 icon = new CyclicSlidingIcon();
@@ -103,6 +104,7 @@ namespace meldanix.views.headers.systemtools
                 // Utilities, diagnostic and support pass a bare page action, so launching them
                 // does not disable the slider.
                 icon.Tag = new ShowUtilitiesPage();
+                icon.OnSlidingIconClicked += new CyclicSlidingIconClicked(OnHeaderIconClicked);
                 iconSliderControl1.AddSlidingIcon(icon);
 
                 icon = new CyclicSlidingIcon();
@@ -116,6 +118,7 @@ namespace meldanix.views.headers.systemtools
                 icon.Color = models.alerts.ScriptletCategoryResultManager.ScriptletCategoryColor.gray;
                 icon.Title = models.properties.Localization.GetString(MELDANIXApp.HEADER_ICON_HEALTH);
                 icon.Tag = new LaunchButtonAction(new ShowSystemHealthPage(), new LaunchButtonAction.AdditionalAction(() => { iconSliderControl1.Enabled = false; }));
+                icon.OnSlidingIconClicked += new CyclicSlidingIconClicked(OnHeaderIconClicked);
                 iconSliderControl1.AddSlidingIcon(icon);
 
                 icon = new CyclicSlidingIcon();
@@ -129,6 +132,7 @@ namespace meldanix.views.headers.systemtools
                 icon.Color = models.alerts.ScriptletCategoryResultManager.ScriptletCategoryColor.gray;
                 icon.Title = models.properties.Localization.GetString(MELDANIXApp.HEADER_ICON_SECURITY);
                 icon.Tag = new LaunchButtonAction(new ShowSystemSecurityPage(), new LaunchButtonAction.AdditionalAction(() => { iconSliderControl1.Enabled = false; }));
+                icon.OnSlidingIconClicked += new CyclicSlidingIconClicked(OnHeaderIconClicked);
                 iconSliderControl1.AddSlidingIcon(icon);
 
                 icon = new CyclicSlidingIcon();
@@ -138,6 +142,7 @@ namespace meldanix.views.headers.systemtools
                 icon.Color = models.alerts.ScriptletCategoryResultManager.ScriptletCategoryColor.gray;
                 icon.Title = models.properties.Localization.GetString(MELDANIXApp.HEADER_ICON_DIAGNOSTIC);
                 icon.Tag = new ShowDiagnosticPage();
+                icon.OnSlidingIconClicked += new CyclicSlidingIconClicked(OnHeaderIconClicked);
                 iconSliderControl1.AddSlidingIcon(icon);
 
                 icon = new CyclicSlidingIcon();
@@ -147,6 +152,7 @@ namespace meldanix.views.headers.systemtools
                 icon.Color = models.alerts.ScriptletCategoryResultManager.ScriptletCategoryColor.gray;
                 icon.Title = models.properties.Localization.GetString(MELDANIXApp.HEADER_ICON_SUPPORT);
                 icon.Tag = new ShowSupportPage();
+                icon.OnSlidingIconClicked += new CyclicSlidingIconClicked(OnHeaderIconClicked);
                 iconSliderControl1.AddSlidingIcon(icon);
 
                 // Set only after all six icons are added. The designer leaves it at 0.
