@@ -139,6 +139,21 @@ namespace meldanix.tests.MeldanixViews
             }
         }
 
+        // Rounded corners with the top-left flag alone (as the privacy and progress dialogs ask):
+        // the top-left corner is rounded and the other three stay square.
+        [Fact]
+        public void RoundACornerRoundsTheCornerItsFlagNames()
+        {
+            using (var path = meldanix.views.custom.utilities.GraphicsUtility.RoundACorner(
+                new Rectangle(0, 0, 100, 60), 10, meldanix.views.custom.utilities.GraphicsUtility.CurveType.TopLeft))
+            {
+                Assert.False(path.IsVisible(1, 1));
+                Assert.True(path.IsVisible(98, 1));
+                Assert.True(path.IsVisible(98, 58));
+                Assert.True(path.IsVisible(1, 58));
+            }
+        }
+
         static Type CyclicSlider { get { return Meldanix.GetType("meldanix.views.custom.controls.iconslider.CyclicIconSliderControl"); } }
 
         // Cyclic icon slider without arrow images (they failed to load): moving the mouse over it

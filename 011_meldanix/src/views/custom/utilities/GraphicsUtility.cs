@@ -46,17 +46,18 @@ namespace meldanix.views.custom.utilities
             int rx = rect.X, ry = rect.Y, rw = rect.Width, rh = rect.Height;
 
             System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
-            // The outline is built from four edge segments in turn. For each one, its flag picks
-            // either a shortened line plus a 90° arc or a plain line.
+            // The outline is built from the four corners in turn, clockwise from the upper left.
+            // For each one, its flag picks either a 90° arc in that corner plus a shortened edge
+            // to the next corner, or a plain edge from the corner point.
             path.StartFigure();
 
             // Upper Left Corner
             if ((eCurve & CurveType.TopLeft) == CurveType.TopLeft)
             {
+                // GDI+ measures angles in degrees clockwise from the positive x-axis, so 180 is
+                // straight left and the arc ends at 270, straight up.
+                path.AddArc(rx, ry, r * 2, r * 2, 180, 90);
                 path.AddLine(rx + r, ry, rx + rw - (r * 2), ry);
-                // GDI+ measures angles in degrees clockwise from the positive x-axis, so 270 is
-                // straight up.
-                path.AddArc(rx + rw - (r * 2), ry, r * 2, r * 2, 270, 90); 
             }
             else
             {
@@ -66,8 +67,8 @@ namespace meldanix.views.custom.utilities
             // Upper Right Corner
             if ((eCurve & CurveType.TopRight) == CurveType.TopRight)
             {
+                path.AddArc(rx + rw - (r * 2), ry, r * 2, r * 2, 270, 90); 
                 path.AddLine(rx + rw, ry + r, rx + rw, ry + rh - (r * 2));
-                path.AddArc(rx + rw - (r * 2), ry + rh - (r * 2), r * 2, r * 2, 0, 90);
             }
             else
             {
@@ -77,8 +78,8 @@ namespace meldanix.views.custom.utilities
             // Bottom right corner
             if ((eCurve & CurveType.BottomRight) == CurveType.BottomRight)
             {
+                path.AddArc(rx + rw - (r * 2), ry + rh - (r * 2), r * 2, r * 2, 0, 90);
                 path.AddLine(rx + rw - r, ry + rh, rx + r, ry + rh);
-                path.AddArc(rx, ry + rh - (r * 2), r * 2, r * 2, 90, 90);
             }
             else
             {
@@ -88,8 +89,8 @@ namespace meldanix.views.custom.utilities
             // Bottom Left Corner
             if ((eCurve & CurveType.BottomLeft) == CurveType.BottomLeft)
             {
+                path.AddArc(rx, ry + rh - (r * 2), r * 2, r * 2, 90, 90);
                 path.AddLine(rx, ry + rh - r, rx, ry + r);
-                path.AddArc(rx, ry, r * 2, r * 2, 180, 90);
             }
             else
             {
