@@ -25,7 +25,7 @@ namespace libSetupAPICSharp
         [DllImport("Setupapi.dll", SetLastError = true, CharSet = CharSet.Auto)]
         public static extern IntPtr SetupDiGetClassDevs(
             IntPtr ClassGuid,
-            ref string Enumerator,
+            string Enumerator,
             int hwndParent,
             int Flags);
 
@@ -62,7 +62,7 @@ namespace libSetupAPICSharp
             string enumerator = null;
             IntPtr deviceInfoSet = SetupDiGetClassDevs(
                 IntPtr.Zero,
-                ref enumerator,
+                enumerator,
                 0,
                 DIGCF_PRESENT | DIGCF_ALLCLASSES | DIGCF_DEVICEINTERFACE);
 

@@ -17,8 +17,9 @@ struct SP_DEVINFO_DATA {
 
 static void* const INVALID_HANDLE_VALUE = (void*)(intptr_t)-1;
 
-// 004 declares Enumerator as `ref string`, so it arrives as a pointer to the string.
-EXPORT void* SetupDiGetClassDevs(const void* classGuid, char** enumerator, int hwndParent, int flags) {
+// Enumerator is the string pointer itself, as in the real function (PCWSTR there; under Mono,
+// 004's CharSet.Auto passes it as a UTF-8 string).
+EXPORT void* SetupDiGetClassDevs(const void* classGuid, const char* enumerator, int hwndParent, int flags) {
     glob_t* set = new glob_t();
     int result = glob("/sys/bus/*/devices/*", 0, nullptr, set);
     if (result == 0 || result == GLOB_NOMATCH) return set;
