@@ -36,11 +36,28 @@ namespace meldanix.models.device {
 		/// </summary>
 		/// <param name="device">The device to iterate</param>
 		void IterateDevice( Device device, DevicePropFilterHelper propertyFilter, bool topLevel ) {
+			handler.OnDevice( device.name(), device.guid(), device.deviceType().iconName() );
+
 			// iterate the properties
 			for ( uint i = 0 ; i < device.topPropertyCount() ; i++ ) {
 				DeviceProperty prop = device.topProperty( i );
 				IteratePropertyTree( prop, propertyFilter );
 			}
+
+			// filtered mode sends this device's collected properties in rank order
+			foreach ( DeviceProperty prop in orderedProperties.Values ) {
+				handler.OnProperty( prop.localizedName(), prop.value().toString() );
+				handler.OnExitProperty();
+			}
+			orderedProperties.Clear();
+
+			// iterate the sub devices, each with the filter nested under its parent's
+			if ( iterateSubDevices ) {
+				for ( Device child = device.firstChild() ; child != null ; child = device.nextChild() )
+					IterateDevice( child, propertyFilter.SubDevicePropFilterHelper( child ), false );
+			}
+
+			handler.OnExitDevice();
 		}
 		
 		void IteratePropertyTree( DeviceProperty devProperty, DevicePropFilterHelper propertyFilter ) {
@@ -72,7 +89,7 @@ namespace meldanix.models.device {
                 else
                 {
                     // Only unfiltered mode reports to the handler during the walk; filtered mode
-                    // just collects into orderedProperties.
+                    // collects into orderedProperties, which IterateDevice then sends.
                     handler.OnProperty(devProperty.localizedName(), devProperty.value().toString());
                 }
             }
