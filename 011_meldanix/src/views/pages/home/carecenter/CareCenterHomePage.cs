@@ -44,6 +44,11 @@ namespace meldanix.views.pages.home.carecenter
     /// </summary>
     models.scriptlet.loader.CategoryWatcher messageWatcher_;
 
+    /// <summary>
+    /// The news and messages load callbacks, kept so Dispose can unregister them.
+    /// </summary>
+    OnCompleteDelegate newsLoaded_, messagesLoaded_;
+
     #region Initialization
 
     //------------------------------------------------------------------
@@ -78,14 +83,9 @@ namespace meldanix.views.pages.home.carecenter
         InitializeButtons();
         InitializeNewsBox();
 
-        MainController.Instance.ScriptletLoader.LoadCategory(Category.HealthActionItem, delegate(List<ViewableScriptlet> list)
-        {
-          TriggerSetButtonContents(list);
-        });
-        MainController.Instance.ScriptletLoader.LoadCategory(Category.SecurityActionItem, delegate(List<ViewableScriptlet> list)
-        {
-          TriggerSetButtonContents(list);
-        });
+        // The method itself is passed, so Dispose can unregister it with an equal delegate.
+        MainController.Instance.ScriptletLoader.LoadCategory(Category.HealthActionItem, TriggerSetButtonContents);
+        MainController.Instance.ScriptletLoader.LoadCategory(Category.SecurityActionItem, TriggerSetButtonContents);
 
         // The key "CareCenterHomePage" must match the one passed to
         // UnregisterAllScriptletLoadingComplete in Dispose, or the callback stays registered after
@@ -229,7 +229,7 @@ namespace meldanix.views.pages.home.carecenter
     void InitializeNewsBox()
     {
       // Now set-up the news information section
-      MainController.Instance.ScriptletLoader.LoadCategory(Category.Message, delegate(List<models.scriptlet.ViewableScriptlet> scripts)
+      MainController.Instance.ScriptletLoader.LoadCategory(Category.Message, newsLoaded_ = delegate(List<models.scriptlet.ViewableScriptlet> scripts)
       {
         foreach (ViewableScriptlet script in scripts)
         {
@@ -243,11 +243,12 @@ namespace meldanix.views.pages.home.carecenter
       });
 
       // Load the messages scriptlet
-      MainController.Instance.ScriptletLoader.LoadCategory(Category.Message, delegate(List<models.scriptlet.ViewableScriptlet> scripts)
+      MainController.Instance.ScriptletLoader.LoadCategory(Category.Message, messagesLoaded_ = delegate(List<models.scriptlet.ViewableScriptlet> scripts)
       {
         // The messages are drawn once from the first load. After that, the watcher is used for
-        // later changes, and each reload replaces the stored watcher.
+        // later changes, and each reload releases and replaces the stored watcher.
         DisplayMessages(scripts);
+        if (messageWatcher_ != null) messageWatcher_.Dispose();
         messageWatcher_ = new models.scriptlet.loader.CategoryWatcher(Category.Message, DisplayMessages);
       });
     }
@@ -386,10 +387,14 @@ namespace meldanix.views.pages.home.carecenter
       if (disposing)
       {
         ScriptletLoader scriptletLoader = MainController.Instance.ScriptletLoader;
-        // Removes the System and Security load callbacks so the loader no longer calls back into
-        // this page once it is disposed.
+        // Removes the System and Security, news and messages load callbacks and releases the
+        // messages watcher so the loader no longer calls back into this page once it is disposed.
         scriptletLoader.UnregisterLoadCallback(Category.HealthActionItem, this.TriggerSetButtonContents);
         scriptletLoader.UnregisterLoadCallback(Category.SecurityActionItem, this.TriggerSetButtonContents);
+        scriptletLoader.UnregisterLoadCallback(Category.Message, newsLoaded_);
+        scriptletLoader.UnregisterLoadCallback(Category.Message, messagesLoaded_);
+        scriptletLoader.UnregisterLoadCallback(Category.Message, this.DisplayMessages);
+        if (messageWatcher_ != null) messageWatcher_.Dispose();
         MainController.Instance.UnregisterAllScriptletLoadingComplete("CareCenterHomePage");
         AlertsCache.Instance.OnAlertsChanged -= this.SetButtonContents;
         AlertsCache.Instance.mgrScriptCategoryResults.UpdateHealth -= new
