@@ -78,14 +78,21 @@ namespace meldanix.tests.MeldanixStart
                 Assert.True((saved.Flags & global::TaskScheduler.TaskFlags.DontStartIfOnBatteries) != 0);
         }
 
-        // The page's charset comes from its content type; without one, UTF-8 is read.
-        [Fact]
-        public void WebPageIsDecodedWithTheCharsetOfItsContentType()
+        // An address on this machine where nothing listens: a port the system hands out, freed again.
+        static string FreeLocalUrl()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
             probe.Stop();
+            return url;
+        }
+
+        // The page's charset comes from its content type; without one, UTF-8 is read.
+        [Fact]
+        public void WebPageIsDecodedWithTheCharsetOfItsContentType()
+        {
+            string url = FreeLocalUrl();
             var listener = new HttpListener();
             listener.Prefixes.Add(url);
             listener.Start();
@@ -117,10 +124,7 @@ namespace meldanix.tests.MeldanixStart
         [Fact]
         public void FailedPostGivesNoBody()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
-            probe.Stop();
+            string url = FreeLocalUrl();
 
             Assert.Null(GetWebPage.Post(url, "a=1"));
         }
