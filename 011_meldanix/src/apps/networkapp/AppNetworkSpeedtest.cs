@@ -41,18 +41,19 @@ namespace meldanix.apps.networkapp
                 reader = new StreamReader(responseStream);
                 long totalBytes = 0;
                 string line = reader.ReadLine();
-                // A null or empty first line means nothing is counted and the loop is skipped.
-                if (string.IsNullOrEmpty(line))
+                // A null first line means nothing is counted and the loop is skipped. Empty lines
+                // are read past, so counting goes on to the end of the body.
+                if (line == null)
                 {
                     totalBytes = 0;
                 }
                 else
                 {
                     totalBytes = line.Length;
-                    while (line.Length > 0)
+                    while (line != null)
                     {
                         line = reader.ReadLine();
-                        if (string.IsNullOrEmpty(line))
+                        if (line == null)
                             break;
                         totalBytes += line.Length;
                     }
