@@ -368,6 +368,7 @@ namespace meldanix.views.pages.home
             DiskInformationStringBuilder.Append(StringManager.dts());
             DiskInformationStringBuilder.Append(smallextensionstorage);
             DiskInformationStringBuilder.Append(StringManager.dtt());
+            textBox.Text = DiskInformationStringBuilder.ToString();
 
         }
 
