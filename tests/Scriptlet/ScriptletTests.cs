@@ -167,6 +167,21 @@ namespace meldanix.tests.Scriptlet
             Assert.Equal(new[] { "done", "router", "start" }, tree.Destinations.OrderBy(n => n));
         }
 
+        // A troubleshooter file that fails to read still counts as done, so the load completes.
+        [Fact]
+        public void MalformedTroubleshooterStillCompletesTheLoad()
+        {
+            string troubleshooters = Path.Combine(folder.Root, "scriptlets", "solutions", "troubleshooters");
+            if (Directory.Exists(troubleshooters)) Directory.Delete(troubleshooters, true);
+            folder.Write("solutions/troubleshooters/broken.troubleshooter", "<troubleshooter><start-node name='start'/></troubleshooter>");
+            bool loaded = false;
+
+            loader.LoadCategory(Category.Troubleshooter, list => loaded = true);
+            Directory.Delete(troubleshooters, true);
+
+            Assert.True(loaded);
+        }
+
         [Fact]
         public void ScriptletsAreHandedOnByPriority()
         {

@@ -99,38 +99,42 @@ namespace meldanix.models.scriptlet.troubleshooter
         {
             lock (mutex_)
             {
-                Reader reader = new Reader(path);
-                // A name already loaded is reloaded in place, so objects held by callers see the
-                // new content.
-                if (allTroubleshooters_.ContainsKey(reader.Name))
+                try
                 {
-                    Troubleshooter troubleshooter_ = allTroubleshooters_[reader.Name];
-                    troubleshooter_.Reload(reader);
-                }
-                else
-                {
-                    Troubleshooter troubleshooter = new Troubleshooter(reader);
-                    if (allTroubleshooters_.ContainsKey(troubleshooter.Name))
+                    Reader reader = new Reader(path);
+                    // A name already loaded is reloaded in place, so objects held by callers see the
+                    // new content.
+                    if (allTroubleshooters_.ContainsKey(reader.Name))
                     {
-                        throw new ApplicationException("Multiple Troubleshooters named " + troubleshooter.Name + " exist.");
+                        Troubleshooter troubleshooter_ = allTroubleshooters_[reader.Name];
+                        troubleshooter_.Reload(reader);
                     }
-                    allTroubleshooters_.Add(troubleshooter.Name, troubleshooter);
-
-                    // The watcher is created only on first load, so reloads do not add more
-                    // watchers.
-                    FileWatcher.Create(path, () =>
+                    else
                     {
-                        LoadFileAsync(path);
-                    });
+                        Troubleshooter troubleshooter = new Troubleshooter(reader);
+                        if (allTroubleshooters_.ContainsKey(troubleshooter.Name))
+                        {
+                            throw new ApplicationException("Multiple Troubleshooters named " + troubleshooter.Name + " exist.");
+                        }
+                        allTroubleshooters_.Add(troubleshooter.Name, troubleshooter);
+
+                        // The watcher is created only on first load, so reloads do not add more
+                        // watchers.
+                        FileWatcher.Create(path, () =>
+                        {
+                            LoadFileAsync(path);
+                        });
+                    }
                 }
-                // If Reader or Troubleshooter throws above, this decrement is skipped and
-                // onComplete_ never runs.
-                --unloadedCount_;
-                if (unloadedCount_ == 0 && onComplete_ != null)
+                finally
                 {
-                    onComplete_();
-                    // Cleared so a later reload does not run the completion callback again.
-                    onComplete_ = null;
+                    --unloadedCount_;
+                    if (unloadedCount_ == 0 && onComplete_ != null)
+                    {
+                        onComplete_();
+                        // Cleared so a later reload does not run the completion callback again.
+                        onComplete_ = null;
+                    }
                 }
             }
         }

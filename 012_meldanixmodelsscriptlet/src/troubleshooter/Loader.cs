@@ -79,36 +79,40 @@ namespace meldanix.models.scriptlet.troubleshooter
     {
       lock (mutex_)
       {
-        Reader reader = new Reader(path);
-
-        Troubleshooter troubleshooter;
-        // A known name is reloaded in place, so existing Troubleshooter references see the new
-        // content. Only a first load sets up a file watcher, whose change event queues this same
-        // path again.
-        if (allTroubleshooters_.ContainsKey(reader.Name))
+        try
         {
-          troubleshooter = allTroubleshooters_[reader.Name];
-          troubleshooter.Reload(reader);
+          Reader reader = new Reader(path);
+
+          Troubleshooter troubleshooter;
+          // A known name is reloaded in place, so existing Troubleshooter references see the new
+          // content. Only a first load sets up a file watcher, whose change event queues this same
+          // path again.
+          if (allTroubleshooters_.ContainsKey(reader.Name))
+          {
+            troubleshooter = allTroubleshooters_[reader.Name];
+            troubleshooter.Reload(reader);
+          }
+          else
+          {
+            troubleshooter = new Troubleshooter(reader);
+            if (allTroubleshooters_.ContainsKey(troubleshooter.Name))
+              throw new ApplicationException("Multiple Troubleshooters named " + troubleshooter.Name + " exist.");
+            allTroubleshooters_.Add(troubleshooter.Name, troubleshooter);
+            FileWatcher.Create(
+              path,
+              () => LoadFileAsync(path));
+          }
         }
-        else
+        finally
         {
-          troubleshooter = new Troubleshooter(reader);
-          if (allTroubleshooters_.ContainsKey(troubleshooter.Name))
-            throw new ApplicationException("Multiple Troubleshooters named " + troubleshooter.Name + " exist.");
-          allTroubleshooters_.Add(troubleshooter.Name, troubleshooter);
-          FileWatcher.Create(
-            path,
-            () => LoadFileAsync(path));
-        }
-
-
-        unloadedCount_ -= 1;
-        // onComplete_ is cleared after it runs, so reloads that bring the count back to zero never
-        // call it again.
-        if (unloadedCount_ == 0 && onComplete_ != null)
-        {
-          onComplete_();
-          onComplete_ = null;
+          unloadedCount_ -= 1;
+          // onComplete_ is cleared after it runs, so reloads that bring the count back to zero never
+          // call it again.
+          if (unloadedCount_ == 0 && onComplete_ != null)
+          {
+            onComplete_();
+            onComplete_ = null;
+          }
         }
       }
     }
