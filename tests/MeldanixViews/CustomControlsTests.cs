@@ -194,6 +194,26 @@ namespace meldanix.tests.MeldanixViews
             }
         }
 
+        // Cyclic icon slider: a left-arrow press held until its slide ends clicks no icon on release.
+        [Fact]
+        public void CyclicSliderArrowReleaseAfterTheSlideClicksNoIcon()
+        {
+            object slider = Activator.CreateInstance(CyclicSlider);
+            CyclicIconSliderFill(slider, Color.Red, Color.Lime, Color.Blue);
+            foreach (string arrow in new[] { "LeftArrowImageNormal", "LeftArrowImageHover", "RightArrowImageNormal", "RightArrowImageHover" })
+                CyclicSlider.GetProperty(arrow).SetValue(slider, Solid(Color.Gray, 20));
+            Call(slider, "OnMouseDown", MouseArgs(5, 5));
+            FieldInfo animated = CyclicSlider.GetField("animated", BindingFlags.Instance | BindingFlags.NonPublic);
+            for (int tick = 0; tick < 20 && (bool)animated.GetValue(slider); tick++)
+                Call(slider, "animationTimer_Tick", null, EventArgs.Empty);
+            Assert.False((bool)animated.GetValue(slider));
+            bool clicked = false;
+            foreach (CyclicSlidingIcon icon in (System.Collections.Generic.List<CyclicSlidingIcon>)CyclicSlider.GetProperty("SlidingIcons").GetValue(slider))
+                icon.OnSlidingIconClicked += delegate { clicked = true; };
+            Call(slider, "OnMouseUp", MouseArgs(5, 5));
+            Assert.False(clicked);
+        }
+
         // Icons 0 (centre), 1 (right) and 2 (left, by wrapping), 40 px square.
         static void CyclicIconSliderFill(object slider, params Color[] colors)
         {

@@ -751,6 +751,7 @@ namespace meldanix.views.custom.controls.iconslider
 
                 if (arrowDown)
                 {
+                    this.panelClicked = false;
                     this.Invalidate();
                 }
                 base.OnMouseDown(e);
@@ -792,8 +793,8 @@ namespace meldanix.views.custom.controls.iconslider
 
             if (this.panelClicked)
             {
-                // panelClicked is set on every accepted left press. A release that passes the
-                // check above therefore fires the selected icon.
+                // An arrow press that starts a slide clears panelClicked, so only the release of
+                // any other accepted left press fires the selected icon.
                 this.handleClick(e.Location);
             }
             else if (this.slidingAnimationStep != 0)
