@@ -2,11 +2,14 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
+using System.Xml;
 using meldanix.helpers.Utilities;
 using meldanix.models.properties;
 using meldanix.models.properties.commandline;
+using meldanix.models.script.conditionalscripts;
 using meldanix.models.taskscheduler;
 using Xunit;
 
@@ -127,6 +130,19 @@ namespace meldanix.tests.MeldanixStart
             string url = FreeLocalUrl();
 
             Assert.Null(GetWebPage.Post(url, "a=1"));
+        }
+
+        // A nested script group without a name is read with its children, not thrown on (which ended the spec file's parse).
+        [Fact]
+        public void NestedScriptGroupWithoutNameIsRead()
+        {
+            var doc = new XmlDocument();
+            doc.LoadXml("<userScripts><userScripts /></userScripts>");
+            MethodInfo getSpecElement = typeof(ScriptSpecificationCache).GetMethod("GetSpecElement", BindingFlags.NonPublic | BindingFlags.Instance);
+
+            var group = (ScriptGroup)getSpecElement.Invoke(ScriptSpecificationCache.Instance, new object[] { doc.DocumentElement });
+
+            Assert.IsType<ScriptGroup>(Assert.Single(group.Children));
         }
     }
 }

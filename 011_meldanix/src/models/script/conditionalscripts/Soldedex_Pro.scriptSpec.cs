@@ -305,7 +305,10 @@ namespace meldanix.models.script.conditionalscripts
             else if (node.Name == Soldedex.PIX_USER_SCRIPTS)
             {
                 ScriptGroup retValGroup = new ScriptGroup();
-                retValGroup.Name = Localization.GetString(node.Attributes[ParseHelpers.NAME_STRING_ATTRIBUTE_NAME].Value);
+                if (node.Attributes[ParseHelpers.NAME_STRING_ATTRIBUTE_NAME] != null)
+                {
+                    retValGroup.Name = Localization.GetString(node.Attributes[ParseHelpers.NAME_STRING_ATTRIBUTE_NAME].Value);
+                }
                 foreach (XmlNode scriptNode in node.ChildNodes)
                 {
                     IScriptSpecificationElement spec = GetSpecElement(scriptNode);
