@@ -256,6 +256,15 @@ namespace meldanix.tests.Scriptlet
             Assert.Equal("url(" + here + "ba.png) url(" + here + "a.png)", html);
         }
 
+        // A test's name and tips reach the page inside the TestFinished call the runner queues.
+        [Fact]
+        public void EngineTextWithAQuoteStaysOneJavaScriptString()
+        {
+            var quote = typeof(ScriptletLoader).Assembly.GetType("meldanix.models.scriptlet.actions.ObserverUtilities").GetMethod("SingleQuotedString");
+
+            Assert.Equal(@"'Can\'t find the drive'", quote.Invoke(null, new object[] { "Can't find the drive" }));
+        }
+
         class Displayer : ScriptletDisplayer
         {
             public string GetStyleName(string scriptletName) => "";

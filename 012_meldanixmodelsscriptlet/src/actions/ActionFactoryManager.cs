@@ -31,13 +31,13 @@ namespace meldanix.models.scriptlet.actions
         public static string Namespace { get { return "meldanix.diagnostics.callbacks."; } }
 
         /// <summary>
-        /// Backslashes are escaped first so the \n inserted next is not doubled, and carriage
-        /// returns are dropped. Example: a\b followed by a newline becomes 'a\\b\n'.
+        /// Backslashes are escaped first so the \n inserted next is not doubled, carriage returns are
+        /// dropped and single quotes escaped. Example: a\b followed by a newline becomes 'a\\b\n'.
         /// </summary>
         public static string SingleQuotedString(string input)
         {
             return "'" + input.Replace("\\", "\\\\").Replace(
-                "\n", "\\n").Replace("\r", "") + "'";
+                "\n", "\\n").Replace("\r", "").Replace("'", "\\'") + "'";
         }
     }
 }

@@ -13,8 +13,8 @@ namespace meldanix.models.scriptlet.actions
       }
 
       /// <summary>
-      /// Only backslashes, newlines and returns are escaped, so the output is only valid JavaScript
-      /// if the input has no single quotes.
+      /// Backslashes, newlines and single quotes are escaped and returns dropped, so any input gives
+      /// a valid JavaScript literal.
       /// </summary>
       public static string SingleQuotedString( string input )
       {
@@ -24,6 +24,7 @@ namespace meldanix.models.scriptlet.actions
          quoted = quoted.Replace( "\n", "\\n" );  // Encode a new line
          // Returns are dropped rather than encoded, so "a\r\nb" becomes 'a\nb'.
          quoted = quoted.Replace( "\r", "" );  // Remove returns
+         quoted = quoted.Replace( "'", "\\'" );  // Escape the quote that ends the literal
 
          return "'" + quoted + "'";
       }
